@@ -1,0 +1,42 @@
+using System;
+using PropertyChanged;
+using Realms;
+ 
+namespace Norrotec.Native.Models.App
+{
+    /// <summary>
+    /// Stored employment option for profile questions; no primary key, so repeats are allowed.
+    /// </summary>
+    [Preserve(AllMembers = true, Conditional = false)]
+	public class Employment : RealmObject
+	{
+		[DoNotNotify]
+        [Preserve]
+        public string employment_id { get; set; }
+
+        /// <summary>
+        /// Ordering value for the list of options.
+        /// </summary>
+        [DoNotNotify]
+        [Preserve]
+        public int priority { get; set; }
+
+        /// <summary>
+        /// Identifier used outside the app, kept alongside the local id.
+        /// </summary>
+        [DoNotNotify]
+        [Preserve]
+        public string external_identifier { get; set; }
+
+        [DoNotNotify]
+        [Preserve]
+        public string employment_name { get; set; }
+
+        [DoNotNotify]
+        [Preserve]
+        public DateTimeOffset stamp_utc { get; set; }
+      
+        [Preserve]
+        public Employment() { }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Norrotec.Native.Models.UI
+{
+    /// <summary>
+    /// Cell kinds on the to-do page.
+    /// </summary>
+    public enum ToDoPageKind
+    {
+        CellFragment,
+
+        InProgressHeader,
+
+        GetVerified
+    }
+}

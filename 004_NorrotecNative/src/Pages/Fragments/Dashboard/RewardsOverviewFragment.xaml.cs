@@ -1,0 +1,28 @@
+using Xamarin.Forms;
+using Norrotec.Native.Elements;
+using Norrotec.Native.Models.Reward;
+using Norrotec.Native.Models.UI;
+using Norrotec.Native.Services;
+using Xamarin.Forms.Internals;
+using Norrotec.SDK.Public;
+using Acr.UserDialogs;
+using Plugin.GoogleAnalytics;
+using Norrotec.Native.Pages.Popup;
+using Rg.Plugins.Popup.Services;
+
+namespace Norrotec.Native.Pages.Fragments.Dashboard
+{
+    public partial class RewardsOverviewFragment : DashboardFragment
+    {
+        /// <summary>
+        /// The base receives "RedeemFragment" rather than this class's name, so renaming the class
+        /// leaves that value unchanged.
+        /// </summary>
+        public RewardsOverviewFragment(DashboardItem dashboardItem) : base(dashboardItem, "RedeemFragment")
+        {
+            // Builds the XAML-defined elements; code using named elements must run after this
+            // call.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Net;
+
+namespace Norrotec.SDK.Exceptions
+{
+    /// <summary>
+    /// Subtype of EndpointException, so catching that type also catches timeouts.
+    /// </summary>
+    public class EndpointTimeoutException : EndpointException
+    {
+        public EndpointTimeoutException(){}
+        public EndpointTimeoutException(HttpStatusCode statusCode) : base(statusCode){}
+        public EndpointTimeoutException(HttpStatusCode statusCode, string message) : base(statusCode, message){}
+        public EndpointTimeoutException(HttpStatusCode statusCode, string message, Exception inner) : base(statusCode, message, inner) { }
+    }
+}

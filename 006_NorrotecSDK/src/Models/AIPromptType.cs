@@ -1,0 +1,12 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>AIPromptType</summary>
+    public enum AIPromptType
+    {
+        /// <summary>user</summary>
+        user,
+
+        /// <summary>system</summary>
+        system,
+    }
+}

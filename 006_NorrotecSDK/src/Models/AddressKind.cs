@@ -1,0 +1,12 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>AddressKind</summary>
+    public enum AddressKind
+    {
+        /// <summary>residence</summary>
+        residence,
+
+        /// <summary>shipping</summary>
+        shipping,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>ConsumptionMechanism</summary>
+    public enum ConsumptionMechanism
+    {
+        /// <summary>assigned</summary>
+        assigned,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Norrotec.SDK.Models
+{
+	/// <inheritdoc />
+	public class GlobalSetting : GlobalSettingInfo
+	{
+	}
+}

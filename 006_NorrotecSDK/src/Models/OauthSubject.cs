@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+
+namespace Norrotec.SDK.Models
+{
+/// <summary>
+/// The retrieval-sized model for OauthSubject
+/// </summary>
+public class OauthSubject : OauthSubjectInfo
+{
+}
+}

@@ -1,0 +1,48 @@
+#pragma warning disable 1591
+
+namespace Norrotec.SDK.Models.Responses
+{
+    using System;
+    using Newtonsoft.Json;
+
+    /// <summary>
+    /// Validation results and translation data for a single template cell.
+    /// </summary>
+    public partial class TemplateTranslateItem
+    {
+      public TemplateTranslateItem()
+      {
+      }
+
+      /// <summary>
+      /// Action this template row translates, in the given locale; apply it only when ready is
+      /// true, otherwise message carries the reason.
+      /// </summary>
+      [JsonProperty("action_id")]
+      public System.Guid action_id { get; set; }
+
+      [JsonProperty("translation_key")]
+      public string translation_key { get; set; }
+
+      [JsonProperty("translated_text")]
+      public string translated_text { get; set; }
+
+      [JsonProperty("action_position")]
+      public int action_position { get; set; }
+
+      [JsonProperty("action_reference_text")]
+      public string action_reference_text { get; set; }
+
+      [JsonProperty("default_text")]
+      public string default_text { get; set; }
+
+      [JsonProperty("message")]
+      public string message { get; set; }
+
+      [JsonProperty("ready")]
+      public bool ready { get; set; }
+
+      [JsonProperty("locale")]
+      public string locale { get; set; }
+    }
+}

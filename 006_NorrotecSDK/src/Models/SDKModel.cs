@@ -1,0 +1,15 @@
+using RestSharp;
+using Newtonsoft.Json;
+
+
+namespace Norrotec.SDK.Models
+{
+	/// <summary>
+	/// Base for models whose fields can be typed for sort and filter checks.
+	/// </summary>
+	public abstract class SDKModel
+    {
+		/// <summary>Used to eliminate / filter sort fields to only valid values.</summary>
+		public virtual FieldType GetFieldType(string name) { return FieldType.STRING; }
+	}
+}

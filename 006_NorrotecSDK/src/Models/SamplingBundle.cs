@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// Adds nothing to SamplingBundleInfo.
+    /// </summary>
+    public class SamplingBundle : SamplingBundleInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// Adds nothing to SamplingContractInfo.
+    /// </summary>
+    public class SamplingContract : SamplingContractInfo
+    {
+    }
+}

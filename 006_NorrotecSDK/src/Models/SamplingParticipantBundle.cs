@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// Adds nothing to SamplingParticipantBundleInfo.
+    /// </summary>
+    public class SamplingParticipantBundle : SamplingParticipantBundleInfo
+    {
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using RestSharp;
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations;
+namespace Norrotec.SDK.Models
+{
+	/// <summary>
+	/// Join record linking one template to one category.
+	/// </summary>
+	public class TemplateTemplateCategoryInfo : SDKModel
+	{
+		public TemplateTemplateCategoryInfo()
+        {
+        }
+
+		public virtual Guid template_template_category_id
+		{
+			get;
+			set;
+		}
+
+
+		public virtual Guid template_id
+		{
+			get;
+			set;
+		}
+
+
+		public virtual Guid template_category_id
+		{
+			get;
+			set;
+		}
+
+
+		public virtual System.DateTime? sync_success_utc
+		{
+			get;
+			set;
+		}
+
+
+		public virtual System.DateTime? patch_utc
+		{
+			get;
+			set;
+		}
+
+		public override FieldType GetFieldType (string name)
+        {
+			switch (name)
+            {
+				case "template_template_category_id":
+					return FieldType.GUID;
+				case "template_id":
+					return FieldType.GUID;
+				case "template_category_id":
+					return FieldType.GUID;
+				default:
+					return base.GetFieldType (name);
+			}
+		}
+
+		/// <summary>
+		/// Only the three identifier fields are sortable, and each is returned as given.
+		/// </summary>
+		public static string GetSortField (string name)
+        {
+			switch (name)
+            {
+				case "template_template_category_id":
+				case "template_id":
+				case "template_category_id":
+					return name;
+				default:
+					// Null or undotted unknown names return ""; dotted names pass through
+					// unchanged.
+					return name == null || name.IndexOf ('.') < 0 ? "" : name;
+			}
+
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// Adds nothing to its Info base; it is the hydrated type.
+    /// </summary>
+    public class TransactionGrant : TransactionGrantInfo
+    {
+        public TransactionGrant()
+        {
+        }
+    }
+} //  end of namespace

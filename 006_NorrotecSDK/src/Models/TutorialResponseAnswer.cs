@@ -1,0 +1,13 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// Carries no members beyond TutorialResponseAnswerInfo.
+    /// </summary>
+    public class TutorialResponseAnswer : TutorialResponseAnswerInfo
+    {
+        public TutorialResponseAnswer()
+        {
+
+        }
+    }
+}
