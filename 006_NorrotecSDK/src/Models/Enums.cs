@@ -159,7 +159,11 @@ namespace Norrotec.SDK.Models
         /// <summary>
         /// Indicates a property is a byte value
         /// </summary>
-        BYTE
+        BYTE,
+        /// <summary>
+        /// Indicates a property of none of the kinds above
+        /// </summary>
+        OTHER
     }
 
     /// <summary>

@@ -1,8 +1,9 @@
 using RestSharp;
 using Newtonsoft.Json;
+using Norrotec.SDK.Models;
 
 
-namespace Norrotec.SDK.Models
+namespace Norrotec.SDK
 {
 	/// <summary>
 	/// Base for models whose fields can be typed for sort and filter checks.

@@ -113,7 +113,7 @@ namespace Norrotec.SDK.Models {
 		/// this class (tokens, salt, campaign fields), so filters on them still get a type. Names
 		/// not matched here fall through to the base class.
 		/// </summary>
-		public override Norrotec.SDK.NorrotecEnums.FieldType GetFieldType(string name) {
+		public override NorrotecEnums.FieldType GetFieldType(string name) {
 	        switch (name) {
 	            case "user_id": return NorrotecEnums.FieldType.GUID;
 	            case "track_id": return NorrotecEnums.FieldType.GUID;

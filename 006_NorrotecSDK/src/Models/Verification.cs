@@ -8,7 +8,7 @@ namespace Norrotec.SDK.Models {
 	/// Identity verification record for one user request, with the submitted personal details and
 	/// the provider response.
 	/// </summary>
-	public class VerificationInfo : Norrotec.SDK.Models.SDKModel { 
+	public class VerificationInfo : Norrotec.SDK.SDKModel { 
 		public VerificationInfo() {	}
 		public virtual System.Guid verification_id { get; set; }
 		public virtual System.Guid user_id { get; set; }

@@ -7,7 +7,7 @@ namespace Norrotec.SDK.Models {
 	/// <summary>
 	/// Industry vertical: an id, a name and a summary.
 	/// </summary>
-	public class VerticalInfo : Norrotec.SDK.Models.SDKModel { 
+	public class VerticalInfo : Norrotec.SDK.SDKModel { 
 		public VerticalInfo() {	}
 		public virtual System.Guid vertical_id { get; set; }
 		public virtual string vertical_name { get; set; }

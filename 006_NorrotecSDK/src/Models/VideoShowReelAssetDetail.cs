@@ -10,6 +10,6 @@ namespace Norrotec.SDK.Models {
 		public string video_url { get; set; }
 		public string thumbnail_url { get; set; }
 		public decimal duration { get; set; }
-		public Norrotec.SDK.NorrotecEnums.AssetType asset_type { get; set; }
+		public NorrotecEnums.AssetType asset_type { get; set; }
 	}
 }

@@ -9,7 +9,7 @@ namespace Norrotec.SDK.Models {
 	/// Groups a brand's asset with the action response it came from. Every field is sortable as
 	/// named.
 	/// </summary>
-	public class VideoShowReelGroupInfo : Norrotec.SDK.Models.SDKModel {
+	public class VideoShowReelGroupInfo : Norrotec.SDK.SDKModel {
 		public VideoShowReelGroupInfo() {	}
 
 		public virtual Guid video_show_reel_group_id { get; set; }

@@ -11,7 +11,7 @@ namespace Norrotec.SDK.Models.Piping
     /// </summary>
     public List<Norrotec.SDK.Models.Action> actions { get; set; } = new List<Norrotec.SDK.Models.Action>();
 
-    public List<Norrotec.SDK.Models.Piping.SavedPipe> saved_pipes { get; set; } = new List<Norrotec.SDK.Models.Piping.SavedPipe>();
+    public List<Norrotec.SDK.Models.SavedPipe> saved_pipes { get; set; } = new List<Norrotec.SDK.Models.SavedPipe>();
 
   } // type
 } // ns

@@ -1,0 +1,11 @@
+namespace Norrotec.SDK.Endpoints
+{
+    /// <summary>
+    /// ActionResponse endpoint.
+    /// </summary>
+    public class ActionResponseEndpoint : EndpointBase
+    {
+        public ActionResponseEndpoint(NorrotecSDK api)
+            : base(api) { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// Credits an action needs.
+    /// </summary>
+    public class ActionCreditRequirement
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// Base of the action list entries.
+    /// </summary>
+    public class ActionListEntityBase : Norrotec.SDK.SDKModel
+    {
+    }
+}

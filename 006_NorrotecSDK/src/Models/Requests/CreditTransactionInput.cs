@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models.Requests
+{
+    /// <summary>
+    /// A credit transaction as sent to create it.
+    /// </summary>
+    public class CreditTransactionInput
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models.Requests
+{
+    /// <summary>
+    /// The data export request to retry.
+    /// </summary>
+    public class DataExportRequestRetryInput
+    {
+    }
+}

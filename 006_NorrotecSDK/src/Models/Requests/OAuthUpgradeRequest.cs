@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models.Requests
+{
+    /// <summary>
+    /// An OAuth account upgrade.
+    /// </summary>
+    public class OAuthUpgradeRequest
+    {
+    }
+}

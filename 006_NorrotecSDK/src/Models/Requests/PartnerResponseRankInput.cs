@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models.Requests
+{
+    /// <summary>
+    /// A partner's rating of a response.
+    /// </summary>
+    public class PartnerResponseRankInput
+    {
+    }
+}

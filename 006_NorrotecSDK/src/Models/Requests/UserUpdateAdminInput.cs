@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models.Requests
+{
+    /// <summary>
+    /// A user as updated by an administrator.
+    /// </summary>
+    public class UserUpdateAdminInput
+    {
+    }
+}

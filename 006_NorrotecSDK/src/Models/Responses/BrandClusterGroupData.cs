@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models.Responses
+{
+    /// <summary>
+    /// An active brand cluster group.
+    /// </summary>
+    public class BrandClusterGroupData
+    {
+    }
+}

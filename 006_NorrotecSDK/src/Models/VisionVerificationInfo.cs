@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// A face verification of a user.
+    /// </summary>
+    public class VisionVerificationInfo : Norrotec.SDK.SDKModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Norrotec.SDK.Models
+{
+    /// <summary>
+    /// A registered web-hook receiver.
+    /// </summary>
+    public class WebHookConsumerInfo : Norrotec.SDK.SDKModel
+    {
+    }
+}

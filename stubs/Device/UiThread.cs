@@ -1,0 +1,209 @@
+// Stand-in for the phone: Android's main (UI) thread and its Looper. One dedicated thread runs a
+// single-threaded SynchronizationContext loop; Xamarin.Forms (through stubs/Android's Forms.Init)
+// captures this context, so everything the app posts to the main thread runs here, one item at a time.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Norrotec.StandIn.Device
+{
+    public sealed class UiThread : IDisposable
+    {
+        private readonly BlockingCollection<(SendOrPostCallback Callback, object State)> _queue = new BlockingCollection<(SendOrPostCallback, object)>();
+        private readonly Thread _thread;
+        private readonly LooperContext _context;
+        private readonly Stopwatch _clock = Stopwatch.StartNew();
+        private long _lastWorkTicks;
+        private int _executing;
+        private int _pendingOperations;
+
+        public UiThread()
+        {
+            _context = new LooperContext(this);
+            _thread = new Thread(Loop) { Name = "main", IsBackground = true };
+            _thread.Start();
+        }
+
+        /// <summary>Called on the UI thread after each work item (the device's "next frame").</summary>
+        public Action AfterWork { get; set; }
+
+        /// <summary>Exceptions that escaped a work item (on Android: the app's crash).</summary>
+        public List<Exception> Errors { get; } = new List<Exception>();
+
+        public SynchronizationContext Context => _context;
+
+        public bool IsCurrent => Thread.CurrentThread == _thread;
+
+        /// <summary>No queued or running work.</summary>
+        public bool IsIdle => _queue.Count == 0 && Volatile.Read(ref _executing) == 0;
+
+        /// <summary>async void methods started on this thread that have not finished yet.</summary>
+        public int PendingOperations => Volatile.Read(ref _pendingOperations);
+
+        /// <summary>Time since the last work item was queued or finished.</summary>
+        public TimeSpan SinceLastWork => TimeSpan.FromTicks(Math.Max(0, _clock.Elapsed.Ticks - Interlocked.Read(ref _lastWorkTicks)));
+
+        public void Post(Action action)
+        {
+            _context.Post(_ => action(), null);
+        }
+
+        public Task<T> Run<T>(Func<T> function)
+        {
+            var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+            Post(() =>
+            {
+                try
+                {
+                    done.SetResult(function());
+                }
+                catch (Exception e)
+                {
+                    done.SetException(e);
+                }
+            });
+            return done.Task;
+        }
+
+        public Task Run(Action action)
+        {
+            return Run(() =>
+            {
+                action();
+                return true;
+            });
+        }
+
+        /// <summary>Starts an async function on the UI thread; the task ends when the function's task ends.</summary>
+        public Task<T> RunAsync<T>(Func<Task<T>> function)
+        {
+            return Run(function).Unwrap();
+        }
+
+        public Task RunAsync(Func<Task> function)
+        {
+            return Run(function).Unwrap();
+        }
+
+        private void Enqueue(SendOrPostCallback callback, object state)
+        {
+            Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
+            if (!_queue.IsAddingCompleted)
+            {
+                try
+                {
+                    _queue.Add((callback, state));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The phone was switched off.
+                }
+            }
+        }
+
+        private void Loop()
+        {
+            SynchronizationContext.SetSynchronizationContext(_context);
+            foreach (var item in _queue.GetConsumingEnumerable())
+            {
+                Volatile.Write(ref _executing, 1);
+                try
+                {
+                    item.Callback(item.State);
+                    if (_queue.Count == 0)
+                    {
+                        AfterWork?.Invoke();
+                    }
+                }
+                catch (Exception e)
+                {
+                    lock (Errors)
+                    {
+                        Errors.Add(e);
+                    }
+                    Console.Error.WriteLine("[device] uncaught exception on the main thread: " + e);
+                }
+                finally
+                {
+                    Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
+                    Volatile.Write(ref _executing, 0);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            _queue.CompleteAdding();
+            if (!IsCurrent)
+            {
+                _thread.Join(TimeSpan.FromSeconds(5));
+            }
+        }
+
+        private sealed class LooperContext : SynchronizationContext
+        {
+            private readonly UiThread _owner;
+
+            public LooperContext(UiThread owner)
+            {
+                _owner = owner;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _owner.Enqueue(d, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (_owner.IsCurrent)
+                {
+                    d(state);
+                    return;
+                }
+                using (var done = new ManualResetEventSlim())
+                {
+                    Exception error = null;
+                    _owner.Enqueue(_ =>
+                    {
+                        try
+                        {
+                            d(state);
+                        }
+                        catch (Exception e)
+                        {
+                            error = e;
+                        }
+                        finally
+                        {
+                            done.Set();
+                        }
+                    }, null);
+                    done.Wait();
+                    if (error != null)
+                    {
+                        throw error;
+                    }
+                }
+            }
+
+            public override void OperationStarted()
+            {
+                Interlocked.Increment(ref _owner._pendingOperations);
+            }
+
+            public override void OperationCompleted()
+            {
+                Interlocked.Decrement(ref _owner._pendingOperations);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+        }
+    }
+}

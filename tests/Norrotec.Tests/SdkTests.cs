@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Norrotec.SDK;
+using Norrotec.SDK.Exceptions;
+using RestSharp;
+using Xunit;
+
+namespace Norrotec.Tests
+{
+    /// <summary>
+    /// The SDK rules every job rests on, against a loopback HTTP peer.
+    /// </summary>
+    public class SdkTests
+    {
+        [Theory]
+        [InlineData(200, true)]
+        [InlineData(201, true)]
+        [InlineData(202, true)]
+        [InlineData(204, true)]
+        [InlineData(304, true)]
+        [InlineData(203, false)]
+        [InlineData(206, false)]
+        [InlineData(400, false)]
+        [InlineData(401, false)]
+        [InlineData(404, false)]
+        [InlineData(500, false)]
+        public async Task ValidateResponse_PassesOnlyTheListedStatuses(int status, bool passes)
+        {
+            using (var peer = new LoopbackPeer(status))
+            {
+                var sdk = new NorrotecSDK("", "", peer.BaseUrl);
+                var call = sdk.ExecuteAsync<ActionResult>(new RestRequestEx(Method.GET) { Resource = "anything" });
+                if (passes)
+                {
+                    await call;
+                }
+                else
+                {
+                    // The async path hands the failure on wrapped in an AggregateException.
+                    var wrapped = await Assert.ThrowsAsync<AggregateException>(() => call);
+                    var ex = Assert.IsType<EndpointException>(wrapped.InnerException);
+                    Assert.Equal((HttpStatusCode)status, ex.StatusCode);
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("key-1", "secret-1", true)]
+        [InlineData("key-1", "", false)]
+        [InlineData("", "secret-1", false)]
+        [InlineData("", "", false)]
+        public async Task KeyAndSignatureHeaders_SentOnlyWithKeyAndSecret(string key, string secret, bool signed)
+        {
+            using (var peer = new LoopbackPeer(200))
+            {
+                var sdk = new NorrotecSDK(key, secret, peer.BaseUrl);
+                await sdk.ExecuteAsync<ActionResult>(new RestRequestEx(Method.GET) { Resource = "self" });
+
+                var sentKey = peer.LastHeaders["x-api-key"];
+                var signature = peer.LastHeaders["x-api-signature"];
+                if (!signed)
+                {
+                    Assert.Null(sentKey);
+                    Assert.Null(signature);
+                    return;
+                }
+                Assert.Equal(key, sentKey);
+                // "<unixSeconds>:<hex of HMACSHA256(secret, key:unixSeconds)>", stamped now.
+                var parts = signature.Split(':');
+                Assert.Equal(2, parts.Length);
+                Assert.InRange(long.Parse(parts[0]), DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 5, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+                var expected = Convert.ToHexString(HMACSHA256.HashData(Encoding.UTF8.GetBytes(secret), Encoding.UTF8.GetBytes(key + ":" + parts[0]))).ToLowerInvariant();
+                Assert.Equal(expected, parts[1]);
+            }
+        }
+
+        [Fact]
+        public async Task SlowServer_TimesOutOnTheClientWith504()
+        {
+            using (var peer = new LoopbackPeer(200, delay: TimeSpan.FromSeconds(3)))
+            {
+                var sdk = new NorrotecSDK("", "", peer.BaseUrl) { AsyncTimeoutMillisecond = 300 };
+                var ex = await Assert.ThrowsAsync<EndpointTimeoutException>(
+                    () => sdk.ExecuteAsync<ActionResult>(new RestRequestEx(Method.GET) { Resource = "slow" }));
+                Assert.Equal(HttpStatusCode.GatewayTimeout, ex.StatusCode);
+            }
+        }
+
+        /// <summary>
+        /// An HTTP listener on 127.0.0.1 that answers every request with one status (after an
+        /// optional delay) and keeps the headers of the last request.
+        /// </summary>
+        private sealed class LoopbackPeer : IDisposable
+        {
+            private readonly HttpListener listener = new HttpListener();
+            private readonly CancellationTokenSource stop = new CancellationTokenSource();
+
+            public LoopbackPeer(int status, TimeSpan delay = default)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                BaseUrl = $"http://127.0.0.1:{port}/api";
+                listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                listener.Start();
+                Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext context;
+                        try { context = await listener.GetContextAsync(); } catch { return; }
+                        LastHeaders = context.Request.Headers;
+                        try { await Task.Delay(delay, stop.Token); } catch (OperationCanceledException) { }
+                        context.Response.StatusCode = status;
+                        if (status != 204 && status != 304)
+                        {
+                            var body = Encoding.UTF8.GetBytes("{\"success\":true}");
+                            context.Response.ContentType = "application/json";
+                            context.Response.OutputStream.Write(body, 0, body.Length);
+                        }
+                        try { context.Response.Close(); } catch { }
+                    }
+                });
+            }
+
+            public string BaseUrl { get; }
+            public NameValueCollection LastHeaders { get; private set; }
+
+            public void Dispose()
+            {
+                stop.Cancel();
+                listener.Close();
+            }
+        }
+    }
+}
