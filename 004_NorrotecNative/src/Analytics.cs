@@ -123,76 +123,76 @@ namespace Norrotec.Native
                     // Each case returns the matching constant from the Mission group above.
                     // Editing one of those strings changes the name under which that kind's events
                     // are reported from then on.
-                    case ActionKind.Accept:
+                    case ActionKind.accept:
                         s = Accept;
                         break;
-                    case ActionKind.Address:
+                    case ActionKind.address:
                         s = Address;
                         break;
-                    case ActionKind.BazaarVoice:
+                    case ActionKind.bazaarvoice:
                         s = BazaarVoice;
                         break;
-                    case ActionKind.FillBlank:
+                    case ActionKind.fillblank:
                         s = FillBlank;
                         break;
-                    case ActionKind.FocusGroup:
+                    case ActionKind.focusgroup:
                         s = FocusGroup;
                         break;
-                    case ActionKind.Grid:
+                    case ActionKind.grid:
                         s = Grid;
                         break;
-                    case ActionKind.GridCustom:
+                    case ActionKind.gridcustom:
                         s = GridCustom;
                         break;
-                    case ActionKind.GridRankScale:
+                    case ActionKind.gridrankscale:
                         s = GridRankScale;
                         break;
-                    case ActionKind.Manual:
+                    case ActionKind.manual:
                         s = Manual;
                         break;
-                    case ActionKind.MultipleChoice:
+                    case ActionKind.multiplechoice:
                         s = MultipleChoice;
                         break;
-                    case ActionKind.OpenEnded:
+                    case ActionKind.openended:
                         s = OpenEnded;
                         break;
-                    case ActionKind.PhotoAcquisition:
+                    case ActionKind.photoacquisition:
                         s = PhotoAcquisition;
                         break;
-                    case ActionKind.Poll:
+                    case ActionKind.poll:
                         s = Poll;
                         break;
-                    case ActionKind.Sampling:
+                    case ActionKind.sampling:
                         s = Sampling;
                         break;
-                    case ActionKind.Screening:
+                    case ActionKind.screening:
                         s = Screening;
                         break;
-                    case ActionKind.ShareLink:
+                    case ActionKind.sharelink:
                         s = ShareLink;
                         break;
-                    case ActionKind.SharePhoto:
+                    case ActionKind.sharephoto:
                         s = SharePhoto;
                         break;
-                    case ActionKind.ShareText:
+                    case ActionKind.sharetext:
                         s = ShareText;
                         break;
-                    case ActionKind.Sharing:
+                    case ActionKind.sharing:
                         s = Sharing;
                         break;
-                    case ActionKind.SplitTesting:
+                    case ActionKind.splittesting:
                         s = SplitTesting;
                         break;
-                    case ActionKind.Survey:
+                    case ActionKind.survey:
                         s = Survey;
                         break;
-                    case ActionKind.NorrotecPro:
+                    case ActionKind.suzypro:
                         s = NorrotecPro;
                         break;
-                    case ActionKind.ViewMedia:
+                    case ActionKind.viewmedia:
                         s = ViewMedia;
                         break;
-                    case ActionKind.WebVisit:
+                    case ActionKind.webvisit:
                         s = WebVisit;
                         break;
                     // Catches every kind not listed above and reports it as "Not Set". The value

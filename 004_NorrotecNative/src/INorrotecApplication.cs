@@ -14,6 +14,12 @@ using System.Collections.Concurrent;
 using Norrotec.Native.App.Implementation;
 using Country = Norrotec.Native.Models.App.Country;
 using Ethnicity = Norrotec.Native.Models.App.Ethnicity;
+using Parenting = Norrotec.Native.Models.App.Parenting;
+using Relationship = Norrotec.Native.Models.App.Relationship;
+using Education = Norrotec.Native.Models.App.Education;
+using Household = Norrotec.Native.Models.App.Household;
+using IncomeLevel = Norrotec.Native.Models.App.IncomeLevel;
+using Employment = Norrotec.Native.Models.App.Employment;
 using PersonaUserData = Norrotec.Native.Models.UI.Persona.PersonaUserData;
 
 namespace Norrotec.Native

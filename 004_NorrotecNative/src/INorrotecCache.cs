@@ -11,9 +11,9 @@ namespace Norrotec.Native
     public interface INorrotecCache
     {
         /// <summary>
-        /// The expiration sets how long an entry under key counts as fresh; fetch supplies new
-        /// data; force asks for a fetch whatever the cache state.
+        /// allowedDurationSinceLastFetch sets how long an entry under cacheType counts as fresh;
+        /// provideItems supplies new data; forceRefresh asks for a fetch whatever the cache state.
         /// </summary>
-        Task<List<TAppModel>> FetchAsync<TAppModel>(bool allowStale, string key, TimeSpan expiration, Func<Task<List<TAppModel>>> fetch, bool force = false) where TAppModel : RealmObject;
+        Task<List<TAppModel>> FetchAsync<TAppModel>(bool allowStale, string cacheType, TimeSpan allowedDurationSinceLastFetch, Func<Task<List<TAppModel>>> provideItems, bool forceRefresh = false) where TAppModel : RealmObject;
     }
 }

@@ -21,7 +21,6 @@ using Norrotec.Native.Pages.Redeem;
 using Norrotec.Native.Pages.Referrals;
 using Norrotec.Native.Pages.Registration;
 using Norrotec.Native.Pages.Survey;
-using Norrotec.Native.Services.Deprecated.Api;
 using Norrotec.Native.ViewModels;
 using Xamarin.Forms;
 
@@ -161,7 +160,7 @@ namespace Norrotec.Native
 
                     // The same user id is passed to Segment, Braze and AppCenter, so reports from
                     // all three can be matched to one user.
-                    SegmentAnalytics.Identify(uid);
+                    SegmentAnalytics.Identify(uid, null);
 
                     this.API.BrazeAnalytics.ChangeUser(uid);
                     
@@ -533,7 +532,7 @@ namespace Norrotec.Native
                     // A complete profile opens the overview page, and any other profile state
                     // opens the intro page. This needs CurrentUser and its profile to be set,
                     // which the caller ensures by only coming here with a signed-in user.
-                    if (thisUser.profile.profile_state == SDK.Models.ProfileState.Complete)
+                    if (thisUser.profile.profile_state == SDK.Models.ProfileState.complete)
                     {
                         if ((bindingContext is ProfileOverviewViewModel) == false)
                         {

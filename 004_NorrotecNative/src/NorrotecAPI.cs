@@ -22,10 +22,10 @@ namespace Norrotec.Native
         { }
 
         /// <summary>
-        /// The token is ignored and defaultText is always returned.
+        /// The token is ignored and defaultValue is always returned.
         /// </summary>
-        public string Localize(I18NToken token, string defaultText)
-            => defaultText;
+        public string Localize(I18NToken token, string defaultValue)
+            => defaultValue;
 
         public APP.INorrotecAnalytics Analytics
             => (Xamarin.Forms.Application.Current as MainApp).Analytics;

@@ -23,7 +23,14 @@ using Xamarin.Forms;
 using Exception = System.Exception;
 using Country = Norrotec.Native.Models.App.Country;
 using Ethnicity = Norrotec.Native.Models.App.Ethnicity;
+using Parenting = Norrotec.Native.Models.App.Parenting;
+using Relationship = Norrotec.Native.Models.App.Relationship;
+using Education = Norrotec.Native.Models.App.Education;
+using Household = Norrotec.Native.Models.App.Household;
+using IncomeLevel = Norrotec.Native.Models.App.IncomeLevel;
+using Employment = Norrotec.Native.Models.App.Employment;
 using PersonaUserData = Norrotec.Native.Models.UI.Persona.PersonaUserData;
+using PersonaRewardData = Norrotec.Native.Models.UI.Persona.PersonaRewardData;
 
 namespace Norrotec.Native
 {
@@ -367,7 +374,7 @@ namespace Norrotec.Native
 							{
 								using (var db = API.GetDatabase())
 								{
-                                    CurrentUser = SDKMapping.ToSDKModel(db.ReplaceUser(userResult.item));
+                                    CurrentUser = SDKMapping.ToSDKModel(db.ReplaceUser(userResult.item, false));
 								}
 								API.ViewPlatform.OnUserRefreshed();
 							}
@@ -429,7 +436,7 @@ namespace Norrotec.Native
 										try
 										{
 											var response = await api.Server.GetIsUpdateRequiredAsync(
-												playform: API.ViewPlatform.ShortName,
+												platform: API.ViewPlatform.ShortName,
 												version: API.ViewPlatform.VersionNumber);
 
 											// A failed response leaves _lastAppVersionCheck unset,
@@ -589,7 +596,7 @@ namespace Norrotec.Native
 									using(var db = API.GetDatabase())
 									{
 										// Check for cached data
-										var configCache = db.EnsureAppConfig();
+										var configCache = db.EnsureAppConfig(GenerateDefaultAppConfig);
 										// A null cache row leaves lastRefresh null, which counts
 										// as due now.
 										if(configCache != null)
@@ -697,7 +704,7 @@ namespace Norrotec.Native
 									if (previousUser.onboarding_status != (int)userResult.item.onboarding_status)
 										API.Analytics.TrackEvent("onboarding", "changed", $"{(OnboardingStatus)previousUser.onboarding_status}->{userResult.item.onboarding_status}");
 									// Update local user
-									db.ReplaceUser(userResult.item);
+									db.ReplaceUser(userResult.item, false);
 								}
 								// CurrentUser takes the server object directly, not a copy read
 								// back from the database as StartSession does.
@@ -721,7 +728,7 @@ namespace Norrotec.Native
 			return ExecuteFunction(
 				function: () =>
 				{
-					// VerificationKind.None is the default until remote config says otherwise.
+					// The first VerificationKind is the default until remote config says otherwise.
 					var config = new AppConfig()
 					{
 						feedback_url = "https://support.tapapp.example/hc/en-us/requests/new",
@@ -732,7 +739,7 @@ namespace Norrotec.Native
                         footer_bg = "#312C4B",
 						mission_bg = "#35C9F8",
                         tile_bg = "#241F3D",
-						verification_kind = VerificationKind.None,
+						verification_kind = default(VerificationKind),
                     };
                     // Create palette of color swatches
                     config.Swatches = new AppSwatch[] {
@@ -783,7 +790,7 @@ namespace Norrotec.Native
 					{
 						// Default data is seeded before the config and user are read, so an empty
 						// store still gives values.
-						db.EnsureDefaultData();
+						db.EnsureDefaultData(false, GenerateDefaultAppConfig);
 
 						// Ensure we are maintaining our stored configuration data
 						AppConfig = SDKMapping.ToSDKModel(db.EnsureAppConfig(GenerateDefaultAppConfig));
@@ -842,7 +849,7 @@ namespace Norrotec.Native
 						CoreUtility.FireAndForgetTask(
 							action: () =>
 							{
-								return MissionProtocol.FetchAllMissionsAsync(silent: true, forceRefresh: false);
+								return MissionProtocol.FetchAllMissionsAsync(isSilent: true, shouldForceRefresh: false);
 							});
 						API.Analytics.TrackEvent("profile completion", "app start", $"{CurrentUser.profile.profile_state}");
 						API.Analytics.TrackEvent("verification", "app start", $"{CurrentUser.verification_status}");
@@ -1022,7 +1029,7 @@ namespace Norrotec.Native
 					}
 
 					// Ensure this has not been set
-					api.CustomHeaders.Remove("accept-language");
+					api.CustomHeaders.RemoveAll(header => header.Key == "accept-language");
 
 					// If there is a current culture add it to the headers
 					if (!string.IsNullOrEmpty(CurrentCulture))
@@ -1392,12 +1399,12 @@ namespace Norrotec.Native
 			return ExecuteMethodOrSkipAsync(
 				action: async () =>
 				{
-					if (CurrentUser.tutorial_status!= TutorialStatus.Complete)
+					if (CurrentUser.tutorial_status!= TutorialStatus.completed)
 					{
 						// Before the tutorial is complete, only onboarding missions and the action
 						// variants the app can render are requested.
-						string missionKinds = string.Join(",", MissionKind.Onboarding, MissionKind.OnboardingQ5, MissionKind.OnboardingUserQualifierWordCloud, MissionKind.OnboardingSharing);
-						string actionKindVariants = string.Join(",", ActionKindVariant.NativeNotificationSingleChoice, ActionKindVariant.AudibleTimerWebView, ActionKindVariant.NativeNotificationMultipleChoice, ActionKindVariant.LinkClickList, ActionKindVariant.Faq, ActionKindVariant.UnorderedList, ActionKindVariant.WordCloud, ActionKindVariant.SurveyDragAndDropImages);
+						string missionKinds = string.Join(",", MissionKind.profiling_survey, MissionKind.sharing);
+						string actionKindVariants = string.Join(",", ActionKindVariant.multiplechoice_standard, ActionKindVariant.multiplechoice_rating, ActionKindVariant.openended, ActionKindVariant.grid_scale, ActionKindVariant.grid_rank, ActionKindVariant.photoacquisition);
 						var missionsResult = await ExecuteSDK((api) => {
 							return api.Mission.GetAllAvailableAsync(pageSize: 50, pageSizeStep: 9, missionKind: missionKinds, actionKindVariants: actionKindVariants);
 						});
@@ -1441,7 +1448,7 @@ namespace Norrotec.Native
 					else
 					{
 						var tutorialMissionsResult = await ExecuteSDK((api) => {
-							return api.Tutorial.FindAvailableAsync(pageNumber: 0, pageSize: 9);
+							return api.Tutorial.FindAvailableAsync(skip: 0, take: 9);
 						});
 						if (tutorialMissionsResult.IsSuccess())
 						{
@@ -1449,7 +1456,7 @@ namespace Norrotec.Native
 							// takes over.
 							if (tutorialMissionsResult.items.Count == 0)
 							{
-								await MissionProtocol.FetchAllMissionsAsync(silent: silent, forceRefresh: false);
+								await MissionProtocol.FetchAllMissionsAsync(isSilent: silent, shouldForceRefresh: false);
 							}
 							else
 							{
@@ -1503,15 +1510,15 @@ namespace Norrotec.Native
 								{
 									switch(action.action_kind)
 									{
-										case ActionKind.Question:
+										case ActionKind.multiplechoice:
 											return action;
-										case ActionKind.Estimate:
+										case ActionKind.openended:
 											return action;
-										case ActionKind.Share:
+										case ActionKind.sharing:
 											return action;
-										case ActionKind.Survey:
+										case ActionKind.survey:
 											return action;
-										case ActionKind.Screen:
+										case ActionKind.screening:
 											return action;
 										default:
 											return null;

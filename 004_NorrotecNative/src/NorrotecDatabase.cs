@@ -6,13 +6,11 @@ using Norrotec.Native.App.Implementation;
 using Norrotec.Native.Core;
 using Norrotec.Native.Models.App;
 using Norrotec.SDK.Models;
+using User = Norrotec.Native.Models.App.User;
+using Mission = Norrotec.Native.Models.App.Mission;
 
 namespace Norrotec.Native
 {
-    public interface INorrotecDatabase : IDisposable
-    {
-    }
-
     /// <summary>
     /// Each public call is routed through the base class wrappers under its own method name.
     /// </summary>

@@ -15,6 +15,7 @@ using ParentingInfo = Norrotec.Native.Models.App.Parenting;
 using RelationshipInfo = Norrotec.Native.Models.App.Relationship;
 using State = Norrotec.SDK.Models.State;
 using StateProvience = Norrotec.Native.Models.App.StateProvience;
+using User = Norrotec.Native.Models.App.User;
 
 namespace Norrotec.Native
 {
@@ -154,7 +155,7 @@ namespace Norrotec.Native
 
             // A lifted comparison on a null status is false. A missing status therefore leaves the
             // stored value untouched, and values below Not_Started are also skipped.
-            if (user.tutorial_status >= TutorialStatus.Not_Started)
+            if (user.tutorial_status >= TutorialStatus.not_applicable)
             {
                 result.tutorial_status = (int)user.tutorial_status.Value;
             }
@@ -690,16 +691,16 @@ namespace Norrotec.Native
             result.longest_login_streak = response.Data.streak_longest_count;
             result.gift_cards_redeemed_amount = response.Data.gift_cards_redeemed;
 
-            // Only the two DISPLAY values turn gamified rewards on, and that includes the expired
-            // one. Any unknown value falls to the default and turns them off.
+            // Only prizes and badges turn gamified rewards on. Any other value falls to the
+            // default and turns them off.
             switch (response.Data.rewards_beta)
             {
-                case Models.RewardsType.NOT_EXIST:
-                case Models.RewardsType.NO_GAMIFICATION:
+                case Models.RewardsType.not_included:
+                case Models.RewardsType.control:
                     result.is_gamified_rewards_enabled = false;
                     break;
-                case Models.RewardsType.DISPLAY_GAMIFICATION:
-                case Models.RewardsType.DISPLAY_GAMIFICATION_EXPIRED:
+                case Models.RewardsType.prizes:
+                case Models.RewardsType.badges:
                     result.is_gamified_rewards_enabled = true;
                     break;
                 default:
@@ -710,8 +711,8 @@ namespace Norrotec.Native
             result.total_taps = response.Data.taps_total;
             result.user_id = response.Data.user_id;
 
-            // The raw rewards value is kept as well, so the expired state can still be told apart
-            // from the active one even though both enable gamification.
+            // The raw rewards value is kept as well, so prizes can still be told apart from
+            // badges even though both enable gamification.
             result.rewards_type = (int)response.Data.rewards_beta;
 
             return result;

@@ -71,15 +71,15 @@ namespace Norrotec.Native
             {
                 switch (action.action_kind)
                 {
-                    case ActionKind.open_ended:
+                    case ActionKind.openended:
                         return "open_ended";
-                    case ActionKind.multiple_choice:
+                    case ActionKind.multiplechoice:
                         // Only min_choices above 1 counts as multi-select. A question with
                         // min_choices of 0 or 1 is labelled single select.
                         if (action.multiple_choice.min_choices > 1)
                             return "multiple_choice_multi_select";
                         return "multiple_choice_single_select";
-                    case ActionKind.structure_grid:
+                    case ActionKind.grid:
                         switch (action.grid.grid_kind)
                         {
                             case ActionStructureGridKind.scale:
@@ -90,7 +90,7 @@ namespace Norrotec.Native
                             default:
                                 return "grid_open";
                         }
-                    case ActionKind.one_stop_shop:
+                    case ActionKind.photoacquisition:
                         return "photo_acquisition";
                     // Other kinds fall back to the enum member name, so adding or renaming an
                     // ActionKind member changes the label without touching this switch.

@@ -89,12 +89,12 @@ namespace Norrotec.Native
         #region Mission
 
         /// <summary>
-        /// These four kinds are the ones treated as multi-step. Any kind added later counts as
+        /// These two kinds are the ones treated as multi-step. Any kind added later counts as
         /// single-step until it is listed here.
         /// </summary>
         public static bool IsMultiActionMission(this MissionKind missionKind)
         {
-            if (missionKind == MissionKind.AdditionalDataCapture || missionKind == MissionKind.SurveysCati || missionKind == MissionKind.SurveysInTheWild || missionKind == MissionKind.UploadForPay)
+            if (missionKind == MissionKind.survey || missionKind == MissionKind.profiling_survey)
             {
                 return true;
             }

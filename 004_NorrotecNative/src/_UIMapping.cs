@@ -432,18 +432,18 @@ namespace Norrotec.Native
             userData.TotalTaps = personaResponse.Data.taps_total;
             userData.RewardsType = personaResponse.Data.rewards_beta;
 
-            // Gamified rewards are enabled only for the two beta types. Standard and any
+            // Gamified rewards are enabled only for badges and prizes. not_included and any
             // unrecognised value both disable them.
             switch (userData.RewardsType)
             {
-                case Models.RewardsType.standard:
+                case Models.RewardsType.not_included:
                 default:
                     userData.IsGamifiedRewardsEnabled = false;
                     break;
-                case Models.RewardsType.gamifiedBeta1:
+                case Models.RewardsType.badges:
                     userData.IsGamifiedRewardsEnabled = true;
                     break;
-                case Models.RewardsType.gamifiedBeta2:
+                case Models.RewardsType.prizes:
                     userData.IsGamifiedRewardsEnabled = true;
                     break;
             }

@@ -50,12 +50,12 @@ namespace Norrotec.Native.Droid
             Window?.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             base.OnCreate(savedInstanceState);
             CrossCurrentActivity.Current.Init(Application);
-            Platform.Init(this, savedInstanceState);
+            Xamarin.Essentials.Platform.Init(this, savedInstanceState);
             // The lambda resolves the activity on every call, so dialogs follow whichever activity
             // CrossCurrentActivity tracks at that moment.
             UserDialogs.Init(() => CrossCurrentActivity.Current.Activity);
             Rg.Plugins.Popup.Popup.Init(this);
-            Platform.Init(this, savedInstanceState);
+            Xamarin.Essentials.Platform.Init(this, savedInstanceState);
             Forms.Init(this, savedInstanceState);
             CachedImageRenderer.Init(null);
 
@@ -86,7 +86,7 @@ namespace Norrotec.Native.Droid
         {
             CoreUtility.ExecuteMethod(nameof(MainActivity) + "." + nameof(OnRequestPermissionsResult), () =>
             {
-                Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+                Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
                 base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             }, null);
         }

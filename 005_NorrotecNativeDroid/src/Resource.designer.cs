@@ -9,6 +9,51 @@ namespace Norrotec.Native.Droid
             }
         }
 
+        public class Drawable
+        {
+            public const int fb_facebook_color = 2131230720;
+
+            static Drawable()
+            {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Drawable()
+            {
+            }
+        }
+
+        public class Layout
+        {
+            public const int FacebookLoginButton = 2131427328;
+            public const int Tabbar = 2131427329;
+            public const int Toolbar = 2131427330;
+
+            static Layout()
+            {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Layout()
+            {
+            }
+        }
+
+        public class Style
+        {
+            public const int MainTheme = 2131755008;
+            public const int MainTheme_Splash = 2131755009;
+
+            static Style()
+            {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Style()
+            {
+            }
+        }
+
         public class Xml
         {
             public const int file_paths = 2131820544;

@@ -11,6 +11,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using Switch = Xamarin.Forms.Switch;
 
 namespace Norrotec.StandIn.Device
 {
@@ -19,12 +20,25 @@ namespace Norrotec.StandIn.Device
         private readonly ScreenReader _reader = new ScreenReader();
         private readonly HashSet<Page> _shownPages = new HashSet<Page>();
         private readonly System.Runtime.CompilerServices.ConditionalWeakTable<VisualElement, object> _focusHooked = new System.Runtime.CompilerServices.ConditionalWeakTable<VisualElement, object>();
+        private readonly System.Runtime.CompilerServices.ConditionalWeakTable<View, object> _renderers = new System.Runtime.CompilerServices.ConditionalWeakTable<View, object>();
         private VisualElement _focused;
+
+        // What the app handed outside itself (there are no other apps on this phone): shown under the screen.
+        private static readonly (string What, Func<System.Collections.IList> List)[] Outside =
+        {
+            ("the app opened", () => (System.Collections.IList)Android.App.ActivityThread.StartedActivities),
+            ("the browser opened", () => (System.Collections.IList)Xamarin.Essentials.Browser.Opened),
+            ("the app launched", () => (System.Collections.IList)Xamarin.Essentials.Launcher.Opened),
+            ("the share sheet got", () => (System.Collections.IList)Xamarin.Essentials.Share.Shared),
+        };
+
+        private readonly int[] _outsideMarks = new int[Outside.Length];
 
         private Phone()
         {
             Ui = new UiThread();
             Ui.AfterWork = SyncPageLifecycle;
+            _reader.NativeButtonOf = NativeButtonOf;
             HttpWatch.Start();
         }
 
@@ -72,7 +86,7 @@ namespace Norrotec.StandIn.Device
 
         private async Task LaunchAsync(string deepLink)
         {
-            _reader.ToastMark = await Ui.Run(() => Dialogs?.Toasts.Count ?? 0);
+            await Ui.Run(MarkShown);
 
             // Android: the process starts with Application.onCreate, then the launcher activity.
             await Ui.Run(() =>
@@ -157,10 +171,25 @@ namespace Norrotec.StandIn.Device
         {
             var shot = await Ui.Run(() =>
             {
+                if (Activity != null && Activity.IsFinishing)
+                {
+                    return new ScreenShot { Text = "(MainActivity has finished: the app is closed)\n", Items = new List<ScreenItem>() };
+                }
                 var screen = _reader.Read();
                 foreach (var item in screen.Items)
                 {
                     HookFocus(item.Element as VisualElement);
+                }
+                for (int o = 0; o < Outside.Length; o++)
+                {
+                    var list = Outside[o].List();
+                    lock (list)
+                    {
+                        for (int i = Math.Min(_outsideMarks[o], list.Count); i < list.Count; i++)
+                        {
+                            screen.Text += "(" + Outside[o].What + " " + ScreenReader.OneLine(list[i]?.ToString()) + ")\n";
+                        }
+                    }
                 }
                 return screen;
             });
@@ -305,10 +334,20 @@ namespace Norrotec.StandIn.Device
             }
             await Ui.Run(() =>
             {
-                _reader.ToastMark = Dialogs?.Toasts.Count ?? 0;
+                MarkShown();
                 action();
             });
             return await ScreenAsync();
+        }
+
+        /// <summary>Toasts and outside apps shown so far are gone from the screen once the user acts.</summary>
+        private void MarkShown()
+        {
+            _reader.ToastMark = Dialogs?.Toasts.Count ?? 0;
+            for (int o = 0; o < Outside.Length; o++)
+            {
+                _outsideMarks[o] = Outside[o].List().Count;
+            }
         }
 
         private ScreenItem Item(int number)
@@ -423,6 +462,12 @@ namespace Norrotec.StandIn.Device
                 case ItemKind.DialogButton:
                     Dialogs?.Current?.Answer(item.Index);
                     break;
+                case ItemKind.NativeButton:
+                    _reader.NativeButton(item)?.PerformClick();
+                    break;
+                case ItemKind.Background:
+                    _ = ((Rg.Plugins.Popup.Pages.PopupPage)item.Element).SendBackgroundClick();
+                    break;
             }
         }
 
@@ -522,10 +567,10 @@ namespace Norrotec.StandIn.Device
             return -1;
         }
 
-        /// <summary>Back on an open dialog: Android cancels it (the last button: Cancel, or OK on an alert).</summary>
+        /// <summary>Back on an open dialog: Android cancels it (an alert is acknowledged, a confirmation refused).</summary>
         private static void CancelDialog(Acr.UserDialogs.PendingDialog dialog)
         {
-            dialog.Answer(dialog.Buttons.Count - 1);
+            dialog.Cancel();
         }
 
         #endregion
@@ -553,6 +598,30 @@ namespace Norrotec.StandIn.Device
                 _focused = null;
             }
             ((IVisualElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+        }
+
+        /// <summary>
+        /// The renderer Android builds for an app view that has one exported (once per view, when it is
+        /// first on the screen); its native control when that is a button.
+        /// </summary>
+        private Android.Widget.Button NativeButtonOf(View view)
+        {
+            if (!_renderers.TryGetValue(view, out var renderer))
+            {
+                try
+                {
+                    renderer = Xamarin.Forms.Internals.Registrar.Registered.GetHandlerTypeForObject(view) == null
+                        ? null
+                        : Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(view, Activity);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("[device] no renderer for " + view.GetType().Name + ": " + e.Message);
+                    renderer = null;
+                }
+                _renderers.Add(view, renderer);
+            }
+            return renderer?.GetType().GetProperty("Control")?.GetValue(renderer) as Android.Widget.Button;
         }
 
         /// <summary>Answers the app's own Focus()/Unfocus() calls on a field, as its renderer would.</summary>

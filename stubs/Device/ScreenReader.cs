@@ -32,6 +32,8 @@ namespace Norrotec.StandIn.Device
         Tab,
         Toolbar,
         DialogButton,
+        Background,
+        NativeButton,
     }
 
     /// <summary>One numbered thing on the screen.</summary>
@@ -75,6 +77,11 @@ namespace Norrotec.StandIn.Device
         private StringBuilder _text;
         private List<ScreenItem> _items;
         private string _lastLabel;
+
+        /// <summary>The native button an app view is drawn as (its platform renderer's control), if any.</summary>
+        public Func<View, Android.Widget.Button> NativeButtonOf { get; set; }
+
+        public Android.Widget.Button NativeButton(ScreenItem item) => item.Item as Android.Widget.Button;
 
         /// <summary>Index into the dialogs' toast list from which toasts are still on the screen.</summary>
         public int ToastMark { get; set; }
@@ -126,6 +133,10 @@ namespace Norrotec.StandIn.Device
                 {
                     Line(0, "popup " + PageName(popup));
                     WalkPage(popup);
+                    if (popup.CloseWhenBackgroundIsClicked)
+                    {
+                        Add(1, ItemKind.Background, popup, "outside", "tap outside the popup");
+                    }
                     covered = true;
                 }
             }
@@ -221,10 +232,6 @@ namespace Norrotec.StandIn.Device
                     return navigationPage.CurrentPage;
                 case FlyoutPage flyoutPage:
                     return flyoutPage.IsPresented ? flyoutPage.Flyout : flyoutPage.Detail;
-#pragma warning disable CS0618
-                case MasterDetailPage masterDetailPage:
-                    return masterDetailPage.IsPresented ? masterDetailPage.Master : masterDetailPage.Detail;
-#pragma warning restore CS0618
                 case TabbedPage tabbedPage:
                     return tabbedPage.CurrentPage;
                 case CarouselPage carouselPage:
@@ -261,6 +268,19 @@ namespace Norrotec.StandIn.Device
         }
 
         private void Walk(Element element, int depth, bool insideTap)
+        {
+            try
+            {
+                WalkElement(element, depth, insideTap);
+            }
+            catch (Exception e)
+            {
+                // What cannot be drawn shows as such; the rest of the screen still reads.
+                Line(depth, "(" + element.GetType().Name + " could not be shown: " + e.GetType().Name + ": " + OneLine(e.Message) + ")");
+            }
+        }
+
+        private void WalkElement(Element element, int depth, bool insideTap)
         {
             if (element is VisualElement visual && !visual.IsVisible)
             {
@@ -365,10 +385,23 @@ namespace Norrotec.StandIn.Device
                 return;
             }
 
-            foreach (var child in Children(element))
+            var children = Children(element);
+            if (element is View leaf && !children.Any() && !IsFormsType(leaf.GetType()) && NativeButtonOf?.Invoke(leaf) is Android.Widget.Button nativeButton)
+            {
+                // A control of the app drawn by its own renderer as a native button (e.g. the Facebook login button).
+                var caption = string.IsNullOrWhiteSpace(nativeButton.Text) ? leaf.GetType().Name : nativeButton.Text;
+                Add(depth, ItemKind.NativeButton, leaf, caption, "button " + Quote(caption), item: nativeButton);
+                return;
+            }
+            foreach (var child in children)
             {
                 Walk(child, depth, insideTap);
             }
+        }
+
+        private static bool IsFormsType(Type type)
+        {
+            return type.Namespace != null && type.Namespace.StartsWith("Xamarin.Forms", StringComparison.Ordinal);
         }
 
         private void WalkLabel(Label label, int depth, bool insideTap)
@@ -466,8 +499,8 @@ namespace Norrotec.StandIn.Device
                 case EntryCell entryCell:
                     texts.Add(entryCell.Label + " " + Quote(entryCell.Placeholder) + " = " + Quote(entryCell.Text));
                     break;
-                case ViewCell viewCell:
-                    CollectTexts(viewCell.View, texts);
+                case ViewCell cellWithView:
+                    CollectTextsOf(cellWithView.View, texts);
                     break;
             }
             texts = texts.Where(t => !string.IsNullOrWhiteSpace(t)).ToList();
@@ -568,7 +601,7 @@ namespace Norrotec.StandIn.Device
                 var texts = new List<string>();
                 if (view != null)
                 {
-                    CollectTexts(view, texts);
+                    CollectTextsOf(view, texts);
                 }
                 else
                 {
@@ -702,44 +735,44 @@ namespace Norrotec.StandIn.Device
             bool interactive = false;
             foreach (var child in Children(element))
             {
-                if (child is VisualElement visual && !visual.IsVisible)
-                {
-                    continue;
-                }
-                switch (child)
-                {
-                    case Label label:
-                        var text = LabelText(label);
-                        if (!string.IsNullOrWhiteSpace(text))
-                        {
-                            texts.Add(OneLine(text));
-                        }
-                        interactive |= TapOf(label) != null;
-                        continue;
-                    case Button button:
-                        texts.Add(button.Text);
-                        interactive = true;
-                        continue;
-                    case InputView _:
-                    case Picker _:
-                    case DatePicker _:
-                    case TimePicker _:
-                    case Switch _:
-                    case CheckBox _:
-                    case Slider _:
-                    case Stepper _:
-                    case ItemsView _:
-                    case ListView _:
-                        interactive = true;
-                        continue;
-                }
-                if (child is View view && TapOf(view) != null)
-                {
-                    interactive = true;
-                }
-                interactive |= CollectTexts(child, texts);
+                interactive |= CollectTextsOf(child, texts);
             }
             return interactive;
+        }
+
+        /// <summary>Texts a user sees on an element and inside it; true when there is something to use.</summary>
+        private static bool CollectTextsOf(Element element, List<string> texts)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+            {
+                return false;
+            }
+            switch (element)
+            {
+                case Label label:
+                    var text = LabelText(label);
+                    if (!string.IsNullOrWhiteSpace(text))
+                    {
+                        texts.Add(OneLine(text));
+                    }
+                    return TapOf(label) != null;
+                case Button button:
+                    texts.Add(button.Text);
+                    return true;
+                case InputView _:
+                case Picker _:
+                case DatePicker _:
+                case TimePicker _:
+                case Switch _:
+                case CheckBox _:
+                case Slider _:
+                case Stepper _:
+                case ItemsView _:
+                case ListView _:
+                    return true;
+            }
+            bool interactive = element is View view && TapOf(view) != null;
+            return CollectTexts(element, texts) | interactive;
         }
 
         private static string ImagesOf(Element element)
@@ -796,10 +829,9 @@ namespace Norrotec.StandIn.Device
         {
             for (var e = element; e != null && !(e is Page); e = e.Parent)
             {
-                var type = e.GetType();
-                if (type.Namespace == null || !type.Namespace.StartsWith("Xamarin.Forms", StringComparison.Ordinal))
+                if (!IsFormsType(e.GetType()))
                 {
-                    return type.Name;
+                    return e.GetType().Name;
                 }
             }
             return element.GetType().Name;

@@ -93,7 +93,7 @@ namespace Norrotec.Native.App
 
         void TrackRewardOrderSubmitted(RedeemCardItem redeemCardItem);
 
-        void TrackDashboardViewed(int activeTilesCount);
+        void TrackDashboardViewed(int availableActionsCount);
 
         /// <summary>
         /// verificationID is optional and can be left null.

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Norrotec.Native.Elements;
-using Norrotec.Native.SDK.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

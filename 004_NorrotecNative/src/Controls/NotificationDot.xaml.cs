@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norrotec.Native.Controls
 {
-    [XamlFilePath("Controls\\NotificationDot.xaml")]
     public partial class NotificationDot : BaseContentView
     {
         #region Properties

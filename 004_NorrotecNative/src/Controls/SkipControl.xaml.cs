@@ -2,15 +2,11 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Interfaces;
-using Norrotec.Native.Services;
 
-using Norrotec.Analytics;
 
 [assembly: XamlCompilation(XamlCompilationOptions.Compile)]
 namespace Norrotec.Native.Controls
 {
-	[XamlFilePath("Controls\\SkipControl.xaml")]
 	public partial class SkipControl : BaseContentView
 	{
 		/// <summary>

@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norrotec.Native.Controls
 {
-	[XamlFilePath("Controls\\SvgImageView.xaml")]
 	public partial class SvgImageView : BaseContentView
 	{
 		public static readonly BindableProperty ImageSourceProperty = BindableProperty.Create("ImageSource", typeof(string), typeof(SvgImageView), null, BindingMode.OneWay);

@@ -28,6 +28,18 @@ namespace Norrotec.Native.Controls
         private string _remainingText = string.Empty;
         private bool _isTextValid = false;
 
+        /// <summary>
+        /// Touches on the composer's own parts keep the editor active; of those, the dismiss button
+        /// ends editing in DismissMode.
+        /// </summary>
+        public TextComposer() : base(nameof(TextComposer))
+        {
+            InitializeComponent();
+
+            _keepEditorActiveElements = new List<VisualElement> { slRoot, txtInput, gdBottom, pbText, lblRemaining, vwSubmit, btnSubmit, vwDismiss, btnDismiss, colorBar };
+            _dismissElements = new List<VisualElement> { vwDismiss, btnDismiss };
+        }
+
         public int CurrentTextLength
         {
             get => _currentTextLength;

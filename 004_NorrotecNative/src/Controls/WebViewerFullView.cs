@@ -6,13 +6,8 @@ using FFImageLoading.Svg.Forms;
 using Newtonsoft.Json;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
-using Norrotec.Native.Constants;
-using Norrotec.Native.Controls.ColorPicker;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Extensions;
-using Norrotec.Native.Interfaces;
 using Norrotec.Native.Models;
-using Norrotec.Native.Utils;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -92,7 +92,7 @@ namespace Norrotec.Native.Core
                 ItemResult<ActionSlim, UserSlim, ActionSubmitDetail> result;
                 // Tutorial users answer through the tutorial endpoint; everyone else uses the
                 // normal action endpoint.
-                if (API.Application.CurrentUser.tutorial_status == TutorialStatus.InProgress)
+                if (API.Application.CurrentUser.tutorial_status == TutorialStatus.in_progress)
                 {
                     result = await API.Application.ExecuteSDK((sdk) => sdk.TutorialResponse.RespondToActionAsync(input));
                 }else
@@ -412,7 +412,7 @@ namespace Norrotec.Native.Core
 
                         RemoveMissionByID(mission.mission_id);
 
-                        mission.mission_status = MissionStatus.Completed;
+                        mission.mission_status = MissionStatus.complete;
                         API.SegmentAnalytics.TrackMissionCompleted(mission);
                         API.SegmentAnalytics.IdentifyWithPoints(result.meta.total_points);
 

@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using Norrotec.Native.Pages.General;
-using Norrotec.Native.Services;
 using Norrotec.Native.ViewModels;
 using Xamarin.Forms;
 

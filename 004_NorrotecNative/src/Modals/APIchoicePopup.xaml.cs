@@ -1,5 +1,3 @@
-using API.Database.Models;
-using API.Services;
 using Rg.Plugins.Popup.Services;
 using Rg.Plugins.Popup.Pages;
 using System;
@@ -164,7 +162,7 @@ namespace Norrotec.Native.Modals
                     await PopupNavigation.Instance.PopAllAsync();
 
                     /// END THE SESSION FOR A FRESH NEW AUTH
-                    API.Application.EndSession(true);
+                    API.Application.EndSession(true, true);
 
                     /// let the user know what's up
                     string envString = _isProdTemporary ? "Production" : "Development";

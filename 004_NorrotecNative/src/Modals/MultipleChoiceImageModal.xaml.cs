@@ -1,13 +1,9 @@
-using Norrotec.Native.Base;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Interfaces;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Norrotec.Native.Modals.Helpers;
-using Norrotec.Native.Service.Utilities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,7 +1,6 @@
 using System;
 using Lottie.Forms;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Extensions;
 using Norrotec.Native.ViewModels;
 using Norrotec.SDK.Models;
 using Xamarin.Forms;
@@ -15,7 +14,7 @@ namespace Norrotec.Native.Modals
         private Command _imageLoadedCommand;
         private Command _imageErrorCommand;
 
-        public ViewPhotoModal(MissionSlim mission) : base(pageName: nameof(ViewPhotoModal))
+        public ViewPhotoModal(MissionSlim mission) : base(trackprefix: nameof(ViewPhotoModal))
         {
             InitializeComponent();
             ViewModel = new ViewPhotoModalViewModel(Navigation, mission);

@@ -1,12 +1,9 @@
-using Norrotec.Native.Classes;
-using Norrotec.Native.Services.Extensions;
 
 using Xamarin.Forms;
 
 using Norrotec.Native.Elements;
 using Norrotec.Native.ViewModels;
 
-using static Norrotec.Native.Services.Logger.LoggerService;
 
 namespace Norrotec.Native.Pages
 {

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Norrotec.Native.Models;
 using Norrotec.Native.Core;
-using Norrotec.Native.Core.Services;
 
 namespace Norrotec.Native.Pages
 {

@@ -2,7 +2,7 @@ using Norrotec.Native.Core;
 using Norrotec.Native.Models.UI;
 using Xamarin.Forms;
 
-namespace Norrotec.Native.Pages
+namespace Norrotec.Native.Controls.Menu
 {
     public class MenuDataTemplateSelector : DataTemplateSelector
     {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Norrotec.Native.Core;
-using Norrotec.Native.FFImage;
 using Norrotec.Native.Models.App;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.Pages;

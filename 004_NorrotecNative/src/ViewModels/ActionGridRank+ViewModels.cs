@@ -7,7 +7,6 @@ using Norrotec.Native.Views;
 using System.Linq;
 using System.Threading.Tasks;
 using Norrotec.SDK.Models.Requests;
-using ProgressRing.Plugin.Forms.Abstractions;
 using Norrotec.Native.Helpers;
 
 namespace Norrotec.Native.ViewModels

@@ -6,7 +6,7 @@ using Norrotec.Native.Core;
 using Norrotec.SDK;
 using Norrotec.SDK.Models;
 using Xamarin.Forms;
-using static Norrotec.SDK.Models.Requests;
+using Norrotec.SDK.Models.Requests;
 
 namespace Norrotec.Native.ViewModels
 {

@@ -1,3 +1,4 @@
+using Norrotec.SDK;
 using Norrotec.SDK.Models;
 using Norrotec.SDK.Models.Requests;
 using System;
@@ -338,7 +339,7 @@ namespace Norrotec.Native.ViewModels
                 var action = this.Route.Mission.first_action;
 
                 this.IsImageChoice = action.multiple_choice.image_answers;
-                this.IsMonadic = action.multiple_choice.multiple_choice_kind == ActionStructureMultipleChoiceKind.Monadic;
+                this.IsMonadic = action.multiple_choice.multiple_choice_kind == ActionStructureMultipleChoiceKind.rating;
 
                 // A zero limit is raised to 1. This changes the shared action object, so these
                 // limits stay at least 1 for GeneratePrompt, validation and TrackScreen.
@@ -494,7 +495,7 @@ namespace Norrotec.Native.ViewModels
                     {
                         question = action.multiple_choice.question,
                         randomize = action.multiple_choice.randomize,
-                        grid_kind = ActionStructureGridKind.NumericScale,
+                        grid_kind = ActionStructureGridKind.scale,
                         columns = action
                             .multiple_choice
                             .options

@@ -1,5 +1,4 @@
 using Norrotec.Native.Helpers;
-using Norrotec.Native.Messages;
 using Norrotec.SDK;
 using Norrotec.SDK.Models;
 using Norrotec.SDK.Models.Requests;
@@ -155,28 +154,28 @@ namespace Norrotec.Native.ViewModels
 				// per attempt. A validation value not listed here applies no format rule.
 				switch (Action.open_ended.validation)
 				{
-					case ValidationType.Email:
+					case ValidationType.email:
 						if (!ValidationUtility.IsValidEmail(Response))
 						{
 							API.Dialogs.Alert(Text_Mission_InvalidEmail);
 							return false;
 						}
 						break;
-					case ValidationType.Integer:
+					case ValidationType.integer:
 						if (!ValidationUtility.IsValidInteger(Response))
 						{
 							API.Dialogs.Alert(Text_Mission_InvalidInteger);
 							return false;
 						}
 						break;
-					case ValidationType.Number:
+					case ValidationType.number:
 						if (!ValidationUtility.IsValidNumber(Response))
 						{
 							API.Dialogs.Alert(Text_Mission_InvalidNumber);
 							return false;
 						}
 						break;
-					case ValidationType.PhoneNumber:
+					case ValidationType.phone:
 						if (!ValidationUtility.IsValidPhoneNumber(Response))
 						{
 							API.Dialogs.Alert(Text_Mission_InvalidPhoneNumber);

@@ -27,6 +27,7 @@ using Norrotec.Native.Pages.Actions.Fragments;
 using Norrotec.SDK;
 using Norrotec.SDK.Models;
 using Norrotec.SDK.Models.Requests;
+using DevicePlatform = Xamarin.Essentials.DevicePlatform;
 
 namespace Norrotec.Native.ViewModels
 {
@@ -382,7 +383,7 @@ namespace Norrotec.Native.ViewModels
 
             // A pre-signed URL is requested for this action before any bytes are sent. If it
             // fails, nothing is uploaded and false is returned.
-            var uploadResult = await API.Application.ExecuteSDK((sdk) => sdk.Asset.GetUploadInfo(AssetType.Photo, AssetPurpose.Answer, "mobile_upload.jpg", action_id: Action.action_id)); ;
+            var uploadResult = await API.Application.ExecuteSDK((sdk) => sdk.Asset.GetUploadInfo(AssetType.image, AssetPurpose.action_response, "mobile_upload.jpg", action_id: Action.action_id)); ;
 
             if (!uploadResult.IsSuccess())
             {

@@ -7,13 +7,13 @@ using Norrotec.Native.Core;
 using Norrotec.Native.Models.App;
 using Norrotec.Native.Modals;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Views.Actions;
 using Norrotec.SDK;
 using Norrotec.SDK.Models;
 using Norrotec.SDK.Models.Requests;
 using Xamarin.Forms;
 
 using DisplayTypeOption = Norrotec.Native.Controls.Fabs.ViewLink.DisplayTypeOption;
+using Mission = Norrotec.Native.Models.App.Mission;
 
 namespace Norrotec.Native.ViewModels
 {
@@ -49,7 +49,7 @@ namespace Norrotec.Native.ViewModels
         /// onboarding nor the tutorial marked Completed.
         /// </summary>
         public bool IsSkipVisible =>
-            !Route.Mission.mission_kind.IsMultiActionMission() && !(API.Application.CurrentUser.onboarding_status == OnboardingStatus.Completed || API.Application.CurrentUser.tutorial_status == TutorialStatus.Completed);
+            !Route.Mission.mission_kind.IsMultiActionMission() && !(API.Application.CurrentUser.onboarding_status == OnboardingStatus.completed || API.Application.CurrentUser.tutorial_status == TutorialStatus.completed);
 
         public bool IsPrerollVisible
         {
@@ -58,10 +58,10 @@ namespace Norrotec.Native.ViewModels
                 // A null Action or a kind not listed here counts as no intro item.
                 switch (Action?.preroll_kind)
                 {
-                    case PreRollKind.Display:
-                    case PreRollKind.Image:
-                    case PreRollKind.Video:
-                    case PreRollKind.Link:
+                    case PreRollKind.text:
+                    case PreRollKind.image:
+                    case PreRollKind.video:
+                    case PreRollKind.link:
                         return true;
                     default:
                         return false;
@@ -75,15 +75,15 @@ namespace Norrotec.Native.ViewModels
             {
                 switch (Action?.preroll_kind)
                 {
-                    case PreRollKind.None:
+                    case PreRollKind.none:
                         return DisplayTypeOption.None;
-                    case PreRollKind.Display:
+                    case PreRollKind.text:
                         return DisplayTypeOption.Text;
-                    case PreRollKind.Image:
+                    case PreRollKind.image:
                         return DisplayTypeOption.Image;
-                    case PreRollKind.Video:
+                    case PreRollKind.video:
                         return DisplayTypeOption.Video;
-                    case PreRollKind.Link:
+                    case PreRollKind.link:
                         return DisplayTypeOption.Link;
                     default:
                         return DisplayTypeOption.None;
@@ -194,7 +194,7 @@ namespace Norrotec.Native.ViewModels
 
                 // With an intro item and no answers yet, having seen the intro is enough to ask
                 // before losing changes.
-                if (!questionStarted && Action.preroll_kind != PreRollKind.None)
+                if (!questionStarted && Action.preroll_kind != PreRollKind.none)
                 {
                     questionStarted = PreRollSeen;
                 }

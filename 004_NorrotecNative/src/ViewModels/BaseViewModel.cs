@@ -10,8 +10,6 @@ using System;
 using System.Linq;
 
 using System.Threading.Tasks;
-using Norrotec.Native.Models.Core;
-using Norrotec.Native.Models.Generic.Requests;
 using Norrotec.Native.Models.UI;
 
 namespace Norrotec.Native.ViewModels
@@ -235,7 +233,7 @@ namespace Norrotec.Native.ViewModels
                 missionSlim.monadic_variant_id = null;
                 switch (missionSlim.first_action.action_kind)
                 {
-                    case ActionKind.MultipleChoice:
+                    case ActionKind.multiplechoice:
                         if (firstAction.multiple_choice.variants != null &&
                             firstAction.multiple_choice.variants.Length > 0)
                         {
@@ -263,7 +261,7 @@ namespace Norrotec.Native.ViewModels
                             firstAction.multiple_choice.question = mcVariant.question;
                         }
                         break;
-                    case ActionKind.OpenEnded:
+                    case ActionKind.openended:
                         if (firstAction.open_ended.variants != null && firstAction.open_ended.variants.Length > 0)
                         {
                             MonadicVariantOpenEndedConfig oeVariant = null;
@@ -290,7 +288,7 @@ namespace Norrotec.Native.ViewModels
                 // list, no match or a variant of kind PreRollTypeNone leaves the first action's
                 // preroll unchanged.
                 var variant = missionSlim.monadic_variants?.FirstOrDefault(t => t.monadic_variant_id == missionSlim.monadic_variant_id);
-                if (variant != null && variant.preroll_kind != PreRollKind.PreRollTypeNone)
+                if (variant != null && variant.preroll_kind != PreRollKind.none)
                 {
                     firstAction.preroll = variant.preroll;
                     firstAction.preroll_title = variant.name;

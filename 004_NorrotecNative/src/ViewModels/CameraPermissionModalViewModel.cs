@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Plugin.Media.Abstractions;
 using Xamarin.Essentials;
-using Norrotec.Views;
 namespace Norrotec.Native.ViewModels
 {
     /// <summary>

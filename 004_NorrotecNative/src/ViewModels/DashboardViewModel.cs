@@ -18,6 +18,7 @@ using Norrotec.Native.Pages.Profile;
 using Norrotec.Native.Controls.Fabs;
 using Norrotec.Native.Helpers;
 using Norrotec.Native.Pages.Verify;
+using PersonaUserData = Norrotec.Native.Models.UI.Persona.PersonaUserData;
 
 namespace Norrotec.Native.ViewModels
 {
@@ -401,8 +402,8 @@ namespace Norrotec.Native.ViewModels
                 // If the user, the photo or the thumbnail is missing, the bundled default image is
                 // used.
                 ProfilePictureSource = API.Application.CurrentUser?.profile_photo?.GetThumbData()?.url ?? "default_profile.png";
-                // VERIFIED is the starting baseline that ApplyVerificationBanner compares against.
-                PreviousVerificationStatus = VerificationStatus.VERIFIED;
+                // approved is the starting baseline that ApplyVerificationBanner compares against.
+                PreviousVerificationStatus = VerificationStatus.approved;
             });
         }
 
@@ -448,7 +449,7 @@ namespace Norrotec.Native.ViewModels
                 }
 
                 // Any ProfileState other than INCOMPLETE falls to the "all clear" content.
-                if (ProfileState == ProfileState.INCOMPLETE)
+                if (ProfileState == ProfileState.incomplete)
                 {
                     EmptyDashboardSvgSource = "resource://Norrotec.Native.SVG.dashboard.rocketship.svg";
                     EmptyDashboardTitle = Text_Dashboard_Empty_Title_Incomplete;
@@ -475,7 +476,7 @@ namespace Norrotec.Native.ViewModels
             await ExecuteMethodAsync("ApplyVerificationBanner", async () =>
             {
                 //if no change then return
-                if (PreviousVerificationStatus == VerificationStatus || OnboardingStatus == OnboardingStatus.COMPLETED)
+                if (PreviousVerificationStatus == VerificationStatus || OnboardingStatus == OnboardingStatus.completed)
                 {
                     return;
                 }
@@ -489,22 +490,22 @@ namespace Norrotec.Native.ViewModels
                     await GameBoardViewModel.Visual.AnimateVerifyBannerDisappear();
                 }
 
-                // The banner is only driven for COMPLETING or UNKNOWN onboarding. For any other
+                // The banner is only driven for onboarding or grandfathered status. For any other
                 // status only the visible banner is hidden above.
-                if (OnboardingStatus == OnboardingStatus.COMPLETING || OnboardingStatus == OnboardingStatus.UNKNOWN)
+                if (OnboardingStatus == OnboardingStatus.onboarding || OnboardingStatus == OnboardingStatus.grandfathered)
                 {
                     switch (VerificationStatus) 
                     { 
-                        case VerificationStatus.VERIFIED: 
+                        case VerificationStatus.approved: 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerDisappear(); 
                             IsVerifyBannerVisible = false; 
                             break; 
-                        case VerificationStatus.PENDING: 
+                        case VerificationStatus.approving: 
                             ApplyRequestedVerificationBanner(); 
                             IsVerifyBannerVisible = true; 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerAppear(); 
                             break; 
-                        case VerificationStatus.RETRY_BLOCKED:
+                        case VerificationStatus.retry_allowed:
                             // A single failed attempt allows a retry. A null or higher attempt
                             // count shows the denied banner, which matches the support-web route
                             // in OnVerifyTapped.
@@ -514,27 +515,27 @@ namespace Norrotec.Native.ViewModels
                             IsVerifyBannerVisible = true; 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerAppear(); 
                             break; 
-                        case VerificationStatus.SUPPORT_BLOCKED: 
+                        case VerificationStatus.denied: 
                             ApplyDeniedVerificationBanner(); 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerAppear(); 
                             IsVerifyBannerVisible = false; 
                             break;
-                        case VerificationStatus.EXEMPT: 
+                        case VerificationStatus.quarantined: 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerDisappear(); 
                             IsVerifyBannerVisible = false; 
                             break;
-                        // NOT_VERIFIED does not set the banner fields.
+                        // not_verified does not set the banner fields.
                         // ApplyNeedsVerificationBanner may instead open a popup whose close runs
                         // OnVerifyTappedCommand.
-                        case VerificationStatus.NOT_VERIFIED: 
+                        case VerificationStatus.not_verified: 
                             ApplyNeedsVerificationBanner(); 
                             break; 
-                        case VerificationStatus.PENDING_CHALLENGE: 
+                        case VerificationStatus.requested: 
                             ApplyRequestedVerificationBanner(); 
                             IsVerifyBannerVisible = true; 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerAppear(); 
                             break; 
-                        case VerificationStatus.CHALLENGE: 
+                        case VerificationStatus.error: 
                             ApplyNeedsVerificationBanner();
                             IsVerifyBannerVisible = true; 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerAppear(); 
@@ -763,7 +764,7 @@ namespace Norrotec.Native.ViewModels
             {
                 if (GameBoardViewModel.IsEmpty)
                 {
-                    if (ProfileState == ProfileState.INCOMPLETE && VerificationStatus == VerificationStatus.VERIFIED) API.Analytics.TrackScreenView("Dashboard Profile Prompt");
+                    if (ProfileState == ProfileState.incomplete && VerificationStatus == VerificationStatus.approved) API.Analytics.TrackScreenView("Dashboard Profile Prompt");
                     else API.Analytics.TrackScreenView("Dashboard Empty");
                 }
             });
@@ -804,7 +805,7 @@ namespace Norrotec.Native.ViewModels
             {
                 API.Analytics.TrackEvent("navigation", "tap", "sign out");
                 API.SegmentAnalytics.TrackEvent("Signed Out");
-                API.Application.EndSession(isUserRequest: true, force: true);
+                API.Application.EndSession(notifyViewPlatform: true, redirect: true);
             });
         }
 
@@ -941,12 +942,12 @@ namespace Norrotec.Native.ViewModels
             {
                 switch (VerificationStatus)
                 {
-                    case VerificationStatus.PENDING:
+                    case VerificationStatus.approving:
                         await GameBoardViewModel.Visual.AnimateVerifyBannerDisappear();
                         IsVerifyBannerVisible = false;
                         IsVerifyBannerDisabled = true;
                         break;
-                    case VerificationStatus.RETRY_BLOCKED:
+                    case VerificationStatus.retry_allowed:
                         // Only exactly one attempt allows choosing a method again. Null or larger
                         // counts go to the support page.
                         if (VerificationAttempts != null && VerificationAttempts == 1)
@@ -958,17 +959,17 @@ namespace Norrotec.Native.ViewModels
                             await NavigateToVerificationSupportWebAsync();
                         }
                         break;
-                    case VerificationStatus.SUPPORT_BLOCKED:
+                    case VerificationStatus.denied:
                         await NavigateToVerificationSupportWebAsync();
                         break;
-                    case VerificationStatus.NOT_VERIFIED:
-                    case VerificationStatus.CHALLENGE:
+                    case VerificationStatus.not_verified:
+                    case VerificationStatus.error:
                         await NavigateToVerificationChoiceAsync();
                         break;
-                    // PENDING_CHALLENGE is treated like PENDING: tapping hides the banner and
+                    // requested is treated like approving: tapping hides the banner and
                     // disables it until ApplyVerificationBanner sees a new status and re-enables
                     // it.
-                    case VerificationStatus.PENDING_CHALLENGE:
+                    case VerificationStatus.requested:
                         await GameBoardViewModel.Visual.AnimateVerifyBannerDisappear();
                         IsVerifyBannerVisible = false;
                         IsVerifyBannerDisabled = true;

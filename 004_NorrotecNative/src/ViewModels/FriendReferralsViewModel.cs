@@ -14,6 +14,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using MemberReferralInfo = Norrotec.Native.Models.UI.MemberReferralInfo;
+using MemberReferralPointInfo = Norrotec.Native.Models.UI.MemberReferralPointInfo;
 
 namespace Norrotec.Native.ViewModels
 {
@@ -299,7 +301,7 @@ namespace Norrotec.Native.ViewModels
             return ExecuteFunctionAsync(nameof(GetReferralToken), async () =>
             {
                 //get available programs
-                var getConfigured = await API.Application.ExecuteSDK(sdkClient => sdkClient.IncentiveProgram.GetAvailableAsync(type: IncentiveProgramKind.FriendReferral));
+                var getConfigured = await API.Application.ExecuteSDK(sdkClient => sdkClient.IncentiveProgram.GetAvailableAsync(incentive_program_kind: IncentiveProgramKind.member_invite));
 
                 if (getConfigured.IsSuccess())
                 {
@@ -350,23 +352,23 @@ namespace Norrotec.Native.ViewModels
                         // Any status outside these cases leaves ApprovalStatusText unset.
                         switch (detailObject.ReferralApprovalStatus)
                         {
-                            case ReferralApprovalStatus.Waiting:
+                            case ReferralApprovalStatus.waiting:
                                 detailObject.ApprovalStatusText = API.Localize(I18NToken.Referrals_ApprovalStatus_Waiting, "Waiting");
                                 break;
 
-                            case ReferralApprovalStatus.PendingApproval:
+                            case ReferralApprovalStatus.pending_approval:
                                 detailObject.ApprovalStatusText = API.Localize(I18NToken.Referrals_ApprovalStatus_PendingApproval, "Pending Approval");
                                 break;
 
-                            case ReferralApprovalStatus.Hold:
+                            case ReferralApprovalStatus.hold:
                                 detailObject.ApprovalStatusText = API.Localize(I18NToken.Referrals_ApprovalStatus_Hold, "Hold");
                                 break;
 
-                            case ReferralApprovalStatus.Approved:
+                            case ReferralApprovalStatus.approved:
                                 detailObject.ApprovalStatusText = API.Localize(I18NToken.Referrals_ApprovalStatus_Approved, "Approved");
                                 break;
 
-                            case ReferralApprovalStatus.Rejected:
+                            case ReferralApprovalStatus.rejected:
                                 detailObject.ApprovalStatusText = API.Localize(I18NToken.Referrals_ApprovalStatus_Rejected, "Rejected");
                                 break;
                         }

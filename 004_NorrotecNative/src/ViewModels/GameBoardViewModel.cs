@@ -4,10 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Realms;
 using Rg.Plugins.Popup.Services;
-using Norrotec.Native.CardStyles;
 using Norrotec.Native.Controls.Fabs;
 using Norrotec.Native.Core;
-using Norrotec.Native.Core.Actions;
 using Norrotec.Native.Core.AppPreferences;
 using Norrotec.Native.Models.App;
 using Norrotec.Native.Models.UI;
@@ -18,6 +16,7 @@ using Norrotec.Native.Pages.Survey;
 using Norrotec.SDK.Models;
 using Xamarin.Forms;
 using Tile = Norrotec.Native.Models.UI.Tile;
+using Mission = Norrotec.Native.Models.App.Mission;
 
 namespace Norrotec.Native.ViewModels
 {
@@ -678,7 +677,7 @@ namespace Norrotec.Native.ViewModels
                         });
                         await Navigation.PushAsync(page, false);
                     }
-                    else if (missionSlim.first_action.preroll_kind != SDK.Models.PreRollKind.None)
+                    else if (missionSlim.first_action.preroll_kind != SDK.Models.PreRollKind.none)
                     {
                         var page = new PrerollPage(new PrerollRouteInfo()
                         {
@@ -839,7 +838,7 @@ namespace Norrotec.Native.ViewModels
                 // complete and its tile is removed.
                 if (_SDKExtensions.IsMultiActionMission(actionRouteInfo.Mission.mission_kind))
                 {
-                    if (actionRouteInfo.Mission.mission_status == MissionStatus.Archived)
+                    if (actionRouteInfo.Mission.mission_status == MissionStatus.complete)
                     {
                         var routeInfo = new ActionRouteInfo()
                         {
@@ -918,7 +917,7 @@ namespace Norrotec.Native.ViewModels
             {
                 switch (missionSlim.first_action.action_kind)
                 {
-                    case ActionKind.MultipleChoice:
+                    case ActionKind.multiplechoice:
                         {
                             var actionRouteInfo = new ActionRouteInfo()
                             {
@@ -936,7 +935,7 @@ namespace Norrotec.Native.ViewModels
 
                             return Navigation.PushAsync(page, animated);
                         }
-                    case ActionKind.OpenEnded:
+                    case ActionKind.openended:
                         {
                             var actionRouteInfo = new ActionRouteInfo()
                             {
@@ -954,7 +953,7 @@ namespace Norrotec.Native.ViewModels
 
                             return Navigation.PushAsync(page, animated);
                         }
-                    case ActionKind.Grid:
+                    case ActionKind.grid:
                         {
                             var actionRouteInfo = new ActionRouteInfo()
                             {
@@ -972,17 +971,17 @@ namespace Norrotec.Native.ViewModels
                             // actions. An unknown grid kind plays only the outro.
                             switch (missionSlim.first_action.grid.grid_kind)
                             {
-                                case ActionStructureGridKind.ScoreMatrix:
+                                case ActionStructureGridKind.scale:
                                     var pageScale = new ActionGridScalePage(actionRouteInfo);
                                     return Navigation.PushAsync(pageScale, animated);
-                                case ActionStructureGridKind.RankMatrix:
+                                case ActionStructureGridKind.rank:
                                     var pageRank = new ActionGridRankPage(actionRouteInfo);
                                     return Navigation.PushAsync(pageRank, animated);
                                 default:
                                     return tileOutroAction?.Invoke(missionSlim);
                             }
                         }
-                    case ActionKind.Ranking:
+                    case ActionKind.gridrankscale:
                         {
                             var actionRouteInfo = new ActionRouteInfo()
                             {
@@ -998,17 +997,17 @@ namespace Norrotec.Native.ViewModels
 
                             switch (missionSlim.first_action.grid.grid_kind)
                             {
-                                case ActionStructureGridKind.ScoreMatrix:
+                                case ActionStructureGridKind.scale:
                                     var pageScale = new ActionGridScalePage(actionRouteInfo);
                                     return Navigation.PushAsync(pageScale, animated);
-                                case ActionStructureGridKind.RankMatrix:
+                                case ActionStructureGridKind.rank:
                                     var pageRank = new ActionGridRankPage(actionRouteInfo);
                                     return Navigation.PushAsync(pageRank, animated);
                                 default:
                                     return tileOutroAction?.Invoke(missionSlim);
                             }
                         }
-                    case ActionKind.PhotoAcquisition:
+                    case ActionKind.photoacquisition:
                         {
                             var actionRouteInfo = new ActionRouteInfo()
                             {
@@ -1275,8 +1274,8 @@ namespace Norrotec.Native.ViewModels
 
                 // The clear event is recorded under a different screen name depending on whether
                 // the user is verified with an incomplete profile.
-                if (((UserProfileInfo)API.Application.CurrentUser.profile).profile_state == ProfileState.Incomplete &&
-                    API.Application.CurrentUser.verification_status == VerificationStatus.Verified)
+                if (((UserProfileInfo)API.Application.CurrentUser.profile).profile_state == ProfileState.incomplete &&
+                    API.Application.CurrentUser.verification_status == VerificationStatus.approved)
                 {
                     API.Analytics.TrackScreenView("Dashboard Profile Prompt");
                 }
@@ -1387,8 +1386,8 @@ namespace Norrotec.Native.ViewModels
 
                         // The onboarding focus popup appears only at this tutorial step, after the
                         // board is cleared.
-                        if (API.Application.CurrentUser.onboarding_status == OnboardingStatus.Started &&
-                            API.Application.CurrentUser.tutorial_status == TutorialStatus.SurveyCompleteFocus)
+                        if (API.Application.CurrentUser.onboarding_status == OnboardingStatus.onboarding &&
+                            API.Application.CurrentUser.tutorial_status == TutorialStatus.in_progress)
                         {
                             PopupNavigation.Instance.PushAsync(new OnboardingFocusPopup(), true);
                         }
@@ -1417,7 +1416,7 @@ namespace Norrotec.Native.ViewModels
                                 if (TilesInitialized)
                                 {
                                     if (AllTiles.Any(t => !t.Complete) &&
-                                    API.Application.CurrentUser.verification_status == VerificationStatus.Verified &&
+                                    API.Application.CurrentUser.verification_status == VerificationStatus.approved &&
                                     !AppPreferencesUtility.HasShownPushNotificationsPopup() &&
                                     !API.ViewPlatform.HasPushNotificationPermissions())
                                     {

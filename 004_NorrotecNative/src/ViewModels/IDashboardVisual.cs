@@ -8,8 +8,6 @@ using Norrotec.Native.Services;
 using Norrotec.SDK.Models;
 using Norrotec.Native.Statuses;
 using Xamarin.Forms;
-using static Norrotec.Native.Controls.MessageControls;
-using Operations = Norrotec.SDK.Foundations.Operations;
 using MessageViewIconKind = Norrotec.Native.Controls.Fabs.MessageViewIconKind;
 
 namespace Norrotec.Native.ViewModels

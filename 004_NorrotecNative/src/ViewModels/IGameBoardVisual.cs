@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Norrotec.Native.Core;
 using Norrotec.Native.Helpers;
 using Norrotec.Native.App;
-using Norrotec.Native.Config;
 using Norrotec.Native.Models;
 using Norrotec.Native.Models.App;
 using Norrotec.Native.Models.UI;
@@ -15,12 +14,11 @@ using Norrotec.SDK;
 using Norrotec.SDK.Models;
 using Norrotec.SDK.Public;
 using Xamarin.Forms;
-using static Norrotec.Native.Toastify.Constants;
-using Settings = Norrotec.Native.Config.Settings;
 using Segment.Model;
 using Norrotec.Native.Services;
 using Task = System.Threading.Tasks.Task;
 using Tile = Norrotec.Native.Models.UI.Tile;
+using Action = System.Action;
 
 namespace Norrotec.Native.ViewModels
 {

@@ -3,10 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using Norrotec.Native.Core;
-using Norrotec.Native.Lib;
 using Norrotec.Native.Pages;
-using Norrotec.Native.Pages.Welcome;
-using Norrotec.Native.Pages.Profile.MyAccount.Demographics.Gender;
 using Xamarin.Forms;
 using Norrotec.Native.Models.App;
 using Norrotec.Native.Models;
@@ -22,7 +19,7 @@ namespace Norrotec.Native.ViewModels
 {
     public class LoginViewModel : BaseViewModel
     {
-        public LoginViewModel(INavigation navigation, bool isNewUser) : base("LoginViewModel", navigation)
+        public LoginViewModel(INavigation navigation, bool isNewUser) : base("LoginViewModel", navigation, string.Empty)
         {
             IsNewUser = isNewUser;
             InitializeUI();

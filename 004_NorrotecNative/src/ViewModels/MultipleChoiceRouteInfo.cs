@@ -1,6 +1,4 @@
-using System.Drawing.Text;
 using System.Runtime.CompilerServices;
-using FFImageLoading.Cache;
 using FFImageLoading.Svg.Forms;
 using Newtonsoft.Json;
 using Plugin.Media.Abstractions;

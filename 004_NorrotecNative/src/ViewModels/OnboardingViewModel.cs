@@ -6,8 +6,6 @@ using Norrotec.Native.Helpers;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.Pages;
 using Norrotec.Native.Pages.Onboarding;
-using Norrotec.Native.Views.Cells;
-using Norrotec.Native.Views.OnboardingTemplates;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

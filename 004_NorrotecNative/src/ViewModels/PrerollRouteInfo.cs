@@ -6,13 +6,10 @@ using Norrotec.Native.API;
 using Norrotec.Native.Helpers;
 using Norrotec.Native.Models.Api;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Pages.Custom;
-using Norrotec.SDK.Data;
 using Xamarin.Forms;
 
 namespace Norrotec.Native.ViewModels
 {
-    using Action = Models.Api.Action;
     using MissionSlimEx = Models.UI.MissionSlimEx;
 
     /// <summary>

@@ -195,7 +195,7 @@ namespace Norrotec.Native.ViewModels
                 // unchanged.
                 switch (Route.Mission.first_action.preroll_kind)
                 {
-                    case PreRollKind.photo:
+                    case PreRollKind.image:
                         CarouselPosition = 1;
                         HasPhotoViewerBeenNavigatedTo = true;
                         FullPageBackground = Color.Black;
@@ -286,7 +286,7 @@ namespace Norrotec.Native.ViewModels
                 string segmentScreenViewTitle = string.Empty;
                 switch (Route.Mission.first_action.preroll_kind)
                 {
-                    case PreRollKind.photo:
+                    case PreRollKind.image:
                         screenViewTitle = "Preroll Photo";
                         segmentScreenViewTitle = "Mission: Preroll Photo";
                         break;
@@ -329,7 +329,7 @@ namespace Norrotec.Native.ViewModels
 
                 switch (Route.Mission.first_action.preroll_kind)
                 {
-                    case PreRollKind.photo:
+                    case PreRollKind.image:
                         // The pattern match also guards against null thumb data. Anything that is
                         // not AssetThumbData skips the preroll.
                         if(Route.Mission.first_action.preroll.GetThumbData() is AssetThumbData prerollAssetThumbData)

@@ -6,6 +6,7 @@ using Norrotec.Native.Core;
 using Norrotec.Native.Models.UI;
 using Norrotec.SDK.Models;
 using Xamarin.Forms;
+using Education = Norrotec.Native.Models.UI.Education;
 
 namespace Norrotec.Native.ViewModels
 {

@@ -6,6 +6,7 @@ using Norrotec.Native.Core;
 using Norrotec.Native.Models.UI;
 using Norrotec.SDK.Models;
 using Xamarin.Forms;
+using Employment = Norrotec.Native.Models.UI.Employment;
 
 namespace Norrotec.Native.ViewModels
 {

@@ -1,7 +1,6 @@
 using Norrotec.Native.Extensions;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.Pages.Profile;
-using Norrotec.Native.Router;
 using System;
 using System.Collections;
 using System.Collections.Generic;

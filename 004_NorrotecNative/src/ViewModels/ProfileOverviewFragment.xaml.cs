@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.Services;
-using static Norrotec.Native.Models.App.Constants;
 using Norrotec.Native.Pages.General;
 
 namespace Norrotec.Native.ViewModels

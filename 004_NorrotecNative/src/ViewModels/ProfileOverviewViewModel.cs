@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Norrotec.Native.Core;
-using Norrotec.Native.Core.Base;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.Pages.Profile;
 using Norrotec.SDK.Models;

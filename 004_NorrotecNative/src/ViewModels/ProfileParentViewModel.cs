@@ -9,9 +9,9 @@ namespace Norrotec.Native.ViewModels {
     using Norrotec.Native.Core;
     using Norrotec.Native.Models.UI;
     using Norrotec.SDK.Models;
-    using static Norrotec.Native.Core.AppUtils;
     using Xamarin.Essentials;
     using Xamarin.Forms;
+    using Parenting = Norrotec.Native.Models.UI.Parenting;
 
     /// <summary>
     /// Profile step asking whether the user is a parent and, when the chosen option has priority 3,
@@ -197,7 +197,7 @@ namespace Norrotec.Native.ViewModels {
 
         private Task InitializeParentingItemSourceAsync() {
             return ExecuteMethodAsync(nameof(InitializeParentingItemSourceAsync), async () => {
-                var parentTypes = await API.Application.FetchParentingAsync(usingUI: true);
+                var parentTypes = await API.Application.FetchParentingAsync(allowStale: true);
                 // Options are shown in priority order; the priority value also marks the
                 // children-at-home option.
                 parentTypes = parentTypes.OrderBy(t => t.priority).ToList();
@@ -290,7 +290,7 @@ namespace Norrotec.Native.ViewModels {
 
                         // Any stored gender other than Female is shown as Male.
                         var gender = Text_Male;
-                        if (data.gender == Gender.Female) {
+                        if (data.gender == Gender.female) {
                             gender = Text_Female;
                         }
                         newItem.SelectedGender = gender;

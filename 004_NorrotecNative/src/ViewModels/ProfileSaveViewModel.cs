@@ -389,7 +389,7 @@ namespace Norrotec.Native.ViewModels {
 
                         // Whether the profile reached COMPLETE is read from the edited profile
                         // just uploaded.
-                        var page = new ProfileCompletePage(UserProfile.profile_state == ProfileState.COMPLETE);
+                        var page = new ProfileCompletePage(UserProfile.profile_state == ProfileState.complete);
 
                         await Navigation.PushAsync(page);
 

@@ -1,5 +1,4 @@
 using System;
-using Norrotec.Native.CustomNavigation;
 using Xamarin.Forms;
 
 namespace Norrotec.Native.ViewModels

@@ -43,7 +43,7 @@ namespace Norrotec.Native.ViewModels
 						new LoadingPopup(""), true);
 
 					Page page;
-					if (API.Application.CurrentUser.profile.profile_state == Norrotec.SDK.Models.ProfileState.Complete)
+					if (API.Application.CurrentUser.profile.profile_state == Norrotec.SDK.Models.ProfileState.complete)
 					{
 						ProfileOverviewPage overview = new ProfileOverviewPage();
 						await Navigation.PushAsync(overview);

@@ -86,10 +86,10 @@ namespace Norrotec.Native.ViewModels
 					var input = new VerificationInput() { token = tokenString };
 					var user = await API.Application.ExecuteSDK(x => x.User.RequestVerificationCaptchaAsync(input));
 					// Submission is tracked only after the request returns without throwing.
-					API.SegmentAnalytics.TrackVerificationSubmitted(VerificationKind.captcha);
+					API.SegmentAnalytics.TrackVerificationSubmitted(VerificationKind.google_recaptcha);
 					if (user != null && user.item != null)
 					{
-						isVerified = user.item.verification_status == VerificationStatus.verified;
+						isVerified = user.item.verification_status == VerificationStatus.approved;
 					}
 				}
 				catch (Exception e)
@@ -97,7 +97,7 @@ namespace Norrotec.Native.ViewModels
 					LogError(e, "VerifyReCaptchaTokenAsync");
 					// Only the message text goes to analytics; the full exception is logged above.
 					var error = e.Message;
-					API.SegmentAnalytics.TrackVerificationError(VerificationKind.captcha, error, ErrorSource.frontend);
+					API.SegmentAnalytics.TrackVerificationError(VerificationKind.google_recaptcha, error, ErrorSource.frontend, null);
 
 				}
 

@@ -22,7 +22,7 @@ namespace Norrotec.Native.ViewModels
         {
             switch (rewardCategory)
             {
-                case RewardCategory.giftcard:
+                case RewardCategory.gift_card:
                     AnalyticsScreen = "Redeem view all | category: gift cards";
                     _segmentScreenName = "Redeem: Gift Card";
                     break;
@@ -117,7 +117,7 @@ namespace Norrotec.Native.ViewModels
             {
                 switch (RewardCategory)
                 {
-                    case RewardCategory.giftcard:
+                    case RewardCategory.gift_card:
                         // The c0 format uses the current culture's currency with no decimals.
                         return rewardValue.ToString("c0") + " Gift Cards";
                     case RewardCategory.subscription:
@@ -213,7 +213,7 @@ namespace Norrotec.Native.ViewModels
 
                         switch (RewardCategory)
                         {
-                            case RewardCategory.giftcard:
+                            case RewardCategory.gift_card:
                                 item.Kind = SeeAllFragmentKind.gift;
                                 break;
                             case RewardCategory.subscription:
@@ -328,9 +328,9 @@ namespace Norrotec.Native.ViewModels
                 // The lock stays shown unless the user is verified, onboarding is complete or past
                 // the minimum, and the points cover the full cost. Any other verification or
                 // onboarding state keeps it locked.
-                if (VerificationStatus == VerificationStatus.Verified)
+                if (VerificationStatus == VerificationStatus.approved)
                 {
-                    if (OnboardingStatus == OnboardingStatus.Complete || OnboardingStatus == OnboardingStatus.IncompleteButPassedMinimumRewardEligibility)
+                    if (OnboardingStatus == OnboardingStatus.completed || OnboardingStatus == OnboardingStatus.grandfathered)
                     {
                         // Uses a tolerance comparison instead of ==. The value is a double
                         // quotient capped at exactly 1.
@@ -355,17 +355,17 @@ namespace Norrotec.Native.ViewModels
                 // Onboarding below the minimum gets the not-available message whatever the
                 // verification state. Other onboarding states not listed below get no response at
                 // all.
-                if (OnboardingStatus == OnboardingStatus.IncompleteAndBelowMinimumRewardEligibility)
+                if (OnboardingStatus == OnboardingStatus.trapped)
                 {
                     API.Dialogs.Alert(Text_Redeem_Body_Error_Not_Available, Text_Redeem_Title_Error_Not_Available);
                     return;
                 }
 
-                if (OnboardingStatus == OnboardingStatus.Complete || OnboardingStatus == OnboardingStatus.IncompleteButPassedMinimumRewardEligibility)
+                if (OnboardingStatus == OnboardingStatus.completed || OnboardingStatus == OnboardingStatus.grandfathered)
                 {
                     switch (VerificationStatus)
                     {
-                        case VerificationStatus.Verified:
+                        case VerificationStatus.approved:
                             {
                                 // Checkout opens only when PercentageEarned, which is capped at 1,
                                 // has reached 1. Example: 900 of 1000 points gives 0.9, so the
@@ -382,27 +382,27 @@ namespace Norrotec.Native.ViewModels
                                 }
                             }
                             break;
-                        case VerificationStatus.NotVerified:
+                        case VerificationStatus.not_verified:
                             {
                                 API.Analytics.TrackEvent("redeem", "tap", "error: user not verified");
                                 API.Dialogs.Alert(Text_Redeem_Body_Error_Get_Verified, Text_Redeem_Title_Error_Get_Verified);
                             }
                             break;
-                        case VerificationStatus.Pending:
+                        case VerificationStatus.approving:
                             API.Dialogs.Alert(Text_Redeem_Body_Error_Waiting_On_Verify, Text_Redeem_Title_Error_Waiting_On_Verify);
                             break;
-                        case VerificationStatus.PendingNew:
+                        case VerificationStatus.requested:
                             API.Dialogs.Alert(Text_Redeem_Body_Error_Waiting_On_Verify, Text_Redeem_Title_Error_Waiting_On_Verify);
                             break;
-                        case VerificationStatus.PendingEditing:
+                        case VerificationStatus.attempted:
                             API.Dialogs.Alert(Text_Redeem_Body_Error_Waiting_On_Verify, Text_Redeem_Title_Error_Waiting_On_Verify);
                             break;
-                        // PendingSubmitted shows the get-verified message, not the
+                        // retry_allowed shows the get-verified message, not the
                         // waiting-on-verify message used by the other pending states.
-                        case VerificationStatus.PendingSubmitted:
+                        case VerificationStatus.retry_allowed:
                             API.Dialogs.Alert(Text_Redeem_Body_Error_Get_Verified, Text_Redeem_Title_Error_Get_Verified);
                             break;
-                        case VerificationStatus.Denied:
+                        case VerificationStatus.denied:
                             API.Dialogs.Alert(Text_Redeem_Body_Error_Denied, Text_Redeem_Title_Error_Denied);
                             break;
                         // An unrecognized status gets a generic error, and the status is written
@@ -426,7 +426,7 @@ namespace Norrotec.Native.ViewModels
                 decimal roundedRewardValue = Decimal.Round(reward_value, 0);
                 switch (category)
                 {
-                    case RewardCategory.giftcard:
+                    case RewardCategory.gift_card:
                         cost = points_required.ToString() + " pts for $" + roundedRewardValue.ToString();
                         break;
                     case RewardCategory.subscription:

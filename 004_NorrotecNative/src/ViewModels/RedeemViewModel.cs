@@ -20,6 +20,7 @@ using Norrotec.Native.Models.UI.Persona;
 using Norrotec.Native.Core;
 using Norrotec.Native.Pages.Referrals;
 using Xamarin.Forms;
+using User = Norrotec.Native.Models.App.User;
 
 
 namespace Norrotec.Native.ViewModels
@@ -764,15 +765,15 @@ namespace Norrotec.Native.ViewModels
 
         /// <summary>
         /// The lock is hidden only when all three hold: the user is verified, onboarding is
-        /// not_started or in_progress, and the earned ratio is 1. For example, 500 points against
+        /// grandfathered or completed, and the earned ratio is 1. For example, 500 points against
         /// 500 required gives 1.0 and no lock, while 250 gives 0.5 and the lock shows. Every other
         /// status keeps the lock.
         /// </summary>
         protected bool IsLockVisible(double pointsEarned)
         {
             return ExecuteFunction(nameof(IsLockVisible), () => {
-                if (VerificationStatus == VerificationStatus.verified) {
-                    if (OnboardingStatus == OnboardingStatus.not_started || OnboardingStatus == OnboardingStatus.in_progress) {
+                if (VerificationStatus == VerificationStatus.approved) {
+                    if (OnboardingStatus == OnboardingStatus.grandfathered || OnboardingStatus == OnboardingStatus.completed) {
                         // The ratio comes from CalculatePercentageEarned, which caps it at 1, so
                         // an overshoot such as 1.4 still counts as unlocked.
                         return !(pointsEarned).IsSignificantlyEqualTo(1);
@@ -786,7 +787,7 @@ namespace Norrotec.Native.ViewModels
         {
             return ExecuteMethodAsync(nameof(AssignGiftCardItemsAsync), async () => {
                 List<RedeemCardItem> giftCards = new List<RedeemCardItem>();
-                List<TrackReward> cards = await API.Application.GetRewardsByCategoryAsync(4, RewardCategory.Giftcard);
+                List<TrackReward> cards = await API.Application.GetRewardsByCategoryAsync(4, RewardCategory.gift_card);
 
                 foreach (TrackReward card in cards)
                 {
@@ -797,10 +798,10 @@ namespace Norrotec.Native.ViewModels
                         Disclaimer = card.disclaimer,
                         Photo = card.photo?.GetThumbDataWide().url,
                         PointsRequired = card.points_required,
-                        Cost = FormatRewardCost(RewardCategory.Giftcard, card.points_required, card.reward_value),
+                        Cost = FormatRewardCost(RewardCategory.gift_card, card.points_required, card.reward_value),
                         PercentageEarned = CalculatePercentageEarned(card.points_required),
                         PercentageEarnedFormatted = CalculateFormattedPercentageEarned(card.points_required),
-                        Kind = RewardCategory.Giftcard,
+                        Kind = RewardCategory.gift_card,
                         IsLockVisible = IsLockVisible(CalculatePercentageEarned(card.points_required)),
                         OnRewardTapped = OnRewardTappedAsync
                     };
@@ -826,7 +827,7 @@ namespace Norrotec.Native.ViewModels
         {
             return ExecuteMethodAsync(nameof(AssignSubscriptionCardItemsAsync), async () => {
                 List<RedeemCardItem> subscriptionCards = new List<RedeemCardItem>();
-                var cards = await API.Application.GetRewardsByCategoryAsync(4, RewardCategory.Subscription);
+                var cards = await API.Application.GetRewardsByCategoryAsync(4, RewardCategory.subscription);
 
                 foreach (TrackReward card in cards)
                 {
@@ -837,10 +838,10 @@ namespace Norrotec.Native.ViewModels
                         Disclaimer = card.disclaimer,
                         Photo = card.photo?.GetThumbDataWide().url,
                         PointsRequired = card.points_required,
-                        Cost = FormatRewardCost(RewardCategory.Subscription, card.points_required, card.reward_value),
+                        Cost = FormatRewardCost(RewardCategory.subscription, card.points_required, card.reward_value),
                         PercentageEarned = CalculatePercentageEarned(card.points_required),
                         PercentageEarnedFormatted = CalculateFormattedPercentageEarned(card.points_required),
-                        Kind = RewardCategory.Subscription,
+                        Kind = RewardCategory.subscription,
                         IsLockVisible = IsLockVisible(CalculatePercentageEarned(card.points_required)),
                         OnRewardTapped = OnRewardTappedAsync
                     };
@@ -864,7 +865,7 @@ namespace Norrotec.Native.ViewModels
         {
             return ExecuteMethodAsync(nameof(AssignCharityCardItemsAsync), async () => {
                 List<RedeemCardItem> charityCards = new List<RedeemCardItem>();
-                var cards = await API.Application.GetRewardsByCategoryAsync(4, RewardCategory.Charity);
+                var cards = await API.Application.GetRewardsByCategoryAsync(4, RewardCategory.charity);
 
                 foreach (TrackReward card in cards)
                 {
@@ -875,10 +876,10 @@ namespace Norrotec.Native.ViewModels
                         Disclaimer = card.disclaimer,
                         Photo = card.photo?.GetThumbDataWide().url,
                         PointsRequired = card.points_required,
-                        Cost = FormatRewardCost(RewardCategory.Charity, card.points_required, card.reward_value),
+                        Cost = FormatRewardCost(RewardCategory.charity, card.points_required, card.reward_value),
                         PercentageEarned = CalculatePercentageEarned(card.points_required),
                         PercentageEarnedFormatted = CalculateFormattedPercentageEarned(card.points_required),
-                        Kind = RewardCategory.Charity,
+                        Kind = RewardCategory.charity,
                         IsLockVisible = IsLockVisible(CalculatePercentageEarned(card.points_required)),
                         OnRewardTapped = OnRewardTappedAsync
                     };
@@ -959,25 +960,25 @@ namespace Norrotec.Native.ViewModels
         protected Task OnRewardTappedAsync(RedeemCardItem redeemCardItem)
         {
             return ExecuteMethodAsync(nameof(OnRewardTappedAsync), async () => {
-                // not_eligible users are always told the option is unavailable. Only not_started
-                // and in_progress go on to the verification checks. Any other onboarding status
+                // trapped users are always told the option is unavailable. Only grandfathered
+                // and completed go on to the verification checks. Any other onboarding status
                 // does nothing on tap.
-                if (OnboardingStatus == OnboardingStatus.not_eligible)
+                if (OnboardingStatus == OnboardingStatus.trapped)
                 {
                     API.Dialogs.Alert(Text_Redeem_Body_Error_Not_Available, Text_Redeem_Title_Error_Not_Available);
                 }
-                else if (OnboardingStatus == OnboardingStatus.not_started || OnboardingStatus == OnboardingStatus.in_progress)
+                else if (OnboardingStatus == OnboardingStatus.grandfathered || OnboardingStatus == OnboardingStatus.completed)
                 {
-                    if(VerificationStatus == VerificationStatus.verified){
+                    if(VerificationStatus == VerificationStatus.approved){
                         // Checkout opens only when the capped ratio equals 1, meaning the balance
                         // covers points_required in full.
                         if (redeemCardItem.PercentageEarned.IsSignificantlyEqualTo(1))
                         {
-                            if(redeemCardItem.Kind == RewardCategory.Charity){
+                            if(redeemCardItem.Kind == RewardCategory.charity){
                                 CharityCardItems.IndexOf(CharityCardItems.First(t => t.RewardId == redeemCardItem.RewardId));
-                            }else if(redeemCardItem.Kind == RewardCategory.Giftcard){
+                            }else if(redeemCardItem.Kind == RewardCategory.gift_card){
                                 GiftCardItems.IndexOf(GiftCardItems.First(t => t.RewardId == redeemCardItem.RewardId));
-                            }else if(redeemCardItem.Kind == RewardCategory.Subscription){
+                            }else if(redeemCardItem.Kind == RewardCategory.subscription){
                                 SubscriptionCardItems.IndexOf(SubscriptionCardItems.First(t => t.RewardId == redeemCardItem.RewardId));
                             }
                             RewardCheckoutPage page = new RewardCheckoutPage(redeemCardItem);
@@ -991,13 +992,13 @@ namespace Norrotec.Native.ViewModels
                     }else if(VerificationStatus == VerificationStatus.not_verified) {
                         API.Analytics.TrackEvent("redeem", "tap", "error: user not verified");
                         API.Dialogs.Alert(Text_Redeem_Body_Error_Get_Verified, Text_Redeem_Title_Error_Get_Verified);
-                    }else if(VerificationStatus == VerificationStatus.auto_initiation) {
+                    }else if(VerificationStatus == VerificationStatus.requested) {
                         API.Dialogs.Alert(Text_Redeem_Body_Error_Waiting_On_Verify, Text_Redeem_Title_Error_Waiting_On_Verify);
-                    }else if(VerificationStatus == VerificationStatus.in_progress) {
+                    }else if(VerificationStatus == VerificationStatus.approving) {
                         API.Dialogs.Alert(Text_Redeem_Body_Error_Waiting_On_Verify, Text_Redeem_Title_Error_Waiting_On_Verify);
-                    }else if(VerificationStatus == VerificationStatus.manual_review) {
+                    }else if(VerificationStatus == VerificationStatus.attempted) {
                         API.Dialogs.Alert(Text_Redeem_Body_Error_Waiting_On_Verify, Text_Redeem_Title_Error_Waiting_On_Verify);
-                    }else if(VerificationStatus == VerificationStatus.reverification_required) {
+                    }else if(VerificationStatus == VerificationStatus.retry_allowed) {
                         API.Dialogs.Alert(Text_Redeem_Body_Error_Get_Verified, Text_Redeem_Title_Error_Get_Verified);
                     }else if(VerificationStatus == VerificationStatus.denied) {
                         API.Dialogs.Alert(Text_Redeem_Body_Error_Denied, Text_Redeem_Title_Error_Denied);
@@ -1019,13 +1020,13 @@ namespace Norrotec.Native.ViewModels
 
                 switch (category)
                 {
-                    case RewardCategory.Giftcard:
+                    case RewardCategory.gift_card:
                         formattedCost = points_required.ToString() + " pts for $" + roundedRewardValue.ToString();
                         break;
-                    case RewardCategory.Subscription:
+                    case RewardCategory.subscription:
                         formattedCost = points_required.ToString() + " pts for $" + roundedRewardValue.ToString();
                         break;
-                    case RewardCategory.Charity:
+                    case RewardCategory.charity:
                         // Charities use donation wording, e.g. "Donate 1000 pts for $10".
                         formattedCost = "Donate " + points_required.ToString() + " pts for $" + roundedRewardValue.ToString();
                         break;
@@ -1111,36 +1112,36 @@ namespace Norrotec.Native.ViewModels
         protected void LoadLearnCard()
         {
             ExecuteMethod(nameof(LoadLearnCard), () => {
-                // not_eligible shows the learn-more card regardless of verification status.
-                if (OnboardingStatus == OnboardingStatus.not_eligible)
+                // trapped shows the learn-more card regardless of verification status.
+                if (OnboardingStatus == OnboardingStatus.trapped)
                 {
                     ApplyOnboardingCard();
                 }
-                else if (OnboardingStatus == OnboardingStatus.not_started || OnboardingStatus == OnboardingStatus.in_progress)
+                else if (OnboardingStatus == OnboardingStatus.grandfathered || OnboardingStatus == OnboardingStatus.completed)
                 {
                     switch (VerificationStatus)
                     {
                         // Verified users get no card. The fragment itself is removed further down.
-                        case VerificationStatus.verified:
+                        case VerificationStatus.approved:
                             LearnCard.IsCardVisible = false;
                             break;
                         case VerificationStatus.not_verified:
                             ApplyNeedsVerificationCard();
                             break;
-                        case VerificationStatus.auto_initiation:
+                        case VerificationStatus.requested:
                             ApplyRequestedVerificationCard();
                             break;
-                        case VerificationStatus.in_progress:
+                        case VerificationStatus.approving:
                             ApplyRequestedVerificationCard();
                             break;
 
-                        // manual_review shows the not-verified/contact card, the same as a
+                        // attempted shows the not-verified/contact card, the same as a
                         // repeated denial.
-                        case VerificationStatus.manual_review:
+                        case VerificationStatus.attempted:
                             ApplyDeniedVerificationCard();
                             break;
 
-                        case VerificationStatus.reverification_required:
+                        case VerificationStatus.retry_allowed:
                             ApplyNeedsVerificationCard();
                             break;
 
@@ -1163,7 +1164,7 @@ namespace Norrotec.Native.ViewModels
 
                 // Fragment presence follows verification status alone. This also covers a fragment
                 // left in place by InitializeUI or removed earlier by CloseLearnCard.
-                if (VerificationStatus == VerificationStatus.verified)
+                if (VerificationStatus == VerificationStatus.approved)
                 {
                     if (fragment != null)
                     {

@@ -1,6 +1,6 @@
 using Rg.Plugins.Popup.Services;
-using Norrotec.Native.Analytics;
 using Norrotec.Native.Controls.Animations;
+using Norrotec.Native.Core;
 using Norrotec.Native.Core.AppPreferences;
 using Norrotec.Native.Helpers;
 using Norrotec.Native.Models.App;
@@ -19,6 +19,8 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using StateProvience = Norrotec.Native.Models.UI.StateProvience;
+using DevicePlatform = Xamarin.Essentials.DevicePlatform;
 
 namespace Norrotec.Native.ViewModels
 {
@@ -1210,16 +1212,16 @@ namespace Norrotec.Native.ViewModels
                 {
                     // tutorial_status is set only when no gender was chosen. The other branches
                     // leave whatever RegisterInput already holds.
-                    RegisterInput.gender = Norrotec.SDK.Models.Gender.Unknown;
-                    RegisterInput.tutorial_status = TutorialStatus.Not_Started;
+                    RegisterInput.gender = Norrotec.SDK.Models.Gender.unknown;
+                    RegisterInput.tutorial_status = TutorialStatus.not_applicable;
                 }
                 else if (Gender == Text_Registration_Gender_Male_Preference_Option)
                 {
-                    RegisterInput.gender = Norrotec.SDK.Models.Gender.Male;
+                    RegisterInput.gender = Norrotec.SDK.Models.Gender.male;
                 }
                 else
                 {
-                    RegisterInput.gender = Norrotec.SDK.Models.Gender.Female;
+                    RegisterInput.gender = Norrotec.SDK.Models.Gender.female;
                 }
 
                 RegisterInput.city = City;

@@ -179,9 +179,9 @@ namespace Norrotec.Native.ViewModels
             // The prompt is only offered to verified, onboarded users who have earned at least one
             // reward (last_reward_utc set). Users who have rated, or who chose never to be asked,
             // are excluded below.
-            bool canPromptBeRequested = API.Application.CurrentUser.verification_status == VerificationStatus.verified
-            && (API.Application.CurrentUser.onboarding_status == OnboardingStatus.fully_onboarded
-            || API.Application.CurrentUser.onboarding_status == OnboardingStatus.onboarded_with_tasks)
+            bool canPromptBeRequested = API.Application.CurrentUser.verification_status == VerificationStatus.approved
+            && (API.Application.CurrentUser.onboarding_status == OnboardingStatus.completed
+            || API.Application.CurrentUser.onboarding_status == OnboardingStatus.grandfathered)
             && API.Application.CurrentUser.last_reward_utc.HasValue;
 
             if (canPromptBeRequested && !hasUserRatedApp && doesUserWantReviewPrompt)

@@ -9,7 +9,7 @@ namespace Norrotec.Native.ViewModels
     /// </summary>
     public class RewardCardNotFoundErrorPopupViewModel : BaseViewModel, IAlertPopupViewModel
     {
-        public RewardCardNotFoundErrorPopupViewModel(INavigation navigation) : base(nameof(RewardCardNotFoundErrorPopupViewModel), navigation)
+        public RewardCardNotFoundErrorPopupViewModel(INavigation navigation) : base(nameof(RewardCardNotFoundErrorPopupViewModel), navigation, string.Empty)
         {
         }
 

@@ -125,7 +125,7 @@ namespace Norrotec.Native.ViewModels
                     {
                         // The local database is updated before RefreshLocalCurrentUser, so the
                         // refreshed user carries the new point total.
-                        db.ReplaceUser(item.item);
+                        db.ReplaceUser(item.item, false);
                     }
                     //User is updated, refresh current user
                     API.Application.RefreshLocalCurrentUser();

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using MenuItem = Norrotec.Native.Models.UI.MenuItem;
 
 namespace Norrotec.Native.ViewModels
 {
@@ -184,7 +185,7 @@ namespace Norrotec.Native.ViewModels
 
                 // The profile row appears only while the tutorial is not completed. Completed
                 // members go straight from the header to the account row.
-                if (API.Application.CurrentUser.tutorial_status != TutorialStatus.Completed)
+                if (API.Application.CurrentUser.tutorial_status != TutorialStatus.completed)
                 {
                     itemsToAddToMenu.Add(new MenuItem()
                     {
@@ -290,7 +291,7 @@ namespace Norrotec.Native.ViewModels
             {
                 // Members whose profile state is COMPLETED see the overview. Every other state,
                 // including in-progress ones, starts at the intro page.
-                if (API.Application.CurrentUser.profile.profile_state == ProfileState.COMPLETED)
+                if (API.Application.CurrentUser.profile.profile_state == ProfileState.complete)
                 {
                     var profileOverviewPage = new ProfileOverviewPage();
                     await Navigation.PushAsync(profileOverviewPage);

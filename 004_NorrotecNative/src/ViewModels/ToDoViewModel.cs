@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Norrotec.SDK.Models;
 using Norrotec.SDK.Events;
-using Norrotec.Native.Models.Data;
 using Norrotec.Native.Models.UI;
 using Action = System.Action;
 using Cell = Norrotec.Native.Models.UI.Cell;
@@ -15,9 +14,7 @@ using Norrotec.Native.Helpers;
 using Norrotec.Native.Pages;
 using Norrotec.Native.Controls.Fabs;
 using Norrotec.Native.Pages.Survey;
-using Norrotec.Native.Pages.Dashboard;
 using Norrotec.Native.Converters;
-using Norrotec.Native.Models.ViewModels;
 using Norrotec.Native.Pages.Actions;
 using Norrotec.Native.Pages.Verify;
 #endregion
@@ -157,29 +154,29 @@ namespace Norrotec.Native.ViewModels
                 var verificationStatus = API.Application.CurrentUser.verification_status;
                 
                 // Add the get verified tile if it's needed and the user isn't verified
-                if ( API.Application.CurrentUser.onboarding_status == OnboardingStatus.Onboarded &&
-                    verificationStatus != VerificationStatus.Verified
+                if ( API.Application.CurrentUser.onboarding_status == OnboardingStatus.completed &&
+                    verificationStatus != VerificationStatus.approved
                     )
                 {
                     var getVerifiedItem = new ToDoItem();
                     getVerifiedItem.Kind = ToDoPageKind.GetVerified;
 
-                    // Pending and ModerationReview show a disabled button with no command; the
+                    // approving and attempted show a disabled button with no command; the
                     // failed states and any other unverified status get a tappable button wired to
                     // GetVerifiedCommand.
                     switch (verificationStatus)
                     {
-                        case VerificationStatus.Pending:
-                        case VerificationStatus.ModerationReview:
+                        case VerificationStatus.approving:
+                        case VerificationStatus.attempted:
                             getVerifiedItem.HeaderTitle = Text_GetVerified_ButtonText_PendingHeader;
                             getVerifiedItem.HeaderBody = Text_GetVerified_ButtonText_PendingSubHeader;
                             getVerifiedItem.ButtonText = Text_GetVerified_ButtonText_Pending;
                             getVerifiedItem.IsButtonEnabled = false;
                             break;
-                        case VerificationStatus.Rejected:
-                        case VerificationStatus.Underage:
-                        case VerificationStatus.Other:
-                        case VerificationStatus.Duplicate:
+                        case VerificationStatus.denied:
+                        case VerificationStatus.quarantined:
+                        case VerificationStatus.error:
+                        case VerificationStatus.duplicate:
                             getVerifiedItem.HeaderTitle = Text_GetVerified_ButtonText_TryAgainHeader;
                             getVerifiedItem.HeaderBody = Text_GetVerified_ButtonText_TryAgainSubHeader;
                             getVerifiedItem.ButtonText = Text_GetVerified_ButtonText_TryAgain;
@@ -350,7 +347,7 @@ namespace Norrotec.Native.ViewModels
 
                 // Animate message
                 await DashboardVisual.AnimateNotifyMessage(
-                    text: Text_Action_Completed, 
+                    message: Text_Action_Completed, 
                     iconKind: MessageViewIconKind.checkmark);
             });
         }
@@ -363,7 +360,7 @@ namespace Norrotec.Native.ViewModels
                 ApplyMonadicVariants(actionRoute.Mission);
 
                 // route to mission outro
-                if (actionRoute.Mission.mission_status == MissionStatus.Complete)
+                if (actionRoute.Mission.mission_status == MissionStatus.complete)
                 {
                     ActionRouteInfo missionOutroRoute = new ActionRouteInfo
                     {
@@ -424,7 +421,7 @@ namespace Norrotec.Native.ViewModels
                 // Requires first_action to be set; StartResumeSurvey fills it before routing.
                 switch (missionSlim.first_action.action_kind)
                 {
-                    case ActionKind.MultipleChoice:
+                    case ActionKind.multiplechoice:
                         {
                             ActionRouteInfo actionRoute = new ActionRouteInfo
                             {
@@ -436,7 +433,7 @@ namespace Norrotec.Native.ViewModels
                             return Navigation.PushAsync(new ActionMultipleChoicePage(actionRoute), animated);
                         }
 
-                    case ActionKind.OpenEnded:
+                    case ActionKind.openended:
                         {
                             ActionRouteInfo actionRoute = new ActionRouteInfo
                             {
@@ -448,8 +445,8 @@ namespace Norrotec.Native.ViewModels
                             return Navigation.PushAsync(new ActionOpenEndedPage(actionRoute), animated);
                         }
 
-                    case ActionKind.Scale:
-                    case ActionKind.Grid:
+                    case ActionKind.gridrankscale:
+                    case ActionKind.grid:
                         {
                             ActionRouteInfo actionRoute = new ActionRouteInfo
                             {
@@ -463,11 +460,11 @@ namespace Norrotec.Native.ViewModels
                             // the root.
                             switch (missionSlim.first_action.grid.grid_kind)
                             {
-                                case ActionStructureGridKind.ScaleQuestion:
+                                case ActionStructureGridKind.scale:
                                     {
                                         return Navigation.PushAsync(new ActionGridScalePage(actionRoute), animated);
                                     }
-                                case ActionStructureGridKind.RankQuestion:
+                                case ActionStructureGridKind.rank:
                                     {
                                         return Navigation.PushAsync(new ActionGridRankPage(actionRoute), animated);
                                     }
@@ -476,7 +473,7 @@ namespace Norrotec.Native.ViewModels
                             return Navigation.PopToRootAsync();
                         }
 
-                    case ActionKind.PhotoAcquisition:
+                    case ActionKind.photoacquisition:
                         {
                             ActionRouteInfo actionRoute = new ActionRouteInfo
                             {

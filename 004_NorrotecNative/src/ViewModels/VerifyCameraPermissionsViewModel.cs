@@ -102,7 +102,7 @@ namespace Norrotec.Native.ViewModels
                     {
                         // Camera access is confirmed here, so the face request page can open the
                         // camera straight away.
-                        VerifyFaceRequestPage page = new VerifyFaceRequestPage(Norrotec.SDK.Models.VisionVerificationKind.All, optionsPage: null);
+                        VerifyFaceRequestPage page = new VerifyFaceRequestPage(Norrotec.SDK.Models.VisionVerificationKind.no_smile, verificationIDs: null);
                         await Navigation.PushAsync(page);
                     }
                 }

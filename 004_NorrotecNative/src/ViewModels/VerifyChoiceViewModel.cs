@@ -286,7 +286,7 @@ namespace Norrotec.Native.ViewModels
                     else
                     {
                         // The photo flow always starts with the neutral-face step.
-                        var page = new VerifyFaceRequestPage(VisionVerificationKind.ExpressionVerify);
+                        var page = new VerifyFaceRequestPage(VisionVerificationKind.no_smile);
                         await Navigation.PushAsync(page);
                     }
                 }
@@ -348,7 +348,7 @@ namespace Norrotec.Native.ViewModels
         {
             await ExecuteMethodAsync(nameof(CloseAfterManualVerificationCompleteAsync), async () =>
             {
-                API.SegmentAnalytics.TrackVerificationSubmitted(VerificationKind.Manual);
+                API.SegmentAnalytics.TrackVerificationSubmitted(VerificationKind.trulioo);
 
                 await API.Application.RefreshUserAsync();
                 // The false argument is passed through to FetchAllMissionsAsync. The photo flow

@@ -159,7 +159,7 @@ namespace Norrotec.Native.ViewModels
         {
             await ExecuteMethodAsync(nameof(NeedHelp), async () =>
             {
-                var trouble = new VerifyFaceTroublePopup();
+                var trouble = new VerifyFaceTroublePopup(true, API.Application.CurrentUser?.verification_attempts ?? 0);
                 Navigation.PopToRootAsync();
                 await PopupNavigation.Instance.PopAsync(true);
                 await PopupNavigation.Instance.PushAsync(trouble, true);

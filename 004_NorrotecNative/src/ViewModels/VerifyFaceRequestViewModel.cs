@@ -97,7 +97,7 @@ namespace Norrotec.Native.ViewModels
         {
             ExecuteMethod(nameof(InitalizeUI), () =>
             {
-                if (FaceKind == VisionVerificationKind.InstantVerify)
+                if (FaceKind == VisionVerificationKind.smile)
                 {
                     Instuction = Text_Verify_Smile;
                 }

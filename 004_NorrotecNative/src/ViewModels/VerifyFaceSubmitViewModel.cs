@@ -10,6 +10,7 @@ using Norrotec.Native.Pages.Verify;
 using Norrotec.SDK.Models;
 using Xamarin.Forms;
 using Plugin.Media.Abstractions;
+using Action = System.Action;
 namespace Norrotec.Native.ViewModels
 {
     /// <summary>
@@ -188,7 +189,7 @@ namespace Norrotec.Native.ViewModels
             {
                 FaceVerifyErrorType errorType = FaceVerifyErrorType.NeutralFace;
 
-                if (_faceKind == VisionVerificationKind.InstantVerify)
+                if (_faceKind == VisionVerificationKind.smile)
                 {
                     errorType = FaceVerifyErrorType.SmilingFace;
                 }
@@ -248,7 +249,7 @@ namespace Norrotec.Native.ViewModels
         {
             await ExecuteMethodAsync(nameof(SubmitAsync), async () =>
             {
-                if (_faceKind == VisionVerificationKind.ExpressionVerify)
+                if (_faceKind == VisionVerificationKind.no_smile)
                 {
                     ProcessingText = Text_Verify_Verifying;
                 }
@@ -275,7 +276,7 @@ namespace Norrotec.Native.ViewModels
 
                 var verificationId = await API.Application.VerifyFaceAsync(_faceKind, resizedImage);
 
-                API.SegmentAnalytics.TrackVerificationSubmitted(VerificationKind.AzureVision, verificationId.ToString());
+                API.SegmentAnalytics.TrackVerificationSubmitted(VerificationKind.azure_vision, verificationId.ToString());
 
                 // The local photo file is deleted whatever the result. A failure here is logged
                 // and tracked but does not stop the flow.
@@ -289,7 +290,7 @@ namespace Norrotec.Native.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    API.SegmentAnalytics.TrackVerificationError(VerificationKind.AzureVision, ex.Message, ErrorSource.frontend, null, verificationId.ToString());
+                    API.SegmentAnalytics.TrackVerificationError(VerificationKind.azure_vision, ex.Message, ErrorSource.frontend, null, verificationId.ToString());
                     API.Logger.LogError(nameof(SubmitAsync), ex);
                 }
 
@@ -305,9 +306,9 @@ namespace Norrotec.Native.ViewModels
                     // passed step.
                     _verificationIDs.Add(verificationId);
 
-                    if (_faceKind == VisionVerificationKind.ExpressionVerify)
+                    if (_faceKind == VisionVerificationKind.no_smile)
                     {
-                        var page = new VerifyFaceRequestPage(VisionVerificationKind.InstantVerify, _verificationIDs);
+                        var page = new VerifyFaceRequestPage(VisionVerificationKind.smile, _verificationIDs);
                         // The smiling step is pushed before the current page is removed. The entry
                         // at Count - 2 is then the request page this one came from, and removing
                         // it means Back skips the finished neutral step.

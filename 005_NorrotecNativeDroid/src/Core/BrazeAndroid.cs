@@ -6,6 +6,8 @@ using Norrotec.Native.Core;
 using System;
 using System.Collections.Generic;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Norrotec.Native.Droid.Core.BrazeAndroid))]
+
 namespace Norrotec.Native.Droid.Core
 {
     /// <summary>

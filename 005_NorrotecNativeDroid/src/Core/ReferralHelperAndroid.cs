@@ -5,6 +5,8 @@ using System.Net;
 using Com.Appsflyer;
 using Norrotec.Native.Core;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Norrotec.Native.Droid.Core.ReferralHelperAndroid))]
+
 namespace Norrotec.Native.Droid.Core
 {
     /// <summary>

@@ -7,6 +7,9 @@ using Xamarin.Forms.Platform.Android;
 using Norrotec.Native.Effects;
 using Norrotec.Native.Core;
 
+[assembly: Xamarin.Forms.ResolutionGroupName(Norrotec.Native.Effects.EffectIds.GroupName)]
+[assembly: Xamarin.Forms.ExportEffect(typeof(Norrotec.Native.Droid.Effects.AutoFocusEffect), nameof(Norrotec.Native.Effects.AutoFocusEffect))]
+
 namespace Norrotec.Native.Droid.Effects
 {
     public class AutoFocusEffect : PlatformEffect

@@ -3,6 +3,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Norrotec.Native.Core;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(Norrotec.Native.Droid.Effects.BorderlessEntry), nameof(Norrotec.Native.Effects.BorderlessEntryEffect))]
+
 namespace Norrotec.Native.Droid.Effects
 {
     public class BorderlessEntry : PlatformEffect

@@ -4,6 +4,8 @@ using Xamarin.Forms.Platform.Android;
 using Norrotec.Native.Effects;
 using Norrotec.Native.Core;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(Norrotec.Native.Droid.Effects.ComposedEntry), nameof(Norrotec.Native.Effects.KeyboardAccessoryEffect))]
+
 namespace Norrotec.Native.Droid.Effects
 {
     // Reference: https://stackoverflow.com/a/46043467/389060

@@ -4,6 +4,8 @@ using Plugin.CurrentActivity;
 using Norrotec.Native.Core;
 using Norrotec.Native.Helpers;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Norrotec.Native.Droid.Platform.KeyboardHelper))]
+
 namespace Norrotec.Native.Droid.Platform
 {
     public class KeyboardHelper : IKeyboardHelper

@@ -1,8 +1,8 @@
 // Stands in for Xamarin.Forms.Platform.Android's Forms.Init: installs Xamarin.Forms' platform
 // services for the stand-in device (main-thread dispatch on the device's one UI thread, timers and
 // the animation ticker, named font sizes, the platform name "Android", Device.Info, the system
-// styles) and registers the ExportRenderer / ExportCell / ExportImageSourceHandler / ExportFont,
-// ExportEffect and Dependency attributes of the loaded assemblies.
+// styles) and registers the ExportRenderer / ExportCell / ExportImageSourceHandler, ExportEffect
+// and Dependency attributes of the loaded assemblies.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,7 +39,6 @@ namespace Xamarin.Forms
                     typeof(ExportRendererAttribute),
                     typeof(ExportCellAttribute),
                     typeof(ExportImageSourceHandlerAttribute),
-                    typeof(ExportFontAttribute),
                 });
             }
 

@@ -95,6 +95,7 @@ namespace Android.Content
     {
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionMain = "android.intent.action.MAIN";
+        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
 
         readonly System.Collections.Generic.Dictionary<string, string> _extras = new System.Collections.Generic.Dictionary<string, string>();
 
@@ -118,6 +119,20 @@ namespace Android.Content
         public Android.Net.Uri Data { get; set; }
 
         public ActivityFlags Flags { get; private set; }
+
+        public System.Collections.Generic.ICollection<string> Categories { get; } = new System.Collections.Generic.List<string>();
+
+        public Intent SetData(Android.Net.Uri data)
+        {
+            Data = data;
+            return this;
+        }
+
+        public Intent AddCategory(string category)
+        {
+            Categories.Add(category);
+            return this;
+        }
 
         public Intent AddFlags(ActivityFlags flags)
         {

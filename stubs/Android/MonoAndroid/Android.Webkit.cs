@@ -11,8 +11,6 @@ namespace Android.Webkit
     public class WebSettings : Java.Lang.Object
     {
         public bool BuiltInZoomControls { get; set; }
-
-        public bool JavaScriptEnabled { get; set; }
     }
 
     public interface IValueCallback

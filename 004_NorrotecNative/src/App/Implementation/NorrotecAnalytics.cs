@@ -5,7 +5,7 @@ using Norrotec.Native.Core;
 using Norrotec.Native.APP;
 using Norrotec.SDK.Models;
 using Plugin.GoogleAnalytics;
-using Analytics = Norrotec.Native.APP.Analytics;
+using Analytics = Norrotec.Native.Analytics;
 namespace Norrotec.Native.App.Implementation
 {
     /// <summary>

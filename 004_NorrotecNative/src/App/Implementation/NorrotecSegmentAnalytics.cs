@@ -6,14 +6,17 @@ using Norrotec.Native.Core;
 using Norrotec.Native.Models;
 using Norrotec.Native.Models.App;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.App.IocManager;
 using Norrotec.SDK.Models;
 using System;
 using System.Collections.Generic;
 using Xamarin.Essentials;
+using DevicePlatform = Xamarin.Essentials.DevicePlatform;
 
 namespace Norrotec.Native.App.Implementation
 {
+    using Analytics = Segment.Analytics;
+    using Config = Segment.Config;
+
     /// <summary>
     /// Sends app usage to Segment for a known member when a user id is available, and otherwise
     /// under a per-install anonymous id. Initialize must run before any other call, because every
@@ -312,7 +315,7 @@ namespace Norrotec.Native.App.Implementation
                     eventProperties.Add("mission_kind", mission.mission_kind.ToString());
 
                     //Monadic Variant Quantity
-                    if (mission.mission_kind == MissionKind.Monadic &&
+                    if (mission.mission_kind == MissionKind.splittesting &&
                         mission.monadic_variants != null)
                     {
                         eventProperties.Add("monadic_variant_quantity", mission.monadic_variants.Length);
@@ -361,7 +364,7 @@ namespace Norrotec.Native.App.Implementation
                     eventProperties.Add("mission_id", mission.mission_id);
                     eventProperties.Add("mission_kind", mission.mission_kind.ToString());
 
-                    if (mission.mission_kind == MissionKind.Monadic &&
+                    if (mission.mission_kind == MissionKind.splittesting &&
                        mission.monadic_variants != null)
                     {
                         eventProperties.Add("monadic_variant_quantity", mission.monadic_variants.Length);
@@ -405,7 +408,7 @@ namespace Norrotec.Native.App.Implementation
 
                     // For Grid actions, action.grid must not be null, because it is dereferenced
                     // without a check.
-                    if (action.action_kind == ActionKind.Grid)
+                    if (action.action_kind == ActionKind.grid)
                     {
                         eventProperties.Add("grid_kind", action.grid.grid_kind.ToString());
                     }
@@ -413,7 +416,7 @@ namespace Norrotec.Native.App.Implementation
                     eventProperties.Add("mission_id", mission.mission_id);
 
                     // Only the first variant's id is reported, even if there are several.
-                    if (action.action_kind == ActionKind.MonadicVariant &&
+                    if (action.action_kind == ActionKind.splittesting &&
                         action.monadic_variants != null &&
                         action.monadic_variants.Length > 0)
                     {
@@ -421,7 +424,7 @@ namespace Norrotec.Native.App.Implementation
                     }
 
                     //Record MC specific details
-                    if (action.action_kind == ActionKind.MultipleChoice && action.multiple_choice != null)
+                    if (action.action_kind == ActionKind.multiplechoice && action.multiple_choice != null)
                     {
                         //Image Answers
                         eventProperties.Add("image_answers", action.multiple_choice.image_answers);
@@ -449,7 +452,7 @@ namespace Norrotec.Native.App.Implementation
                     eventProperties.Add("action_kind", action.action_kind.ToString());
                     eventProperties.Add("brand_id", mission.brand_id);
 
-                    if (action.action_kind == ActionKind.Grid)
+                    if (action.action_kind == ActionKind.grid)
                     {
                         eventProperties.Add("grid_kind", action.grid.grid_kind.ToString());
                     }
@@ -457,7 +460,7 @@ namespace Norrotec.Native.App.Implementation
                     eventProperties.Add("mission_id", mission.mission_id);
 
                     //Track ID of moandic variant.
-                    if (action.action_kind == ActionKind.MonadicVariant &&
+                    if (action.action_kind == ActionKind.splittesting &&
                         action.monadic_variants != null &&
                         action.monadic_variants.Length > 0)
                     {
@@ -465,7 +468,7 @@ namespace Norrotec.Native.App.Implementation
                     }
 
                     //Record what kind of Multiple Choice was completed
-                    if (action.action_kind == ActionKind.MultipleChoice &&
+                    if (action.action_kind == ActionKind.multiplechoice &&
                         action.multiple_choice != null)
                     {
                         eventProperties.Add("multiple_choice_kind", action.multiple_choice.multiple_choice_kind.ToString());
@@ -493,7 +496,7 @@ namespace Norrotec.Native.App.Implementation
                     eventProperties.Add("mission_kind", mission.mission_kind.ToString());
 
                     //Monadic Variant Quantity
-                    if (mission.mission_kind == MissionKind.Monadic &&
+                    if (mission.mission_kind == MissionKind.splittesting &&
                         mission.monadic_variants != null)
                     {
                         eventProperties.Add("monadic_variant_quantity", mission.monadic_variants.Length);

@@ -131,7 +131,7 @@ namespace Norrotec.Native.Controls.Buttons
         /// </summary>
         public async Task OnLocalTapped()
         {
-            await ExecuteMethodAsync(async () =>
+            await ExecuteMethodAsync(nameof(OnLocalTapped), async () =>
             {
                 if (IsButtonTimerFinished)
                 {
@@ -155,7 +155,7 @@ namespace Norrotec.Native.Controls.Buttons
         /// </summary>
         protected override void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
-            ExecuteMethod(() =>
+            ExecuteMethod(nameof(OnPropertyChanged), () =>
             {
                 // Base call first so the Xamarin.Forms change notification still goes out before
                 // the visuals are updated.
@@ -198,7 +198,7 @@ namespace Norrotec.Native.Controls.Buttons
         /// </summary>
         protected void InitializeUI()
         {
-            ExecuteMethod(() =>
+            ExecuteMethod(nameof(InitializeUI), () =>
             {
                 ButtonBoxview.BackgroundColor = ButtonBackgroundColor;
             });
@@ -211,7 +211,7 @@ namespace Norrotec.Native.Controls.Buttons
         /// </summary>
         protected void ApplyFontStyle()
         {
-            ExecuteMethod(() =>
+            ExecuteMethod(nameof(ApplyFontStyle), () =>
             {
                 switch (ButtonFont)
                 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Norrotec.Native.Controls.Fabs;
 using Norrotec.Native.Elements;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Resources.TextResources;
 using Xamarin.Forms;
 
 namespace Norrotec.Native.Controls.Cards

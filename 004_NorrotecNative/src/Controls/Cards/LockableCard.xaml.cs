@@ -1,8 +1,5 @@
-using Norrotec.Native.Constants;
 using Norrotec.Native.Helpers;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Resources;
-using Norrotec.Native.Services.Device;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using SkiaSharp.Views.Forms;
-using Norrotec.Native.Tools;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

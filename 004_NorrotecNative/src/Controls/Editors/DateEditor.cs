@@ -83,48 +83,5 @@ namespace Norrotec.Native.Controls.Editors
                                                                     defaultValue: "",
                                                                     declaringType: typeof(DateEditor),
                                                                     defaultBindingMode: BindingMode.OneWay);
-
-        /// <summary>
-        /// propertyName defaults to null; a null name matches none of the checks below, so nothing
-        /// beyond the base handling runs.
-        /// </summary>
-        protected override void OnPropertyChanged(string propertyName = null)
-        {
-
-            // Run the base handler first so the usual change handling happens before the fields
-            // and visuals are updated below.
-            base.OnPropertyChanged(propertyName);
-
-            // Locking drives IsEnabled from here, so any IsEnabled value set directly is
-            // overwritten the next time IsDateLocked changes. The lock icon is shown exactly while
-            // editing is disabled.
-            if (propertyName == IsDateLockedProperty.PropertyName)
-            {
-                if (IsDateLocked)
-                {
-                    IsEnabled = false;
-                    IsLockVisible = true;
-                }
-                else
-                {
-                    IsEnabled = true;
-                    IsLockVisible = false;
-                }
-            }
-
-            // Only push Date into the month, day and year boxes when it differs from InternalDate,
-            // so a Date equal to it leaves the boxes untouched. Lifted nullable comparison
-            // applies: null against a value counts as different, and two nulls as equal.
-            if (propertyName == DateProperty.PropertyName && InternalDate != Date)
-            {
-                ApplyDateToMonthDayYearFields(Date);
-            }
-          
-            // Refresh error visuals when the custom error is shown or hidden.
-            if (propertyName == IsCustomErrorVisibleProperty.PropertyName)
-            {
-                ApplyErrorsAndVisuals();
-            }
-        }
     }
 }

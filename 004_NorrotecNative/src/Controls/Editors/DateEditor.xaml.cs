@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Input;
 using Norrotec.Native.Effects;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Extensions;
 using Norrotec.Native.Models.UI;
 using Xamarin.Forms;
 
@@ -225,7 +224,7 @@ namespace Norrotec.Native.Controls.Editors
         });
         #endregion
 
-        private void InitializeUI() => ExecuteMethod(nameof(InitializeUI), grr);
+        private void InitializeUI() => ExecuteMethod(nameof(InitializeUI), () => SetVisualState("Unfocused"));
 
         /// <summary>
         /// Each field's Unfocused events are throttled by 100 ms, so only the last event in a burst

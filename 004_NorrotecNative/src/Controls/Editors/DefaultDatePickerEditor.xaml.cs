@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Services;
 using Norrotec.Native.Models.UI;
 using System.Runtime.CompilerServices;
 

@@ -5,9 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Logic;
-using Norrotec.Native.Services;
-using Norrotec.Native.UI.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -190,7 +187,7 @@ namespace Norrotec.Native.Controls.Editors
         {
             ExecuteMethod(nameof(OnPropertyChanged), () =>
             {
-                gtv(propertyName);
+                base.OnPropertyChanged(propertyName);
                 // A caption change only reapplies the visual state; the caption text itself is not
                 // copied here.
                 if (propertyName == LabelTextProperty.PropertyName)

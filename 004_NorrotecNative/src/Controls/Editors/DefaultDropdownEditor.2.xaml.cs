@@ -18,11 +18,6 @@ namespace Norrotec.Native.Controls.Editors
 		private Label hintLabel;
 		private Label errorLabel;
 
-		public DefaultDropdownEditor ()
-		{
-			InitializeComponent ();
-		}
-
 		/// <summary>
 		/// Builds the resources, styles, visual states and layout in code. Order matters: Resources
 		/// is assigned first and each base style is added before the style that is BasedOn it, so

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Utils;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -169,50 +169,5 @@ namespace Norrotec.Native.Controls.Editors
                 defaultBindingMode: BindingMode.OneWay);
 
         #endregion
-
-        /// <summary>
-        /// Runs after the base class has raised the change, so anything bound to these properties
-        /// already sees the new value when the visuals below are recomputed.
-        /// </summary>
-        protected override void OnPropertyChanged(string propertyName)
-        {
-            base.OnPropertyChanged(propertyName);
-
-            switch (propertyName)
-            {
-                case nameof(EntryText):
-                    // Validity is recomputed before the focus state, so the focus state reads the
-                    // updated IsValid.
-                    ComputeIsValid();
-                    ComputeFocusState();
-                    break;
-                case nameof(EntryIsFocused):
-                    // Only turns WasTouched on, never off. Losing focus or clearing the text
-                    // leaves it true for the life of the control. Assigning it re-enters this
-                    // method, but no case matches WasTouched, so nothing further runs.
-                    if (EntryIsFocused) WasTouched = true;
-                    // Runs after WasTouched is set, so the first focus is already treated as
-                    // touched.
-                    ComputeFocusState();
-                    break;
-                // A custom error can be turned on or off without the text changing, so the focus
-                // state has to be refreshed here as well.
-                case nameof(ShowCustomError):
-                    ComputeFocusState();
-                    break;
-                case nameof(IsPassword):
-                    ApplyButtonVisuals();
-                    break;
-                case nameof(IsNumeric):
-                    // Only switches between Numeric and Default. Any other keyboard set on
-                    // TextEditorEntry is overwritten whenever IsNumeric changes. IsEmail has no
-                    // case here, so changing it does not touch the keyboard.
-                    if (IsNumeric)
-                        TextEditorEntry.Keyboard = Keyboard.Numeric;
-                    else
-                        TextEditorEntry.Keyboard = Keyboard.Default;
-                    break;
-            }
-        }
     }
 }

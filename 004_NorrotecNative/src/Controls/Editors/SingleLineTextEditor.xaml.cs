@@ -30,6 +30,12 @@ namespace Norrotec.Native.Controls.Editors
         /// </summary>
         private ICommand _showErrorCommand = null;
 
+        public SingleLineTextEditor() : base(nameof(SingleLineTextEditor))
+        {
+            InitializeComponent();
+            InitializeUI();
+        }
+
         /// <summary>
         /// On button tapped visual command.
         /// </summary>
@@ -426,7 +432,7 @@ namespace Norrotec.Native.Controls.Editors
             {
                 // The null guard keeps null text from reaching the helper and makes it count as
                 // invalid.
-                return EntryText != null && ValidationUtilities.IsValidEmail(EntryText);
+                return EntryText != null && ValidationUtility.IsValidEmail(EntryText);
             });
         }
 

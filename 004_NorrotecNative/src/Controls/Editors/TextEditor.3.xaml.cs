@@ -3,13 +3,9 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using DeviceCore;
 
-using Norrotec.Native.Enums;
 using Norrotec.Native.Elements;
 using Norrotec.Native.Effects;
-using Norrotec.Native.Interfaces;
-using Norrotec.Lib;
 using Norrotec.Native.Controls.Buttons;
 using Xamarin.Essentials;
 
@@ -64,108 +60,5 @@ namespace Norrotec.Native.Controls.Editors
         /// This prefix is used whenever no country code is bound.
         /// </summary>
         public static readonly BindableProperty PhoneCountryCodeProperty = BindableProperty.Create("PhoneCountryCode", typeof(string), typeof(TextEditor), "+1", BindingMode.OneWay);
-
-        protected override async void OnPropertyChanged(string propertyName)
-        {
-            base.OnPropertyChanged(propertyName);
-
-            if (propertyName == IsEntryFocusedProperty.PropertyName)
-            {
-                // Losing focus marks the field as touched. The WasTouched change re-enters this
-                // method, so errors are computed once here and again in the WasTouched block.
-                if (IsEntryFocused == false)
-                    WasTouched = true;
-
-                Errors = ComputeErrors();
-                SetErrorText();
-                ApplyVisuals();
-            }
-
-            if (propertyName == EntryTextProperty.PropertyName)
-            {
-                Errors = ComputeErrors();
-                SetErrorText();
-                ApplyVisuals();
-
-                // Errors are computed before formatting, so this pass validates the text exactly
-                // as it was typed.
-                if(IsPhoneNumber)
-                    FormatAsPhoneNumber();
-            }
-
-            // Toggling the custom error refreshes the error text and visuals without the text
-            // changing.
-            if (propertyName == IsCustomErrorVisibleProperty.PropertyName)
-            {
-                Errors = ComputeErrors();
-                SetErrorText();
-                ApplyVisuals();
-            }
-
-            // IsNumeric, IsEmail and IsPhoneNumber all write the same Keyboard, and the flag that
-            // changed last wins. Clearing any one of them resets to Default even if another flag
-            // is still set.
-            if(propertyName == IsNumericProperty.PropertyName)
-            {
-                if (IsNumeric)
-                    editorEntry.Keyboard = Keyboard.Numeric;
-                else
-                    editorEntry.Keyboard = Keyboard.Default;
-            }
-
-            // Assigning Errors in the blocks above raises this name again, so validity is
-            // recomputed from inside those same calls.
-            if (propertyName == "Errors")
-                ComputeValidity();
-
-            if (propertyName == WasTouchedProperty.PropertyName)
-            {
-                Errors = ComputeErrors();
-                SetErrorText();
-                ApplyVisuals();
-            }
-
-            if (propertyName == "IsEmail")
-            {
-                if(IsEmail)
-                    editorEntry.Keyboard = Keyboard.Email;
-                else
-                    editorEntry.Keyboard = Keyboard.Default;
-            }
-
-            if(propertyName == IsPhoneNumberProperty.PropertyName)
-            {
-                if(IsPhoneNumber)
-                    editorEntry.Keyboard = Keyboard.Telephone;
-                else
-                    editorEntry.Keyboard = Keyboard.Default;
-            }
-
-            if(propertyName == ReturnTypeProperty.PropertyName)
-            {
-                switch(ReturnType)
-                {
-                    case Xamarin.Forms.ReturnType.Default:
-                        break;
-                    case Xamarin.Forms.ReturnType.Done:
-                        break;
-                    case Xamarin.Forms.ReturnType.Go:
-                        // This leaves OnPropertyChanged entirely rather than the switch. It is
-                        // safe only while this block stays last; any handler added below it would
-                        // be skipped for Go.
-                        return;
-                    case Xamarin.Forms.ReturnType.Next:
-                        break;
-                    case Xamarin.Forms.ReturnType.Search:
-                        break;
-                    case Xamarin.Forms.ReturnType.Send:
-                        break;
-                }
-
-                // Every return type except Go reaches this line, as do values not listed in the
-                // switch, so a command bound to ReturnCommand is kept only while ReturnType is Go.
-                ReturnCommand = null;
-            }
-        }
     }
 }

@@ -18,7 +18,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norrotec.Native.Controls.Editors
 {
-	[XamlFilePath("Controls\\Editors\\TextEditor.xaml")]
 	public partial class TextEditor : BaseContentView, IComposeEntries
 	{
 		private Dictionary<ErrorKind, string> _errors;
@@ -64,6 +63,11 @@ namespace Norrotec.Native.Controls.Editors
 		#endregion
 
 		private Command _focusEntryCommand;
+
+		public TextEditor() : base(nameof(TextEditor))
+		{
+			InitializeComponent();
+		}
 
 		#region Properties
 
@@ -524,7 +528,7 @@ namespace Norrotec.Native.Controls.Editors
 								   () =>
 								   {
 									   return !string.IsNullOrEmpty(EntryText)
-									   && ValidationUtilities.IsValidEmail(EntryText);
+									   && ValidationUtility.IsValidEmail(EntryText);
 								   }
 			);
 		}

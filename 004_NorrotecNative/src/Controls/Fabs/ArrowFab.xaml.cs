@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
-using Norrotec.Native.CommandClasses;
 using Norrotec.Native.Elements;
 using Norrotec.Native.Models.UI;
 using Xamarin.Forms;

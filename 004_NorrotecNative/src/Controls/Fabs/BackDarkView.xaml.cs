@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Services.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -2,7 +2,6 @@ using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using Norrotec.Native.Core;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Extensions;
 using Norrotec.Native.Models.UI;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;

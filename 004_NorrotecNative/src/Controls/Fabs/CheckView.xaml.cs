@@ -1,7 +1,6 @@
 using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using Norrotec.Native.Core;
-using Norrotec.Native.Extensions;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using Xamarin.Forms;

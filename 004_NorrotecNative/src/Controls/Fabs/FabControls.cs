@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Norrotec.Native.Core;
 using FFImageLoading.Svg.Forms;
 using Norrotec.Native.Models.UI;
-using static Norrotec.Native.Graphics.GraphicsExstensions;
 using Norrotec.Native.Models.App;
 
 namespace Norrotec.Native.Controls.Fabs

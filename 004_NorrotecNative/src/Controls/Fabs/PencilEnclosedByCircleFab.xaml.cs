@@ -3,7 +3,6 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Norrotec.Methods;
 using Norrotec.Native.Elements;
 
 namespace Norrotec.Native.Controls.Fabs

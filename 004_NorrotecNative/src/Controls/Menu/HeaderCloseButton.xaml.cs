@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norrotec.Native.Controls.Menu
 {
-    [XamlFilePath("Controls\\Menu\\HeaderCloseButton.xaml")]
     public partial class HeaderCloseButton : BaseContentView
     {
 		//BindableProperties
@@ -101,7 +100,7 @@ namespace Norrotec.Native.Controls.Menu
 	            // value other than modal, including the enum default, pops the page stack.
 	            switch (CloseNavigation)
 	            {
-		            case CloseNavigationType.stack:
+		            case CloseNavigationType.page:
 			            Navigation.PopAsync();
 			            break;
 		            case CloseNavigationType.modal:

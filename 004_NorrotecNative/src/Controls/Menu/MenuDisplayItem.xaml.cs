@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using Norrotec.Native.Models;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -56,7 +56,7 @@ namespace Norrotec.Native.Controls.Menu
         /// <summary>
         /// The identifier passed to the base is the class name.
         /// </summary>
-        public MenuDisplayItemSwitch() : base(identifier: nameof(MenuDisplayItemSwitch))
+        public MenuDisplayItemSwitch() : base(trackPrefix: nameof(MenuDisplayItemSwitch))
         {
             InitializeComponent();
         }

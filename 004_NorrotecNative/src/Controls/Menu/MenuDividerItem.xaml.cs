@@ -10,7 +10,7 @@ namespace Norrotec.Native.Controls.Menu
         /// <summary>
         /// The identifier passed to the base is the class name.
         /// </summary>
-        public MenuDividerItem() : base(identifier : nameof(MenuDividerItem))
+        public MenuDividerItem() : base(trackPrefix : nameof(MenuDividerItem))
         {
             InitializeComponent();
         }

@@ -1,8 +1,4 @@
 using Norrotec.Native.Elements;
-using Norrotec.Native.Extensions;
-using Norrotec.Native.Interfaces;
-using Norrotec.Native.Resources;
-using Norrotec.Native.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static Xamarin.Essentials.Permissions;

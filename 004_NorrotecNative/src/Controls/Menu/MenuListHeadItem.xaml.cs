@@ -2,7 +2,6 @@ using Norrotec.Native.Elements;
 using Xamarin.Forms;
 using FFImageLoading.Svg.Forms;
 using FFImageLoading.Forms;
-using Norrotec.Native.Constants;
 
 namespace Norrotec.Native.Controls.Menu
 {

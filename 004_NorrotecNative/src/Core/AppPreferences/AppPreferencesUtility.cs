@@ -3,7 +3,6 @@ using System.IO;
 
 using Newtonsoft.Json;
 
-using Norrotec.Native.Core.Logging;
 
 using Xamarin.Essentials;
 

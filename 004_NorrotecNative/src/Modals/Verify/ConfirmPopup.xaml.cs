@@ -11,7 +11,6 @@ namespace Norrotec.Native.Modals.Verify
     /// Verifying your account.
     /// This popup shows up after a user is confirming to verify.
     /// </summary>
-    [XamlFilePath("Modals\\Verify\\ConfirmPopup.xaml")]
     public partial class ConfirmPopup : PopupContentPage
     {
         public VerifyConfirmPopupViewModel ViewModel { get; set; }

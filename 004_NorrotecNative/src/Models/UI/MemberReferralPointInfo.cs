@@ -33,7 +33,7 @@ namespace Norrotec.Native.Models.UI
         {
             get
             {
-                return ReferralApprovalStatus == ReferralApprovalStatus.Approved;
+                return ReferralApprovalStatus == ReferralApprovalStatus.approved;
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using Norrotec.SDK.Models;
-using Norrotec.SDK.Models.Extensions;
 
 namespace Norrotec.Native.Models.UI
 {
@@ -33,7 +32,7 @@ namespace Norrotec.Native.Models.UI
                     return !first_action.passive_preroll_enabled;
                 }
 
-                return first_action.preroll_kind != PrerollKind.None;
+                return first_action.preroll_kind != PreRollKind.none;
 			}
 		}
 

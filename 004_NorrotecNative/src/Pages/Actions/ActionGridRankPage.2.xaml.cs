@@ -5,19 +5,21 @@ using Norrotec.Native.Effects;
 using Norrotec.Native.Elements;
 using Norrotec.Native.ViewModels;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace Norrotec.Native.Pages.Actions
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ActionGridRankPage : SVGContentPage
     {
-        public ActionGridRankPage()
-        {
-            // Builds the whole page in code; the selector-down bindings use this page as source,
-            // so SelectorDownCommand must live on the page, not the view model.
-            InitializeComponent();
-        }
+        private ActionGridRankPage actionGridRank;
+        private Grid vwGrid;
+        private ListView lvGrid;
+        private CheckView btnSubmit;
+        private AnimationView animProgress;
+        private AnimationView animStart;
+        private StackLayout SelectorComponent;
+        private BoxView vwOverlay;
 
         private static T GetResource<T>(string key)
         {
@@ -28,6 +30,10 @@ namespace Norrotec.Native.Pages.Actions
         private void InitializeComponent()
         {
             actionGridRank = this;
+            // The value tiles find the page by this name for SelectValueCommand.
+            var nameScope = new NameScope();
+            NameScope.SetNameScope(this, nameScope);
+            ((INameScope)nameScope).RegisterName("actionGridRank", this);
 
             var resources = new ResourceDictionary();
 
@@ -40,13 +46,13 @@ namespace Norrotec.Native.Pages.Actions
 
             var templateQuestion = new DataTemplate(CreateQuestionTemplate);
             resources.Add("templateQuestion", templateQuestion);
-            var templateInstruction = new DataTemplate(CreateInstructionTemplate);
+            var templateInstruction = new DataTemplate(new InstructionCellTemplate().LoadDataTemplate);
             resources.Add("templateInstruction", templateInstruction);
-            var templateSpacer = new DataTemplate(CreateSpacerTemplate);
+            var templateSpacer = new DataTemplate(new SpacerCellTemplate().LoadDataTemplate);
             resources.Add("templateSpacer", templateSpacer);
-            var templateDivider = new DataTemplate(CreateDividerTemplate);
+            var templateDivider = new DataTemplate(new HeaderCellTemplate().LoadDataTemplate);
             resources.Add("templateDivider", templateDivider);
-            var templateRow = new DataTemplate(CreateRowTemplate);
+            var templateRow = new DataTemplate(new RankCellTemplate().LoadDataTemplate);
             resources.Add("templateRow", templateRow);
 
             var customSelector = new GridRankOptionTemplateSelector
@@ -358,7 +364,7 @@ namespace Norrotec.Native.Pages.Actions
                 BackgroundColor = Color.White
             };
             valuesRow1.SetBinding(BindableLayout.ItemsSourceProperty, "ValuesRow1");
-            BindableLayout.SetItemTemplate(valuesRow1, new DataTemplate(CreateValuesRow1Template));
+            BindableLayout.SetItemTemplate(valuesRow1, CreateRankValueTemplate());
             SelectorComponent.Children.Add(valuesRow1);
 
             var valuesRow2 = new StackLayout
@@ -371,7 +377,7 @@ namespace Norrotec.Native.Pages.Actions
             };
             valuesRow2.SetBinding(BindableLayout.ItemsSourceProperty, "ValuesRow2");
             valuesRow2.SetBinding(VisualElement.IsVisibleProperty, "ShowValuesRow2");
-            BindableLayout.SetItemTemplate(valuesRow2, new DataTemplate(CreateValuesRow2Template));
+            BindableLayout.SetItemTemplate(valuesRow2, new DataTemplate(new aex { parentValues = new object[] { this } }.LoadDataTemplate));
             SelectorComponent.Children.Add(valuesRow2);
 
             vwGrid.Children.Add(SelectorComponent);
@@ -385,6 +391,55 @@ namespace Norrotec.Native.Pages.Actions
             rootLayout.Children.Add(vwOverlay);
 
             Content = rootLayout;
+        }
+
+        /// <summary>
+        /// The question row: the question, the point values of the scale's ends and the preroll
+        /// link, which binds to the page's view model rather than the row.
+        /// </summary>
+        private object CreateQuestionTemplate()
+        {
+            var stack = new StackLayout
+            {
+                Spacing = 0,
+                HorizontalOptions = LayoutOptions.Fill,
+                Padding = new Thickness(16, 16, 16, 44)
+            };
+            stack.SetBinding(VisualElement.BackgroundColorProperty, "ActionColor");
+
+            var question = new Label
+            {
+                Style = GetResource<Style>("MissionQuestion"),
+                HorizontalOptions = LayoutOptions.Fill,
+                Margin = new Thickness(0, 0, 0, 10)
+            };
+            question.SetBinding(Label.FormattedTextProperty, "FormattedText");
+            stack.Children.Add(question);
+
+            var pointTop = new Label { Style = (Style)Resources["PointValueLabel"] };
+            pointTop.SetBinding(Label.TextProperty, "ValuePointTopText");
+            stack.Children.Add(pointTop);
+
+            var pointBottom = new Label { Style = (Style)Resources["PointValueLabel"] };
+            pointBottom.SetBinding(Label.TextProperty, "ValuePointBottomText");
+            stack.Children.Add(pointBottom);
+
+            var prerollLink = new ViewLink { Margin = new Thickness(0, 16, 0, -28) };
+            prerollLink.SetBinding(ViewLink.DisplayTypeProperty, "PrerollDisplayType");
+            prerollLink.SetBinding(ViewLink.CommandProperty, "PrerollTappedCommand");
+            prerollLink.SetBinding(ViewLink.IsLinkVisibleProperty, "IsPrerollVisible");
+            prerollLink.SetBinding(BindableObject.BindingContextProperty, new Binding("ViewModel", source: this));
+            stack.Children.Add(prerollLink);
+
+            return new ViewCell { View = stack };
+        }
+
+        /// <summary>
+        /// The page the value tile looks its name and resources up in.
+        /// </summary>
+        private sealed partial class aex
+        {
+            internal object[] parentValues;
         }
     }
 }

@@ -7,7 +7,6 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace Norrotec.Native.Pages.Actions {
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ActionGridRankPage : SVGContentPage
 {
     private DataTemplate CreateRankValueTemplate()

@@ -7,19 +7,30 @@ namespace Norrotec.Native.Pages.Actions
 {
     public partial class ActionMultipleChoicePage : SVGContentPage
     {
+        private ActionMultipleChoicePage actionMultipleChoice;
+        private BoxView vwUnderlay1;
+        private Grid vwOptions;
+        private BouncelessCollectionView lvChoices;
+        private BouncelessCollectionView lvMonadicOptions;
+        private CheckView btnSubmit;
+        private Lottie.Forms.AnimationView animProgress;
+        private Lottie.Forms.AnimationView animStart;
+        private BoxView vwUnderlay2;
+        private BoxView vwOverlay;
+
         /// <summary>
         /// Builds the page in code; templates must be registered before the views reference them by
         /// key.
         /// </summary>
         private void InitializeComponent()
         {
-            var templateQuestion = new DataTemplate(LoadTemplateQuestion);
-            var templatePrompt = new DataTemplate(LoadTemplatePrompt);
-            var templateSpacer = new DataTemplate(LoadTemplateSpacer);
-            var templateStandard = new DataTemplate(LoadTemplateStandard);
-            var templateImages = new DataTemplate(LoadTemplateImages);
-            var templateHeader = new DataTemplate(LoadTemplateHeader);
-            var templateOther = new DataTemplate(LoadTemplateOther);
+            var templateQuestion = CreateQuestionHeaderTemplate();
+            var templatePrompt = CreateGroupHeaderTemplate();
+            var templateSpacer = CreateFooterTemplate();
+            var templateStandard = new DataTemplate(CreateChoiceItemView);
+            var templateImages = new DataTemplate(new MultipleChoiceItemTemplate { root = this, parentValues = new object[] { this } }.LoadDataTemplate);
+            var templateHeader = CreateHeaderTemplate();
+            var templateOther = new DataTemplate(new OptionTemplate().LoadDataTemplate);
             var templateMonadicSpacer = new DataTemplate(LoadTemplateMonadicSpacer);
             var templateRow = new DataTemplate(LoadTemplateRow);
 
@@ -237,6 +248,31 @@ namespace Norrotec.Native.Pages.Actions
             root.Children.Add(vwOverlay);
 
             Content = root;
+        }
+
+        /// <summary>
+        /// Monadic spacer row: an 80-unit gap under the last row, as the other spacers.
+        /// </summary>
+        private object LoadTemplateMonadicSpacer()
+        {
+            return new BoxView { HeightRequest = 80, HorizontalOptions = LayoutOptions.FillAndExpand };
+        }
+
+        /// <summary>
+        /// Monadic option row: the grid scale row the grid scale page shows for the same item.
+        /// </summary>
+        private object LoadTemplateRow()
+        {
+            return new Fragments.GridScaleFragment();
+        }
+
+        /// <summary>
+        /// The page and the resource holders the image template looks its keys up in.
+        /// </summary>
+        private sealed partial class MultipleChoiceItemTemplate
+        {
+            internal object[] parentValues;
+            internal ActionMultipleChoicePage root;
         }
     }
 }

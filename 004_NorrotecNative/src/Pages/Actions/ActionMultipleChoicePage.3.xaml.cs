@@ -8,11 +8,6 @@ namespace Norrotec.Native.Pages.Actions
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ActionMultipleChoicePage : SVGContentPage
 	{
-		public ActionMultipleChoicePage ()
-		{
-			InitializeComponent ();
-		}
-
 		private DataTemplate CreateQuestionHeaderTemplate ()
 		{
 			// Each use of the template calls CreateQuestionHeader, so every header gets its own

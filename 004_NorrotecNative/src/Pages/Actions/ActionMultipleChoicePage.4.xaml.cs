@@ -1,17 +1,10 @@
 using FFImageLoading.Transformations;
-using Norrotec.Core;
 using Norrotec.Native.Elements;
-using Norrotec.Utilities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Norrotec.Native.Pages.Actions {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ActionMultipleChoicePage : SVGContentPage {
-        public ActionMultipleChoicePage() {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Each header is a 48-unit bar with a 16-unit left inset; the label fills the bar's height
         /// so centered text sits in the middle of it.

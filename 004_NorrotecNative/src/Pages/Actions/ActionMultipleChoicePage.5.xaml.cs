@@ -39,10 +39,10 @@ namespace Norrotec.Native.Pages.Actions
             // All four icons share one 32x32 cell at the same offset, so the bindings must make
             // exactly one visible at a time; if several are true they overlap, if none is the cell
             // stays blank.
-            iconLayout.Children.Add(CreateChoiceIcon("CheckSelectedVisible", "resource://Norrotec.Native.SVG.actions.multiplechoice.check_selected.svg"));
-            iconLayout.Children.Add(CreateChoiceIcon("CheckDeselectedVisible", "resource://Norrotec.Native.SVG.actions.multiplechoice.check_deselected.svg"));
-            iconLayout.Children.Add(CreateChoiceIcon("RadioSelectedVisible", "resource://Norrotec.Native.SVG.actions.multiplechoice.radio_selected.svg"));
-            iconLayout.Children.Add(CreateChoiceIcon("RadioDeselectedVisible", "resource://Norrotec.Native.SVG.actions.multiplechoice.radio_deselected.svg"));
+            ((System.Collections.Generic.IList<View>)iconLayout.Children).Add(CreateChoiceIcon("CheckSelectedVisible", "resource://Norrotec.Native.SVG.actions.multiplechoice.check_selected.svg"));
+            ((System.Collections.Generic.IList<View>)iconLayout.Children).Add(CreateChoiceIcon("CheckDeselectedVisible", "resource://Norrotec.Native.SVG.actions.multiplechoice.check_deselected.svg"));
+            ((System.Collections.Generic.IList<View>)iconLayout.Children).Add(CreateChoiceIcon("RadioSelectedVisible", "resource://Norrotec.Native.SVG.actions.multiplechoice.radio_selected.svg"));
+            ((System.Collections.Generic.IList<View>)iconLayout.Children).Add(CreateChoiceIcon("RadioDeselectedVisible", "resource://Norrotec.Native.SVG.actions.multiplechoice.radio_deselected.svg"));
             layout.Children.Add(iconLayout);
 
             var label = new Label
@@ -80,19 +80,6 @@ namespace Norrotec.Native.Pages.Actions
             icon.SetValue(RelativeLayout.HeightConstraintProperty, Constraint.Constant(24d));
             icon.SetValue(SvgImageView.ImageSourceProperty, imageSource);
             return icon;
-        }
-
-        /// <summary>
-        /// Page resources are checked first so a page-level colour overrides the app-wide one; a
-        /// key found in neither throws, and a non-colour value fails the cast.
-        /// </summary>
-        private Color FindColorResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-            {
-                return (Color)value;
-            }
-            return (Color)Application.Current.Resources[key];
         }
     }
 }

@@ -1,10 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Essentials;
 
-using Norrotec.Native.Suites;
-using Norrotec.Native.ViewModels.Actions;
-using Norrotec.Native.Ui;
-using FFImageLoading.Extensions;
 using Acr.UserDialogs;
 using Xamarin.Forms.Xaml;
 using Norrotec.Native.Elements;
@@ -15,11 +11,6 @@ namespace Norrotec.Native.Pages.Actions
 {
     public partial class ActionMultipleChoicePage : SVGContentPage
     {
-        public ActionMultipleChoicePage()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateHeaderTemplate()
         {
             // The DataTemplate calls LoadHeaderTemplate each time a header is realised, so every

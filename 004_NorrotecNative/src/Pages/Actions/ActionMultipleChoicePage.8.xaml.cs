@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 
 using Norrotec.Native.Elements;
-using Norrotec.SDK.Public;
 
 namespace Norrotec.Native.Pages.Actions
 {

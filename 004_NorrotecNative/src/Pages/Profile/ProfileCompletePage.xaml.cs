@@ -1,11 +1,9 @@
 namespace Norrotec.Native.Pages.Profile
 {
-  using Norrotec.Native.Services;
   using Xamarin.Forms;
   using Xamarin.Forms.Xaml;
 
   using Norrotec.Native.Elements;
-  using Norrotec.Native.UIHelpers;
   using Norrotec.Native.ViewModels;
 
   public partial class ProfileCompletePage : BaseContentPage

@@ -1,9 +1,7 @@
 using Norrotec.Native.Controls.Fabs;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Models.Components;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.ViewModels;
-using Norrotec.Native.ViewModels.Components;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -2,16 +2,7 @@ using System;
 using FFImageLoading.Svg.Forms;
 using Norrotec.Native.Controls.Fabs;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Models.EventArgs;
-using Norrotec.Native.Models.Referrals;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Pages.Login;
-using Norrotec.Native.Pages.Share;
-using Norrotec.Native.Services;
-using Norrotec.Native.ViewModels.Referrals;
-using Norrotec.Native.Views;
-using Norrotec.Native.Views.Tables;
-using Norrotec.Native.Views.Referrals;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -29,11 +20,6 @@ namespace Norrotec.Native.Pages.Referrals
 		private CollectionView collectionView;
 		private Frame emptyView;
 
-		public FriendReferralsPage()
-		{
-			InitializeComponent();
-		}
-
 		/// <summary>
 		/// Builds the whole page in code; resources must be added before the selector and views
 		/// read them by key, since the casts from Resources would throw on a missing key.
@@ -46,9 +32,9 @@ namespace Norrotec.Native.Pages.Referrals
 			referralsPage.BackgroundColor = (Color)Application.Current.Resources["DarkBlue"];
 			NavigationPage.SetHasNavigationBar(referralsPage, false);
 
-			ControlTemplate headerTemplate = new ControlTemplate(() => { return CreateTableHeader(); });
-			DataTemplate rowTemplate = new DataTemplate(() => { return CreateTableRow(); });
-			DataTemplate lastRowTemplate = new DataTemplate(() => { return CreateLastTableRow(); });
+			ControlTemplate headerTemplate = new ControlTemplate(() => { return LoadHeaderTemplate(); });
+			DataTemplate rowTemplate = new DataTemplate(() => { return CreateReferralRow(); });
+			DataTemplate lastRowTemplate = new DataTemplate(() => { return LoadDataTemplate(); });
 
 			referralsPage.Resources.Add("tableHeader", headerTemplate);
 			referralsPage.Resources.Add("tableRow", rowTemplate);

@@ -1,9 +1,5 @@
 using Norrotec.Native.Elements;
 using Norrotec.Native.Pages.Referrals;
-using Norrotec.SDK.Public.Referrals;
-
-using TableView.Abstractions;
-using TableView.Models;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -14,11 +10,6 @@ namespace Norrotec.Native.Pages.Referrals
 {
 	public partial class FriendReferralsPage : BaseContentPage
 	{
-        public FriendReferralsPage()
-		{
-			InitializeComponent();
-        }
-
 		private Color GetResourceColor(string key)
 		{
 			// The page's own resources are checked first, so a colour defined on the page

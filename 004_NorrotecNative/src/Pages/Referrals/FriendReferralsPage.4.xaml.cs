@@ -8,11 +8,6 @@ namespace Norrotec.Native.Pages.Referrals
 {
 	public partial class FriendReferralsPage : BaseContentPage
 	{
-		public FriendReferralsPage ()
-		{
-			InitializeComponent ();
-		}
-
 		/// <summary>
 		/// Looks in the page's own resources first and falls back to the application resources; the
 		/// fallback indexer throws if the key is missing there too.

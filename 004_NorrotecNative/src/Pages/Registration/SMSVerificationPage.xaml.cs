@@ -2,14 +2,11 @@ using Norrotec.Native.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Norrotec.Native;
-using Norrotec.Native.Services;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Configuration;
 using Norrotec.Native.Controls.Fabs;
 using Norrotec.Native.Controls.Buttons;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.Pages;
-using Norrotec.Native.Factories;
 
 namespace Norrotec.Native.Pages.Registration
 {

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using Xamarin.Forms.Xaml;
 
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Repos;
 using Xamarin.Essentials;
 using Norrotec.Native.Elements;
 

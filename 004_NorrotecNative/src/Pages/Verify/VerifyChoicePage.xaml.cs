@@ -1,5 +1,4 @@
 using Norrotec.Native.Elements;
-using Norrotec.Native.Utilities;
 using Norrotec.Native.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,15 +1,11 @@
 using System;
-using Norrotec.Native.API.Auth;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Extensions;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Utilities;
 using Norrotec.Native.ViewModels;
-using Norrotec.SDK.Public.Models.Responses;
-using Norrotec.SDK.Public.Models.ResponseTypes;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Cell = Norrotec.Native.Models.UI.Cell;
 
 namespace Norrotec.Native.Pages.Fragments.Dashboard
 {

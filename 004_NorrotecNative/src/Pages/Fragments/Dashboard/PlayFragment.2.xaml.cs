@@ -2,11 +2,8 @@ using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using Lottie.Forms;
 using Norrotec.Native.Controls.Buttons;
-using Norrotec.Native.Interfaces;
-using Norrotec.Native.Models.Game;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.ViewModels;
-using Norrotec.SDK.Public.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -14,6 +11,15 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
 {
     public partial class PlayFragment : DashboardFragment, IGameBoardVisual
     {
+        private PlayFragment playFragment;
+        private AbsoluteLayout abLayout;
+        private RelativeLayout root;
+        private BoxView bgTile1, bgTile2, bgTile3, bgTile4, bgTile5, bgTile6, bgTile7, bgTile8, bgTile9;
+        private TileFragment tile1, tile2, tile3, tile4, tile5, tile6, tile7, tile8, tile9;
+        private Grid gdLottie;
+        private AnimationView clearBoardLottieAnimation;
+        private VerifyBannerFragment verifyBanner;
+
         /// <summary>
         /// Board is a 7x7 grid with even indices as 16-unit gutters and odd ones as equal star
         /// cells, so tiles sit at 1, 3 and 5. Row 5 is the bottom, so Tile1-3 form the bottom row.
@@ -68,7 +74,7 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
             tile8 = CreateTile(board, 1, 3, "Tile8");
             tile7 = CreateTile(board, 1, 1, "Tile7");
 
-            root.Children.Add(board);
+            ((System.Collections.Generic.IList<View>)root.Children).Add(board);
             abLayout.Children.Add(root);
 
             var loadingLayout = new StackLayout

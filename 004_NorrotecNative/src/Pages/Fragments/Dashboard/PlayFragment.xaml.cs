@@ -1,14 +1,13 @@
 using Lottie.Forms;
-using Norrotec.Native.Interfaces;
 using Norrotec.Native.Models.UI;
 using Norrotec.Native.ViewModels;
 using Norrotec.SDK.Models;
-using Norrotec.SDK.Utils;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Action = System.Action;
 
 namespace Norrotec.Native.Pages.Fragments.Dashboard
 {

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Models.ViewModels;
 using Norrotec.Native.Controls;
 using Norrotec.Native.Controls.Cards;
 using Norrotec.Native.Elements;

@@ -1,13 +1,9 @@
 using Xamarin.Forms;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Models.Reward;
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Services;
 using Xamarin.Forms.Internals;
-using Norrotec.SDK.Public;
 using Acr.UserDialogs;
 using Plugin.GoogleAnalytics;
-using Norrotec.Native.Pages.Popup;
 using Rg.Plugins.Popup.Services;
 
 namespace Norrotec.Native.Pages.Fragments.Dashboard

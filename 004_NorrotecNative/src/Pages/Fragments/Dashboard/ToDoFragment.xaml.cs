@@ -1,8 +1,4 @@
 using Norrotec.Native.Models.UI;
-using Norrotec.Native.Styles;
-using Norrotec.Native.Views;
-using Norrotec.Native.Views.Fragments;
-using Norrotec.Native.Views.Activitys;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Norrotec.Native.ViewModels;

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norrotec.Native.Pages.Fragments.Dashboard
 {
-    [XamlFilePath("Pages\\Fragments\\Dashboard\\VerifyBannerFragment.xaml")]
     public partial class VerifyBannerFragment : Norrotec.Native.Elements.BaseContentView
     {
         public VerifyBannerFragment() : base(nameof(VerifyBannerFragment))

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

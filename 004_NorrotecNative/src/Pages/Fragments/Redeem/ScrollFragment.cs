@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 using Norrotec.Native.Models.UI;
 using Norrotec.SDK.Models;
 using Norrotec.Native.Models;
-using Norrotec.SDK.Public;
 using Norrotec.Native.Elements;
 
 namespace Norrotec.Native.Pages.Fragments.Redeem
@@ -54,15 +53,15 @@ namespace Norrotec.Native.Pages.Fragments.Redeem
                     switch (RedeemFragmentItem.Kind)
                     {
                         case RedeemFragmentKind.giftcard:
-                            RedeemFragmentItem.OnSeeAllTapped.Invoke(RewardCategory.GiftCard);
+                            RedeemFragmentItem.OnSeeAllTapped.Invoke(RewardCategory.gift_card);
                             break;
                         
                         case RedeemFragmentKind.subscription:
-                            RedeemFragmentItem.OnSeeAllTapped.Invoke(RewardCategory.Subscription);
+                            RedeemFragmentItem.OnSeeAllTapped.Invoke(RewardCategory.subscription);
                             break;
                         
                         case RedeemFragmentKind.charity:
-                            RedeemFragmentItem.OnSeeAllTapped.Invoke(RewardCategory.Charity);
+                            RedeemFragmentItem.OnSeeAllTapped.Invoke(RewardCategory.charity);
                             break;
                     }
                 }

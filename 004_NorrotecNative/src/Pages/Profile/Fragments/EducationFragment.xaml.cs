@@ -2,7 +2,6 @@ using Norrotec.Native.ViewModels;
 using Norrotec.Native.Elements;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Norrotec.SDK.Public.Model;
 
 namespace Norrotec.Native.Pages.Profile.Fragments
 {

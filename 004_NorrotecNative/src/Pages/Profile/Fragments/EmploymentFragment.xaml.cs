@@ -1,7 +1,5 @@
 using Norrotec.Native.Controls.Editors;
 using Norrotec.Native.Elements;
-using Norrotec.Native.Pages.Profile.Elements;
-using Norrotec.Native.Utilities;
 using Norrotec.Native.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
