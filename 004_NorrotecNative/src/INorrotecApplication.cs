@@ -185,7 +185,7 @@ namespace Norrotec.Native
         /// <summary>
         /// Fetches the first pending action from a Mission
         /// </summary>
-        Task<ActionSlim> GetPendingFirstActionAsync(Guid mission_id);
+        Task<ActionSlim> GetPendingFirstActionAsync(Guid brand_id, Guid mission_id);
 
 		/// <summary>
 		/// Fetches countries from the server. Returns null on failure.

@@ -366,7 +366,7 @@ namespace Norrotec.Native
 
 						try
 						{
-							var userResult = await api.User.GetSelfAsync();
+							var userResult = await api.ProtocolAuthorize.GetSelfAsync();
 							// The server result is applied only if it is for the same user id, so
 							// a response for another account cannot overwrite the local user.
 							if (userResult.IsSuccess() &&
@@ -636,7 +636,7 @@ namespace Norrotec.Native
 										var api = GenerateSDK();
 										try
 										{
-											var configResult = await api.Server.GetAppConfigAsync(
+											var configResult = await api.ProtocolEngage.GetAppConfigAsync(
 												platform: API.ViewPlatform.ShortName);
 											
 											if (configResult.IsSuccess())
@@ -680,7 +680,7 @@ namespace Norrotec.Native
 							// Get the fresh info
 							var userResult = await ExecuteSDK((api) =>
 							{
-								return api.User.GetSelfAsync();
+								return api.ProtocolAuthorize.GetSelfAsync();
 							});
 
 							if (userResult.IsSuccess())
@@ -1406,7 +1406,7 @@ namespace Norrotec.Native
 						string missionKinds = string.Join(",", MissionKind.profiling_survey, MissionKind.sharing);
 						string actionKindVariants = string.Join(",", ActionKindVariant.multiplechoice_standard, ActionKindVariant.multiplechoice_rating, ActionKindVariant.openended, ActionKindVariant.grid_scale, ActionKindVariant.grid_rank, ActionKindVariant.photoacquisition);
 						var missionsResult = await ExecuteSDK((api) => {
-							return api.Mission.GetAllAvailableAsync(pageSize: 50, pageSizeStep: 9, missionKind: missionKinds, actionKindVariants: actionKindVariants);
+							return api.ProtocolRespond.GetAllAvailableAsync(take_in_progress: 50, take_available: 9, mission_kinds: missionKinds, action_kind_variants: actionKindVariants);
 						});
 						// CurrentUser is checked again because a sign-out may have happened during
 						// the request.
@@ -1489,14 +1489,14 @@ namespace Norrotec.Native
 		/// Returns the first pending action of a supported kind, or null. Any other kind at the
 		/// first position also returns null without looking further.
 		/// </summary>
-		public Task<ActionSlim> GetPendingFirstActionAsync(Guid mission_id)
+		public Task<ActionSlim> GetPendingFirstActionAsync(Guid brand_id, Guid mission_id)
 		{
 			return ExecuteFunctionAsync(
 				function: async () =>
 				{
 					var missionResult = await ExecuteSDK((api) =>
 					{
-						return api.Mission.GetForPerformingAsync(mission_id);
+						return api.ProtocolRespond.GetForPerformingAsync(brand_id, mission_id);
 					});
 					if (missionResult.IsSuccess())
 					{
@@ -1538,7 +1538,7 @@ namespace Norrotec.Native
 				{
 					var countriesResult = await ExecuteSDK((api) =>
 					{
-                        return api.Auth.CountryFindAsync();
+                        return api.ProtocolRegister.CountryFindAsync();
 					});
 					if (countriesResult.IsSuccess())
 					{
@@ -1607,7 +1607,7 @@ namespace Norrotec.Native
 						{
 							states = await ExecuteSDK((api) =>
 							{
-								return api.Auth.StateFindAsync();
+								return api.ProtocolRegister.StateFindAsync();
 							});
 						}
 						catch (Exception e)
@@ -1725,7 +1725,7 @@ namespace Norrotec.Native
 				{
 					var ethnicitiesResult = await ExecuteSDK((api) =>
 					{
-						return api.Auth.EthnicityFindAsync();
+						return api.ProtocolRegister.EthnicityFindAsync();
 					});
 					if (ethnicitiesResult.IsSuccess())
 					{
@@ -2027,9 +2027,9 @@ namespace Norrotec.Native
 				{
 					var eligibleGifts = await ExecuteSDK((api) =>
 					{
-						return api.TrackReward.Search(
+						return api.ProtocolRedeem.RewardSearch(
 							take: number_of_rewards_needed,
-							sort: "points_required",
+							order_by: "points_required",
 							reward_category: (int)reward_category);
 						});
 					if(eligibleGifts.IsSuccess())
@@ -2054,7 +2054,7 @@ namespace Norrotec.Native
 				{
 					var visionInput = await ExecuteSDK((api) =>
 					{
-						return api.User.VerifyFaceAsync(faceKind: faceKind, imageBytes: imageBytes);
+						return api.ProtocolRegister.VerifyFaceStartAsync(vision_verification_kind: faceKind, image_data: imageBytes);
 					});
 					if(visionInput.IsSuccess())
 					{
@@ -2083,7 +2083,7 @@ namespace Norrotec.Native
 
 					var response = await ExecuteSDK((api) =>
 					{
-						return api.User.VerifyFaceCompleteAsync(input);
+						return api.ProtocolRegister.VerifyFaceCompleteAsync(input);
 					});
 
                     // Ensure we refresh user
@@ -2113,7 +2113,7 @@ namespace Norrotec.Native
 				{
 					var result = await ExecuteSDK((api) =>
 					{
-						return api.User.GenerateLoginToken();
+						return api.ProtocolAuthorize.GenerateLoginToken();
 					});
 
 					if (result.IsSuccess())
@@ -2137,9 +2137,9 @@ namespace Norrotec.Native
 			return ExecuteFunctionAsync(
 				function: async () =>
 				{
-					var result = await ExecuteSDK((api) =>
+					var result = await ExecuteSDK<Legal, UserSlim>(async (api) =>
 					{
-						return api.Legal.GetOptins();
+						return await api.ProtocolEngage.GetOptins();
 					});
 
 					if (result.IsSuccess())
@@ -2167,7 +2167,7 @@ namespace Norrotec.Native
 				{
 					await ExecuteSDK((api) =>
 					{
-						return api.Legal.OptIn(legalId);
+						return api.ProtocolEngage.OptIn(legalId);
 					});
 				});
 		}
@@ -2190,7 +2190,7 @@ namespace Norrotec.Native
 					};
 					await ExecuteSDK((api) =>
 					{
-						return api.User.RegisterPushTokenAsync(input);
+						return api.ProtocolEngage.RegisterPushTokenAsync(input);
 					});
 				});
 		}
@@ -2221,16 +2221,16 @@ namespace Norrotec.Native
 		{
 			// Starts phone verification. Failures come back as a failed ActionResult, not an
 			// exception.
-			return ExecuteFunctionAsync(
-				function: () =>
+			return ExecuteFunctionAsync<ActionResult>(
+				function: async () =>
 				{
 					var phoneInput = new PhoneInput
 					{
 						mobile_phone = phoneNumber
 					};
-					return ExecuteSDK((api) =>
+					return await ExecuteSDK((api) =>
 					{
-						return api.User.VerifyPhoneStartAsync(phoneInput);
+						return api.ProtocolRegister.VerifyPhoneStartAsync(phoneInput);
 					});
 				});
 		}
@@ -2242,12 +2242,12 @@ namespace Norrotec.Native
 		/// <param name="verificationCode">Verification code.</param>
 		public Task<ActionResult> VerifyPhoneCompleteAsync(string verificationCode)
 		{
-			return ExecuteFunctionAsync(
-				function: () =>
+			return ExecuteFunctionAsync<ActionResult>(
+				function: async () =>
 				{
-					return ExecuteSDK((api) =>
+					return await ExecuteSDK((api) =>
 					{
-						return api.User.VerifyPhoneCompleteAsync(verificationCode);
+						return api.ProtocolRegister.VerifyPhoneCompleteAsync(new VerifyPhoneInput { token = verificationCode });
 					});
 				});
 		}

@@ -16,17 +16,17 @@ namespace Norrotec.Native
         #region Login
         public Task<ItemResult<UserSlim>> LoginAsync(string email, string password, string promotion = "")
         {
-            return PostItemUnSafeAsync(null, () =>
+            return PostItemUnSafeAsync<ItemResult<UserSlim>>(null, async () =>
             {
-                return GenerateSDK().Auth.LoginAsync(new REQ.AuthLoginInput { user = email, password = password, promotion = promotion, brands = false });
+                return await GenerateSDK().ProtocolAuthorize.LoginAsync(new REQ.AuthLoginInput { user = email, password = password, promotion = promotion, brands = false });
             });
         }
 
         public Task<ItemResult<UserSlim, ExternalLogin>> LoginFacebookAsync(string access_token)
         {
-            return PostItemUnSafeAsync(null, () =>
+            return PostItemUnSafeAsync<ItemResult<UserSlim, ExternalLogin>>(null, async () =>
             {
-                return GenerateSDK().Auth.LoginFacebookAsync(new REQ.FacebookLoginInput { access_token = access_token, brands = false });
+                return await GenerateSDK().ProtocolAuthorize.LoginFacebookAsync(new REQ.FacebookLoginInput { access_token = access_token, brands = false });
             });
         }
         #endregion

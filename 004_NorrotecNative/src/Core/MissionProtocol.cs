@@ -97,7 +97,7 @@ namespace Norrotec.Native.Core
                     result = await API.Application.ExecuteSDK((sdk) => sdk.TutorialResponse.RespondToActionAsync(input));
                 }else
                 {
-                    result = await API.Application.ExecuteSDK((sdk) => sdk.Action.RespondToActionAsync(input));
+                    result = await API.Application.ExecuteSDK((sdk) => sdk.ProtocolRespond.RespondAsync(mission.brand_id, mission.mission_id, input));
                 }
 
                 // On failure the points differential is ended and all missions are
@@ -115,10 +115,10 @@ namespace Norrotec.Native.Core
 
         public Task<ActionResult> SkipMissionAsync(MissionSlimEx mission, ActionSlim action)
         {
-            return ExecuteFunctionAsync(nameof(SkipMissionAsync), async () =>
+            return ExecuteFunctionAsync<ActionResult>(nameof(SkipMissionAsync), async () =>
             {
                 // The differential is not started on this path, but a failed skip still ends it.
-                var result = await API.Application.ExecuteSDK((sdk) => sdk.Action.SkipAsync(action.action_id));
+                var result = await API.Application.ExecuteSDK((sdk) => sdk.ProtocolRespond.SkipAsync(mission.brand_id, mission.mission_id, new SkipAnswerInput { brand_id = mission.brand_id, mission_id = mission.mission_id, action_id = action.action_id }));
 
                 if (result.IsSuccess())
                 {

@@ -7,7 +7,7 @@ using Norrotec.Native.Core;
 namespace Norrotec.Native
 {
     /// <summary>
-    /// Checks of what the user typed (also reached as ValidationUtilities by older callers).
+    /// Checks of what the user typed.
     /// </summary>
     public static class ValidationUtility
     {

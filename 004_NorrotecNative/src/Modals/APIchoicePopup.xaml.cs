@@ -147,7 +147,7 @@ namespace Norrotec.Native.Modals
                 else
                 {
                     var database = API.GetDatabase();
-                    database.EnsureDefaultData();
+                    database.EnsureDefaultData(false);
 
                     /// ASSUMPTIONS --- assume the boolean for development if it's false
                     Core.AppAssumptions.SetProductionMode(_isProdTemporary);

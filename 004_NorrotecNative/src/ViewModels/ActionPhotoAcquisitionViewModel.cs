@@ -383,7 +383,7 @@ namespace Norrotec.Native.ViewModels
 
             // A pre-signed URL is requested for this action before any bytes are sent. If it
             // fails, nothing is uploaded and false is returned.
-            var uploadResult = await API.Application.ExecuteSDK((sdk) => sdk.Asset.GetUploadInfo(AssetType.image, AssetPurpose.action_response, "mobile_upload.jpg", action_id: Action.action_id)); ;
+            var uploadResult = await API.Application.ExecuteSDK((sdk) => sdk.ProtocolRespond.GetUploadInfoForActionAsync(Route.Mission.brand_id, Route.Mission.mission_id, Action.action_id, AssetType.image, AssetPurpose.action_response, "mobile_upload.jpg")); ;
 
             if (!uploadResult.IsSuccess())
             {

@@ -659,9 +659,9 @@ namespace Norrotec.Native.ViewModels
                                     user = JsonConvert.SerializeObject(user)
                                 };
 
-                                var result = await API.Application.ExecuteSDK<UserSlim, SDK.Models.Responses.AppleAuthInfo>((sdk) =>
+                                var result = await API.Application.ExecuteSDK((sdk) =>
                                 {
-                                    return sdk.Auth.LoginAppleAsync(data);
+                                    return sdk.ProtocolAuthorize.LoginAppleAsync(data);
                                 });
 
                                 if (result.IsSuccess())

@@ -84,7 +84,7 @@ namespace Norrotec.Native.ViewModels
 				try
 				{
 					var input = new VerificationInput() { token = tokenString };
-					var user = await API.Application.ExecuteSDK(x => x.User.RequestVerificationCaptchaAsync(input));
+					var user = await API.Application.ExecuteSDK(x => x.ProtocolRegister.RequestVerificationCaptchaAsync(input));
 					// Submission is tracked only after the request returns without throwing.
 					API.SegmentAnalytics.TrackVerificationSubmitted(VerificationKind.google_recaptcha);
 					if (user != null && user.item != null)

@@ -1247,7 +1247,7 @@ namespace Norrotec.Native.ViewModels
 
                     var result = await API.Application.ExecuteSDK(sdk =>
                     {
-                        return sdk.Auth.RegisterAsync(RegisterInput);
+                        return sdk.ProtocolRegister.RegisterAsync(RegisterInput);
                     });
 
                     if (result.IsSuccess())

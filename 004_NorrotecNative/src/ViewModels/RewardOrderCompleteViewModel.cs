@@ -99,7 +99,7 @@ namespace Norrotec.Native.ViewModels
                 IsComplete = false;
                 // Only the reward id is sent; the point deduction comes back in the returned user,
                 // which replaces the cached copy below.
-                var task = API.Application.ExecuteSDK(sdk => sdk.User.RequestAwardAsync(new RewardInput
+                var task = API.Application.ExecuteSDK(sdk => sdk.ProtocolRedeem.RequestRewardAsync(new RewardInput
                 {
                     track_reward_id = RedeemCardItem.RewardId
                 }));

@@ -280,7 +280,7 @@ namespace Norrotec.Native.ViewModels
                         MissionSlimEx missionSlim = SDKMapping.ToUIModel(mission, null);
                         // Loading is hidden right after the first action is fetched, before
                         // routing pushes the next page.
-                        missionSlim.first_action = await API.Application.GetPendingFirstActionAsync(missionSlim.mission_id);
+                        missionSlim.first_action = await API.Application.GetPendingFirstActionAsync(missionSlim.brand_id, missionSlim.mission_id);
                         API.Dialogs.HideLoading();
 
                         // Kick off routing logic on missions page.

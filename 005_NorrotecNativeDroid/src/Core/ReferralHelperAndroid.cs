@@ -27,7 +27,7 @@ namespace Norrotec.Native.Droid.Core
                 // is.
                 string ogImageURL = WebUtility.UrlEncode(AppAssumptions.OG_IMAGE_URL);
                 string webReferralDeeplink = WebUtility.UrlEncode(AppAssumptions.WEB_REFERRAL_DEEPLINK);
-                string ogTitle = WebUtility.UrlEncode(API.Localize(I18NToken.AF_OG_TITLE, "Join Obvetix!"));
+                string ogTitle = WebUtility.UrlEncode(API.Localize(I18NToken.Referrals_Og_Title, "Join Obvetix!"));
                 LinkGenerator generator = ShareInviteHelper.GenerateInviteUrl(Android.App.Application.Context);
                 generator.SetChannel("User_invite");
                 // The token goes into deep_link_sub1 as well, because the deep link listener reads

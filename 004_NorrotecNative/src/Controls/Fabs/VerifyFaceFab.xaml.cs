@@ -15,15 +15,15 @@ namespace Norrotec.Native.Controls.Fabs
     public partial class VerifyFaceFab : BaseContentView
     {
         /// <summary>
-        /// Defaults to Neutral, which is the picture shown until a binding or caller sets another
-        /// value.
+        /// Defaults to no_smile (the neutral face), which is the picture shown until a binding or
+        /// caller sets another value.
         /// </summary>
         public static readonly BindableProperty FaceKindProperty =
             BindableProperty.Create(
                 nameof(FaceKind),
                 typeof(VisionVerificationKind),
                 typeof(VerifyFaceFab),
-                VisionVerificationKind.Neutral,
+                VisionVerificationKind.no_smile,
                 BindingMode.OneWay);
 
         public VerifyFaceFab() : base(nameof(VerifyFaceFab))
@@ -31,7 +31,7 @@ namespace Norrotec.Native.Controls.Fabs
             // svgImage exists only after InitializeComponent, so the image can be set only after
             // this call.
             InitializeComponent();
-            // The constructor draws the picture once because the Neutral default never raises a
+            // The constructor draws the picture once because the no_smile default never raises a
             // property change, so nothing else would set an image for it.
             SetImageSource();
         }
@@ -65,13 +65,13 @@ namespace Norrotec.Native.Controls.Fabs
         {
             ExecuteMethod(nameof(SetImageSource), () =>
             {
-                // A FaceKind other than Smiling or Neutral leaves the current image unchanged.
+                // A FaceKind other than smile or no_smile leaves the current image unchanged.
                 switch (FaceKind)
                 {
-                    case VisionVerificationKind.Smiling:
+                    case VisionVerificationKind.smile:
                         svgImage.Source = "resource://Norrotec.Native.SVG.verify.smile_face.svg";
                         break;
-                    case VisionVerificationKind.Neutral:
+                    case VisionVerificationKind.no_smile:
                         svgImage.Source = "resource://Norrotec.Native.SVG.verify.neutral_face.svg";
                         break;
                 }

@@ -26,7 +26,7 @@ public partial class ActionGridRankPage : SVGContentPage
 
             var tap = new TapGestureRecognizer();
             tap.SetBinding(TapGestureRecognizer.CommandProperty,
-                new Binding("BindingContext.SelectValueCommand", source: FindByName<Element>("actionGridRank")));
+                new Binding("BindingContext.SelectValueCommand", source: this.FindByName<Element>("actionGridRank")));
             // "." passes the tile's own item as the command parameter.
             tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
             cell.GestureRecognizers.Add(tap);
@@ -88,7 +88,7 @@ public partial class ActionGridRankPage : SVGContentPage
             // clashing with the others, and the frame can be found by name within its tile.
             var scope = new NameScope();
             NameScope.SetNameScope(cell, scope);
-            scope.RegisterName("shadowFrame", shadowFrame);
+            ((INameScope)scope).RegisterName("shadowFrame", shadowFrame);
 
             return cell;
         });

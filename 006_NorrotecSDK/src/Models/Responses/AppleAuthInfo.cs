@@ -5,5 +5,8 @@ namespace Norrotec.SDK.Models.Responses
     /// </summary>
     public class AppleAuthInfo
     {
+        public string first_name { get; set; }
+        public string last_name { get; set; }
+        public string email { get; set; }
     }
 }

@@ -13,5 +13,14 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
             DashboardItem = dashboardItem;
         }
         public Models.UI.DashboardItem DashboardItem { get; set; }
+
+        /// <summary>
+        /// The card's view as the card's XAML names it; it is the fragment's content.
+        /// </summary>
+        public Xamarin.Forms.View FragmentViewList
+        {
+            get => Content;
+            set => Content = value;
+        }
     }
 }
