@@ -1538,7 +1538,7 @@ namespace Norrotec.Native
 				{
 					var countriesResult = await ExecuteSDK((api) =>
 					{
-                        return api.ProtocolRegister.CountryFindAsync();
+                        return api.ProtocolRegister.CountryFindAsync(take: 1000);
 					});
 					if (countriesResult.IsSuccess())
 					{
@@ -1607,7 +1607,7 @@ namespace Norrotec.Native
 						{
 							states = await ExecuteSDK((api) =>
 							{
-								return api.ProtocolRegister.StateFindAsync();
+								return api.ProtocolRegister.StateFindAsync(take: 1000);
 							});
 						}
 						catch (Exception e)
@@ -1725,7 +1725,7 @@ namespace Norrotec.Native
 				{
 					var ethnicitiesResult = await ExecuteSDK((api) =>
 					{
-						return api.ProtocolRegister.EthnicityFindAsync();
+						return api.ProtocolRegister.EthnicityFindAsync(take: 1000);
 					});
 					if (ethnicitiesResult.IsSuccess())
 					{

@@ -38,7 +38,7 @@ namespace Norrotec.StandIn.Device
                 var server = await Norrotec.StandIn.Api.ApiServer.StartAsync("http://127.0.0.1:0");
                 var url = server.Urls.First().TrimEnd('/');
                 Environment.SetEnvironmentVariable("NORROTEC_API_URL", url + "/api");
-                Console.WriteLine("[device] stand-in API server at " + url + " (NORROTEC_API_URL=" + url + "/api)");
+                Console.WriteLine("[device] NORROTEC_API_URL=" + url + "/api");
             }
 
             using (var phone = await Phone.StartAsync(deepLink: deepLink))
@@ -131,7 +131,7 @@ namespace Norrotec.StandIn.Device
         }
 
         /// <summary>"N rest" or "\"name\" rest".</summary>
-        private static (string Target, string Rest) Split(string text)
+        private static (string Target, string Text) Split(string text)
         {
             if (text.StartsWith("\"", StringComparison.Ordinal))
             {
