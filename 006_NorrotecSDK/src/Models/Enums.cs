@@ -534,6 +534,7 @@ namespace Norrotec.SDK.Models
         maxdiff,
         profiling_survey,
         external_link,
+        HorizontalSwipe,
     }
 
     /// <summary>
