@@ -1403,7 +1403,7 @@ namespace Norrotec.Native
 					{
 						// Before the tutorial is complete, only onboarding missions and the action
 						// variants the app can render are requested.
-						string missionKinds = string.Join(",", MissionKind.profiling_survey, MissionKind.sharing);
+						string missionKinds = string.Join(",", MissionKind.standard, MissionKind.survey, MissionKind.profiling_survey, MissionKind.sharing);
 						string actionKindVariants = string.Join(",", ActionKindVariant.multiplechoice_standard, ActionKindVariant.multiplechoice_rating, ActionKindVariant.openended, ActionKindVariant.grid_scale, ActionKindVariant.grid_rank, ActionKindVariant.photoacquisition);
 						var missionsResult = await ExecuteSDK((api) => {
 							return api.ProtocolRespond.GetAllAvailableAsync(take_in_progress: 50, take_available: 9, mission_kinds: missionKinds, action_kind_variants: actionKindVariants);

@@ -387,9 +387,9 @@ namespace Norrotec.Native.ViewModels {
                         // form instead of returning to it.
                         var currentPage = Navigation.NavigationStack.LastOrDefault();
 
-                        // Whether the profile reached COMPLETE is read from the edited profile
-                        // just uploaded.
-                        var page = new ProfileCompletePage(UserProfile.profile_state == ProfileState.complete);
+                        // Whether the profile was incomplete is read from the edited copy, which
+                        // keeps the state it had before the upload.
+                        var page = new ProfileCompletePage(UserProfile.profile_state != ProfileState.complete);
 
                         await Navigation.PushAsync(page);
 

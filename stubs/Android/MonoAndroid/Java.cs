@@ -1,11 +1,12 @@
 // Stands in for Mono.Android's Java interop base types (Java.Lang.Object, Java.Net.URI,
-// Java.Interop.ExportAttribute): here there is no JVM, so a Java object is a plain .NET object.
+// Java.Interop.ExportAttribute) and org.json's JSONObject: here there is no JVM, so a Java object is
+// a plain .NET object.
 using System;
 using Android.Runtime;
 
 namespace Java.Lang
 {
-    /// <summary>Base of every bound Java type. Boxes .NET values the way Java.Lang.Object's implicit conversions do.</summary>
+    /// <summary>Base of every bound Java type. A string converts to one implicitly, as with Java.Lang.Object.</summary>
     public class Object : IDisposable
     {
         readonly object _value;
@@ -23,17 +24,11 @@ namespace Java.Lang
             _value = value;
         }
 
-        public IntPtr Handle => IntPtr.Zero;
-
         public static implicit operator Object(string value) => value == null ? null : new Object(value);
-        public static implicit operator Object(bool value) => new Object(value);
-        public static implicit operator Object(int value) => new Object(value);
-        public static implicit operator Object(long value) => new Object(value);
-        public static implicit operator Object(double value) => new Object(value);
 
         public override string ToString()
         {
-            return _value != null ? Convert.ToString(_value, System.Globalization.CultureInfo.InvariantCulture) : base.ToString();
+            return _value != null ? _value.ToString() : base.ToString();
         }
 
         public void Dispose()
