@@ -5,6 +5,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Norrotec.Native.Core;
 
+[assembly: ExportRenderer(typeof(GradientButton), typeof(Norrotec.Native.Droid.Renderer.GradientButtonRenderer))]
 namespace Norrotec.Native.Droid.Renderer
 {
     public class GradientButtonRenderer : ButtonRenderer

@@ -10,6 +10,7 @@ using Plugin.CurrentActivity;
 using Norrotec.Native.Droid.Effects;
 using Norrotec.Native.Core;
 
+[assembly: ExportRenderer(typeof(SVGContentPage), typeof(Norrotec.Native.Droid.Renderer.SVGContentPageRenderer))]
 namespace Norrotec.Native.Droid.Renderer
 {
     /// <summary>

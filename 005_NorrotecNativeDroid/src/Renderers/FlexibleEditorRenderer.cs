@@ -9,6 +9,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Norrotec.Native.Core;
 
+[assembly: ExportRenderer(typeof(FlexibleEditor), typeof(Norrotec.Native.Droid.Renderers.FlexibleEditorRenderer))]
 namespace Norrotec.Native.Droid.Renderers
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using Xamarin.Forms.Platform.Android;
 using Norrotec.Native.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Norrotec.Native.Elements.KeyboardSpacer), typeof(Norrotec.Native.Droid.Renderers.KeyboardSpacerRenderer))]
 namespace Norrotec.Native.Droid.Renderers
 {
     public class KeyboardSpacerRenderer : BoxRenderer

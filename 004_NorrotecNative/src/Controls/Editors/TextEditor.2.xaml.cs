@@ -151,7 +151,6 @@ namespace Norrotec.Native.Controls.Editors
         /// <summary>
         /// The text of the editor. 
         /// </summary>
-        [PropertyChanged.DoNotNotify]
         public string EntryText
         {
             get => (string)GetValue(EntryTextProperty);

@@ -114,6 +114,7 @@ namespace Norrotec.Native.Controls.Editors
 			set => SetValue(PlaceholderTextProperty, value);
 		}
 
+		[PropertyChanged.DoNotNotify]
 		public string EntryText
 		{
 			get => ((string)(GetValue(EntryTextProperty)));
