@@ -34,6 +34,9 @@ namespace Xamarin.Forms
             if (!IsInitialized)
             {
                 DependencyService.Register<ISystemResourcesProvider, ResourcesProvider>();
+                // Android loads every assembly of the app at start; here Xamarin.Forms.Xaml may not be loaded yet, and its
+                // [Dependency] ResourcesLoader is what ResourceDictionary Source="/Styles/..." needs.
+                Registrar.ExtraAssemblies = new[] { typeof(Xamarin.Forms.Xaml.Extensions).Assembly };
                 Registrar.RegisterAll(new[]
                 {
                     typeof(ExportRendererAttribute),
