@@ -169,7 +169,7 @@ namespace Norrotec.StandIn.Device
         /// <summary>Reads the screen as it is now.</summary>
         public async Task<string> ReadAsync()
         {
-            var shot = await Ui.Run(() =>
+            var shot = await Ui.RunQuiet(() =>
             {
                 if (Activity != null && Activity.IsFinishing)
                 {
@@ -219,8 +219,9 @@ namespace Norrotec.StandIn.Device
 
         /// <summary>
         /// Waits until the UI thread has nothing to do, no request to the server is open, no loading
-        /// indicator shows, and nothing was posted for a short while (longer while async work started on the
-        /// UI thread is still running, unless a dialog waits for the user); at most SettleTimeout.
+        /// indicator shows (the loading dialog, a loading popup on top), and nothing was posted for a short
+        /// while (longer while async work started on the UI thread is still running, unless a dialog waits
+        /// for the user); at most SettleTimeout.
         /// </summary>
         public async Task SettleAsync()
         {
@@ -238,11 +239,11 @@ namespace Norrotec.StandIn.Device
                     continue;
                 }
                 var dialogs = Dialogs;
-                if (dialogs != null && dialogs.IsLoading)
+                if (Ui.PendingOperations > 0 && dialogs?.Current == null && quiet < TimeSpan.FromMilliseconds(1500))
                 {
                     continue;
                 }
-                if (Ui.PendingOperations > 0 && dialogs?.Current == null && quiet < TimeSpan.FromMilliseconds(1500))
+                if (await Ui.RunQuiet(ScreenReader.ShowsLoading))
                 {
                     continue;
                 }

@@ -181,6 +181,17 @@ namespace Norrotec.StandIn.Device
             return shot;
         }
 
+        /// <summary>A user would wait: the loading dialog shows, or the popup on top is a loading popup.</summary>
+        public static bool ShowsLoading()
+        {
+            if (Acr.UserDialogs.UserDialogs.Instance is Acr.UserDialogs.StandInUserDialogs dialogs && dialogs.IsLoading)
+            {
+                return true;
+            }
+            var popups = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack;
+            return popups.Count > 0 && popups[popups.Count - 1].GetType().Name.IndexOf("Loading", StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
         /// <summary>The page Android shows: the top modal page, else the main page, opened down to its current child.</summary>
         public static Page VisiblePage()
         {
@@ -303,10 +314,10 @@ namespace Norrotec.StandIn.Device
                     Add(depth, ItemKind.Button, imageButton, ImageName(imageButton.Source), "button " + Quote(ImageName(imageButton.Source)));
                     return;
                 case Entry entry:
-                    Add(depth, ItemKind.Entry, entry, Name(entry.Placeholder), "entry " + Quote(entry.Placeholder) + " = " + Quote(entry.IsPassword ? Mask(entry.Text) : entry.Text));
+                    Add(depth, ItemKind.Entry, entry, Name(entry.Placeholder), "entry " + Quote(Name(entry.Placeholder)) + " = " + Quote(entry.IsPassword ? Mask(entry.Text) : entry.Text));
                     return;
                 case Editor editor:
-                    Add(depth, ItemKind.Editor, editor, Name(editor.Placeholder), "editor " + Quote(editor.Placeholder) + " = " + Quote(editor.Text));
+                    Add(depth, ItemKind.Editor, editor, Name(editor.Placeholder), "editor " + Quote(Name(editor.Placeholder)) + " = " + Quote(editor.Text));
                     return;
                 case SearchBar searchBar:
                     Add(depth, ItemKind.Search, searchBar, Name(searchBar.Placeholder), "search " + Quote(searchBar.Placeholder) + " = " + Quote(searchBar.Text));
@@ -800,15 +811,32 @@ namespace Norrotec.StandIn.Device
 
         private static string ImageName(ImageSource source)
         {
+            string name;
             switch (source)
             {
                 case FileImageSource file:
-                    return file.File;
+                    name = file.File;
+                    break;
                 case UriImageSource uri:
-                    return uri.Uri?.ToString();
+                    name = uri.Uri?.ToString();
+                    break;
                 default:
                     return null;
             }
+            if (string.IsNullOrEmpty(name))
+            {
+                return null;
+            }
+            // The file's own name: "resource://App.SVG.fabs.arrow_left.svg/" -> "arrow_left.svg".
+            bool resource = name.StartsWith("resource://", StringComparison.OrdinalIgnoreCase);
+            name = name.TrimEnd('/');
+            name = name.Substring(name.LastIndexOf('/') + 1);
+            if (resource)
+            {
+                var parts = name.Split('.');
+                name = parts.Length >= 2 ? parts[parts.Length - 2] + "." + parts[parts.Length - 1] : name;
+            }
+            return name;
         }
 
         private static string WebSource(WebViewSource source)
@@ -829,12 +857,19 @@ namespace Norrotec.StandIn.Device
         {
             for (var e = element; e != null && !(e is Page); e = e.Parent)
             {
-                if (!IsFormsType(e.GetType()))
+                if (IsAppType(e.GetType()))
                 {
                     return e.GetType().Name;
                 }
             }
             return element.GetType().Name;
+        }
+
+        /// <summary>A type of the app itself (not Xamarin.Forms, not a package stand-in).</summary>
+        private static bool IsAppType(Type type)
+        {
+            var assembly = type.Assembly.GetName().Name;
+            return !IsFormsType(type) && !assembly.StartsWith("Xamarin.", StringComparison.Ordinal) && !assembly.StartsWith("Stubs.", StringComparison.Ordinal);
         }
 
         internal static TapGestureRecognizer TapOf(View view)

@@ -12,7 +12,7 @@ namespace Norrotec.StandIn.Device
 {
     public sealed class UiThread : IDisposable
     {
-        private readonly BlockingCollection<(SendOrPostCallback Callback, object State)> _queue = new BlockingCollection<(SendOrPostCallback, object)>();
+        private readonly BlockingCollection<(SendOrPostCallback Callback, object State, bool Quiet)> _queue = new BlockingCollection<(SendOrPostCallback, object, bool)>();
         private readonly Thread _thread;
         private readonly LooperContext _context;
         private readonly Stopwatch _clock = Stopwatch.StartNew();
@@ -43,7 +43,7 @@ namespace Norrotec.StandIn.Device
         /// <summary>async void methods started on this thread that have not finished yet.</summary>
         public int PendingOperations => Volatile.Read(ref _pendingOperations);
 
-        /// <summary>Time since the last work item was queued or finished.</summary>
+        /// <summary>Time since the last work item of the app was queued or finished.</summary>
         public TimeSpan SinceLastWork => TimeSpan.FromTicks(Math.Max(0, _clock.Elapsed.Ticks - Interlocked.Read(ref _lastWorkTicks)));
 
         public void Post(Action action)
@@ -53,8 +53,19 @@ namespace Norrotec.StandIn.Device
 
         public Task<T> Run<T>(Func<T> function)
         {
+            return Run(function, false);
+        }
+
+        /// <summary>Runs a look at the app (e.g. reading the screen) that does not count as the app's own work.</summary>
+        public Task<T> RunQuiet<T>(Func<T> function)
+        {
+            return Run(function, true);
+        }
+
+        private Task<T> Run<T>(Func<T> function, bool quiet)
+        {
             var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
-            Post(() =>
+            Enqueue(_ =>
             {
                 try
                 {
@@ -64,7 +75,7 @@ namespace Norrotec.StandIn.Device
                 {
                     done.SetException(e);
                 }
-            });
+            }, null, quiet);
             return done.Task;
         }
 
@@ -88,14 +99,17 @@ namespace Norrotec.StandIn.Device
             return Run(function).Unwrap();
         }
 
-        private void Enqueue(SendOrPostCallback callback, object state)
+        private void Enqueue(SendOrPostCallback callback, object state, bool quiet = false)
         {
-            Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
+            if (!quiet)
+            {
+                Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
+            }
             if (!_queue.IsAddingCompleted)
             {
                 try
                 {
-                    _queue.Add((callback, state));
+                    _queue.Add((callback, state, quiet));
                 }
                 catch (InvalidOperationException)
                 {
@@ -128,7 +142,10 @@ namespace Norrotec.StandIn.Device
                 }
                 finally
                 {
-                    Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
+                    if (!item.Quiet)
+                    {
+                        Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
+                    }
                     Volatile.Write(ref _executing, 0);
                 }
             }

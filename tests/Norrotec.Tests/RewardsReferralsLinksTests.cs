@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Norrotec.StandIn.Api;
+using Norrotec.StandIn.Device;
 using Xunit;
 using Xunit.Abstractions;
 
@@ -21,36 +22,36 @@ namespace Norrotec.Tests
         public async Task Probe()
         {
             using var phone = await AppFixture.StartAsync();
-            await phone.TapAsync("SKIP");
-            await phone.TapAsync("Sign up");
-            var email = $"jc-{Guid.NewGuid():N}@example.com";
-            await phone.TypeAsync("Email", email);
-            await phone.TypeAsync("Password", "Passw0rd!");
-            await phone.TapAsync("Continue with email");
-            await phone.TypeAsync("Your first name", "Jane");
-            await phone.TypeAsync("Your last name", "Cee");
-            await phone.TapAsync("Next");
-            await phone.TypeAsync("MM", "04");
-            await phone.TypeAsync("DD", "12");
-            await phone.TypeAsync("YYYY", "1990");
-            await phone.TapAsync("Next");
-            await phone.TypeAsync("City where you live", "Austin");
-            await phone.PickAsync("Select state", "Texas");
-            await phone.TypeAsync("Zip code", "73301");
-            await phone.TapAsync(9);
-            await phone.TapAsync("Finish");
-            await phone.WaitForAsync("Mobile number");
-            var number = "512555" + new Random().Next(1000, 9999);
-            await phone.TypeAsync(3, number);
-            await phone.TapAsync("Next");
-            await phone.WaitForAsync("Enter SMS Code");
-            await phone.TypeAsync(4, ApiServer.LastSmsCode("+1" + number));
-            await phone.TapAsync("Next");
+            await SignUpAsync(phone);
+            _out.WriteLine(await phone.TapAsync("Rewards"));
             _out.WriteLine(await phone.ScreenAsync());
+            var dash = (Norrotec.Native.Pages.DashboardPage)((Xamarin.Forms.NavigationPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage;
+            var frag = dash.ViewModel.DashboardItems[2];
+            void Dump(Xamarin.Forms.Element e, string ind)
+            {
+                var v = e as Xamarin.Forms.VisualElement;
+                var extra = e is Xamarin.Forms.ItemsView iv ? " items=" + (iv.ItemsSource as System.Collections.IEnumerable)?.Cast<object>().Count() : "";
+                _out.WriteLine(ind + e.GetType().Name + " vis=" + v?.IsVisible + " bc=" + e.BindingContext?.GetType().Name + extra);
+                foreach (var c in ((Xamarin.Forms.IElementController)e).LogicalChildren) Dump(c, ind + "  ");
+            }
+            Dump(frag, "");
             foreach (var e in Microsoft.AppCenter.Crashes.Crashes.TrackedErrors)
             {
                 _out.WriteLine(e.ToString());
             }
+        }
+
+        /// <summary>A new user through the UI (Steps.SignUpAsync), with the dashboard's first popups closed.</summary>
+        private static async Task<string> SignUpAsync(Phone phone)
+        {
+            await Steps.SignUpAsync(phone);
+            var screen = await phone.ScreenAsync();
+            for (int i = 0; i < 6 && screen.StartsWith("popup"); i++)
+            {
+                var close = phone.LastScreen.Items.FirstOrDefault(it => it.Text.Contains("ic_x_grey_fat") || it.Text == "SKIP");
+                screen = close != null ? await phone.TapAsync(close.Number) : await phone.BackAsync();
+            }
+            return screen;
         }
     }
 }
