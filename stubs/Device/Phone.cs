@@ -22,6 +22,7 @@ namespace Norrotec.StandIn.Device
         private readonly System.Runtime.CompilerServices.ConditionalWeakTable<VisualElement, object> _focusHooked = new System.Runtime.CompilerServices.ConditionalWeakTable<VisualElement, object>();
         private readonly System.Runtime.CompilerServices.ConditionalWeakTable<View, object> _renderers = new System.Runtime.CompilerServices.ConditionalWeakTable<View, object>();
         private VisualElement _focused;
+        private readonly Stopwatch _lastLayout = Stopwatch.StartNew();
 
         // What the app handed outside itself (there are no other apps on this phone): shown under the screen.
         private static readonly (string What, Func<System.Collections.IList> List)[] Outside =
@@ -37,7 +38,7 @@ namespace Norrotec.StandIn.Device
         private Phone()
         {
             Ui = new UiThread();
-            Ui.AfterWork = SyncPageLifecycle;
+            Ui.AfterWork = NextFrame;
             _reader.NativeButtonOf = NativeButtonOf;
             HttpWatch.Start();
         }
@@ -174,6 +175,10 @@ namespace Norrotec.StandIn.Device
                 if (Activity != null && Activity.IsFinishing)
                 {
                     return new ScreenShot { Text = "(MainActivity has finished: the app is closed)\n", Items = new List<ScreenItem>() };
+                }
+                if (NextFrame())
+                {
+                    Ui.MarkWork();
                 }
                 var screen = _reader.Read();
                 foreach (var item in screen.Items)
@@ -648,11 +653,12 @@ namespace Norrotec.StandIn.Device
         }
 
         /// <summary>
-        /// Page lifecycle as Android's renderers drive it: pages that came on the screen get
-        /// SendAppearing, pages that left it get SendDisappearing (both are no-ops when repeated). Runs on
-        /// the UI thread whenever its queue runs empty.
+        /// What Android does for the app's views between two messages of the UI thread: pages that came on
+        /// the screen get SendAppearing and pages that left it SendDisappearing, as the renderers do (both
+        /// are no-ops when repeated); then the pages on the screen are laid out (at least every 100 ms, and
+        /// whenever pages change). True when anything was done.
         /// </summary>
-        private void SyncPageLifecycle()
+        private bool NextFrame()
         {
             List<Page> now;
             try
@@ -663,27 +669,34 @@ namespace Norrotec.StandIn.Device
             catch (Exception e)
             {
                 Console.Error.WriteLine("[device] could not read the pages: " + e.Message);
-                return;
+                return false;
             }
             var gone = _shownPages.Where(p => !now.Contains(p)).Reverse().ToList();
             var come = now.Where(p => !_shownPages.Contains(p)).ToList();
-            if (gone.Count == 0 && come.Count == 0)
+            bool changed = gone.Count > 0 || come.Count > 0;
+            if (changed)
             {
-                return;
+                _shownPages.Clear();
+                foreach (var page in now)
+                {
+                    _shownPages.Add(page);
+                }
+                foreach (var page in gone)
+                {
+                    Guard(page.SendDisappearing);
+                }
+                foreach (var page in come)
+                {
+                    Guard(page.SendAppearing);
+                }
             }
-            _shownPages.Clear();
-            foreach (var page in now)
+            if (changed || _lastLayout.ElapsedMilliseconds >= 100)
             {
-                _shownPages.Add(page);
+                _lastLayout.Restart();
+                // The outermost pages: the main (or top modal) page and the popups.
+                changed |= _reader.LayOut(now.Where(p => !(p.Parent is Page parent && now.Contains(parent))).ToList());
             }
-            foreach (var page in gone)
-            {
-                Guard(page.SendDisappearing);
-            }
-            foreach (var page in come)
-            {
-                Guard(page.SendAppearing);
-            }
+            return changed;
         }
 
         private void Guard(Action action)

@@ -181,6 +181,137 @@ namespace Norrotec.StandIn.Device
             return shot;
         }
 
+        #region Layout (what Android's measure / layout pass and the item recyclers do)
+
+        private int _layoutChanges;
+
+        /// <summary>The screen in Xamarin.Forms units (the device's display size), portrait.</summary>
+        public static Size ScreenSize
+        {
+            get
+            {
+                var size = Xamarin.Forms.Device.Info?.ScaledScreenSize ?? Size.Zero;
+                return size.Width > 0 && size.Height > 0 ? size : new Size(360, 640);
+            }
+        }
+
+        /// <summary>
+        /// Lays the pages on the screen out at the screen's size, and makes and places the views of the
+        /// items views on them; true when anything changed.
+        /// </summary>
+        public bool LayOut(IEnumerable<Page> pages)
+        {
+            _layoutChanges = 0;
+            var screen = new Rectangle(Point.Zero, ScreenSize);
+            foreach (var page in pages)
+            {
+                try
+                {
+                    Place(page, screen);
+                    Realize(page);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("[device] layout of " + page.GetType().Name + " failed: " + e.Message);
+                }
+            }
+            return _layoutChanges > 0;
+        }
+
+        private void Realize(Element element)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+            {
+                return;
+            }
+            if (element is Page page && Child(page) is Page shown)
+            {
+                // Only the page a container shows is drawn.
+                Realize(shown);
+                return;
+            }
+            switch (element)
+            {
+                case CarouselView carouselView:
+                    var slides = Items(carouselView.ItemsSource);
+                    if (slides.Count > 0)
+                    {
+                        var slide = ItemView(carouselView, slides, Math.Max(0, Math.Min(carouselView.Position, slides.Count - 1)));
+                        if (slide != null)
+                        {
+                            Place(slide, new Rectangle(0, 0, carouselView.Width, carouselView.Height));
+                            Realize(slide);
+                        }
+                    }
+                    return;
+                case ItemsView itemsView:
+                    var items = Items(itemsView.ItemsSource);
+                    bool horizontal = (itemsView as StructuredItemsView)?.ItemsLayout is LinearItemsLayout linear && linear.Orientation == ItemsLayoutOrientation.Horizontal;
+                    double offset = 0;
+                    for (int i = 0; i < items.Count; i++)
+                    {
+                        if (itemsView is GroupableItemsView groupable && groupable.IsGrouped)
+                        {
+                            break;
+                        }
+                        var view = ItemView(itemsView, items, i);
+                        if (view == null || !view.IsVisible)
+                        {
+                            continue;
+                        }
+                        offset += Stack(view, itemsView.Width, itemsView.Height, offset, horizontal);
+                        Realize(view);
+                    }
+                    return;
+                case ListView listView:
+                    var cells = (IReadOnlyList<Cell>)((ITemplatedItemsView<Cell>)listView).TemplatedItems;
+                    double top = 0;
+                    for (int i = 0; i < cells.Count && !listView.IsGroupingEnabled; i++)
+                    {
+                        if (cells[i] is ViewCell viewCell && viewCell.View != null && viewCell.View.IsVisible)
+                        {
+                            top += Stack(viewCell.View, listView.Width, listView.Height, top, false);
+                            Realize(viewCell.View);
+                        }
+                    }
+                    return;
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                Realize(child);
+            }
+        }
+
+        /// <summary>Places an item view after the ones before it (a list); returns the room it took.</summary>
+        private double Stack(View view, double width, double height, double offset, bool horizontal)
+        {
+            if (width <= 0 || height <= 0)
+            {
+                return 0;
+            }
+            if (horizontal)
+            {
+                var size = view.Measure(double.PositiveInfinity, height, MeasureFlags.IncludeMargins).Request;
+                Place(view, new Rectangle(offset, 0, size.Width, height));
+                return size.Width;
+            }
+            var request = view.Measure(width, double.PositiveInfinity, MeasureFlags.IncludeMargins).Request;
+            Place(view, new Rectangle(0, offset, width, request.Height));
+            return request.Height;
+        }
+
+        private void Place(VisualElement element, Rectangle bounds)
+        {
+            if (bounds.Width <= 0 || bounds.Height < 0 || element.Bounds == bounds)
+            {
+                return;
+            }
+            _layoutChanges++;
+            element.Layout(bounds);
+        }
+
+        #endregion
+
         /// <summary>A user would wait: the loading dialog shows, or the popup on top is a loading popup.</summary>
         public static bool ShowsLoading()
         {
@@ -705,7 +836,12 @@ namespace Norrotec.StandIn.Device
                 return cached.Value;
             }
             var existing = cache.FirstOrDefault(pair => pair.Value != null && ReferenceEquals(pair.Key, item));
-            var view = existing.Value ?? MakeItemView(itemsView, item, itemsView.ItemTemplate);
+            var view = existing.Value;
+            if (view == null)
+            {
+                view = MakeItemView(itemsView, item, itemsView.ItemTemplate);
+                _layoutChanges++;
+            }
             cache[index] = new KeyValuePair<object, View>(item, view);
             return view;
         }
@@ -735,7 +871,7 @@ namespace Norrotec.StandIn.Device
             return view;
         }
 
-        private static IList<object> Items(IEnumerable source)
+        internal static IList<object> Items(IEnumerable source)
         {
             return source == null ? new List<object>() : source.Cast<object>().ToList();
         }

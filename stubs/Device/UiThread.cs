@@ -27,8 +27,11 @@ namespace Norrotec.StandIn.Device
             _thread.Start();
         }
 
-        /// <summary>Called on the UI thread after each work item (the device's "next frame").</summary>
-        public Action AfterWork { get; set; }
+        /// <summary>
+        /// Called on the UI thread whenever its queue runs empty (the device's "next frame"); returns true
+        /// when it did work of the app's (which then counts as the app's work).
+        /// </summary>
+        public Func<bool> AfterWork { get; set; }
 
         /// <summary>Exceptions that escaped a work item (on Android: the app's crash).</summary>
         public List<Exception> Errors { get; } = new List<Exception>();
@@ -45,6 +48,12 @@ namespace Norrotec.StandIn.Device
 
         /// <summary>Time since the last work item of the app was queued or finished.</summary>
         public TimeSpan SinceLastWork => TimeSpan.FromTicks(Math.Max(0, _clock.Elapsed.Ticks - Interlocked.Read(ref _lastWorkTicks)));
+
+        /// <summary>Counts as the app's work now (for work the device did for the app inside its own look).</summary>
+        public void MarkWork()
+        {
+            Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
+        }
 
         public void Post(Action action)
         {
@@ -127,9 +136,9 @@ namespace Norrotec.StandIn.Device
                 try
                 {
                     item.Callback(item.State);
-                    if (_queue.Count == 0)
+                    if (_queue.Count == 0 && AfterWork != null && AfterWork() && item.Quiet)
                     {
-                        AfterWork?.Invoke();
+                        Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
                     }
                 }
                 catch (Exception e)

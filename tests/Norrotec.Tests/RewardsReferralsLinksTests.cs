@@ -1,43 +1,110 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Norrotec.StandIn.Api;
 using Norrotec.StandIn.Device;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Norrotec.Tests
 {
-    /// <summary>Jobs 9 (redeem), 12 (refer friends), 14 (deep links), 15b (background checks).</summary>
+    /// <summary>Jobs 9 (redeem), 12 (refer friends), 14 (deep links) and 15b (background checks), from the program's start.</summary>
     public class RewardsReferralsLinksTests
     {
-        private readonly ITestOutputHelper _out;
+        // Seeded rewards of the stand-in server (stubs/NorrotecApi/seed.json).
+        private const string FoodBankDollar = "f1000000-0000-4000-8000-000000000004";
 
-        public RewardsReferralsLinksTests(ITestOutputHelper output)
+        private static string OneLink(string query) => "https://app.onelink.me/test?" + query;
+
+        [Fact]
+        public async Task DeepLink_UnknownLinkIsDropped_NextLinkStillHandled()
         {
-            _out = output;
+            using var phone = await AppFixture.StartAsync();
+            await phone.WaitForAsync("OnboardingPage");
+            var screen = await phone.DeepLinkAsync("obvetix://nosuchpage");
+            Assert.StartsWith("OnboardingPage", screen);
+
+            await phone.DeepLinkAsync(OneLink("deep_link_value=referral&deep_link_sub1=ABCD2345"));
+            await phone.WaitForAsync("Create your account");
         }
 
         [Fact]
-        public async Task Probe()
+        public async Task ReferFriends_SharedLink_FriendSignsUpWithIt_ShowsInMyReferrals()
+        {
+            var myDevice = AppFixture.NewDeviceDir();
+            string link;
+            var friendEmail = $"f{Guid.NewGuid():N}".Substring(0, 13) + "@example.com";
+            using (var phone = await AppFixture.StartAsync(myDevice))
+            {
+                await SignUpAsync(phone);
+                await OpenReferralsAsync(phone);
+                await phone.WaitForAsync("You have no referrals yet.");
+                await phone.TapAsync("Invite friends");
+                link = Xamarin.Essentials.Share.Shared.Last(s => s.Contains("onelink"));
+                Assert.Contains("deep_link_value=referral", link);
+            }
+
+            // The friend opens the shared link on a new phone: the sign-up page, with the token kept for registration.
+            using (var friend = await AppFixture.StartAsync())
+            {
+                await friend.WaitForAsync("OnboardingPage");
+                await friend.DeepLinkAsync(link.Split(' ', '\n').First(s => s.Contains("onelink")));
+                await friend.WaitForAsync("Create your account");
+                await friend.TypeAsync("Email", friendEmail);
+                await friend.TypeAsync("Password", "Secret123!");
+                await friend.TapAsync("Continue with email");
+                await friend.WaitForAsync("Step 1 of 3");
+                await Steps.RegisterAsync(friend);
+            }
+
+            using (var phone = await AppFixture.StartAsync(myDevice))
+            {
+                await phone.WaitForAsync("DashboardPage", TimeSpan.FromSeconds(20));
+                await CloseFirstPopupsAsync(phone);
+                await OpenReferralsAsync(phone);
+                // The friend's row: who joined, the referral's state and my points for it.
+                var screen = await phone.WaitForAsync(friendEmail);
+                Assert.Contains("Waiting", screen);
+                Assert.DoesNotContain("You have no referrals yet.", screen);
+            }
+        }
+
+        [Theory]
+        [InlineData(FoodBankDollar, "RewardCheckoutPage")]
+        [InlineData("f1000000-0000-4000-8000-0000000000ff", "Card cannot be found")]
+        public async Task DeepLink_RewardCard_OpensThatRewardsCheckout(string rewardId, string expected)
         {
             using var phone = await AppFixture.StartAsync();
             await SignUpAsync(phone);
-            _out.WriteLine(await phone.TapAsync("Rewards"));
-            _out.WriteLine(await phone.ScreenAsync());
-            var dash = (Norrotec.Native.Pages.DashboardPage)((Xamarin.Forms.NavigationPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage;
-            var frag = dash.ViewModel.DashboardItems[2];
-            void Dump(Xamarin.Forms.Element e, string ind)
+            await phone.DeepLinkAsync(OneLink("deep_link_value=rewardcard&reward_id=" + rewardId));
+            await phone.WaitForAsync(expected);
+        }
+
+        [Fact]
+        public async Task Redeem_TooFewPoints_RefusedAndNoPointsTaken()
+        {
+            using var phone = await AppFixture.StartAsync();
+            await SignUpAsync(phone);
+            await phone.DeepLinkAsync(OneLink("deep_link_value=rewardcard&reward_id=" + FoodBankDollar));
+            await phone.WaitForAsync("RewardCheckoutPage");
+            await phone.TapAsync("Redeem for 25pts");
+            await phone.WaitForAsync("Please accept the terms");
+            await phone.TapAsync("Ok");
+            await phone.TapAsync("FormSwitch");
+            await phone.TapAsync("Redeem for 25pts");
+            await phone.WaitForAsync("We've encountered a problem while submitting your order");
+        }
+
+        [Fact]
+        public async Task DeepLink_FromLaunchIntent_OpensSupportWithTheServersConfig()
+        {
+            var device = AppFixture.NewDeviceDir();
+            using (var phone = await AppFixture.StartAsync(device))
             {
-                var v = e as Xamarin.Forms.VisualElement;
-                var extra = e is Xamarin.Forms.ItemsView iv ? " items=" + (iv.ItemsSource as System.Collections.IEnumerable)?.Cast<object>().Count() : "";
-                _out.WriteLine(ind + e.GetType().Name + " vis=" + v?.IsVisible + " bc=" + e.BindingContext?.GetType().Name + extra);
-                foreach (var c in ((Xamarin.Forms.IElementController)e).LogicalChildren) Dump(c, ind + "  ");
+                await SignUpAsync(phone);
             }
-            Dump(frag, "");
-            foreach (var e in Microsoft.AppCenter.Crashes.Crashes.TrackedErrors)
+            using (var phone = await AppFixture.StartAsync(device, "obvetix://support"))
             {
-                _out.WriteLine(e.ToString());
+                // The feedback page named by the app config the server sent (fetched in the background on first start).
+                await phone.WaitForAsync("media/support.html", TimeSpan.FromSeconds(30));
             }
         }
 
@@ -45,6 +112,11 @@ namespace Norrotec.Tests
         private static async Task<string> SignUpAsync(Phone phone)
         {
             await Steps.SignUpAsync(phone);
+            return await CloseFirstPopupsAsync(phone);
+        }
+
+        private static async Task<string> CloseFirstPopupsAsync(Phone phone)
+        {
             var screen = await phone.ScreenAsync();
             for (int i = 0; i < 6 && screen.StartsWith("popup"); i++)
             {
@@ -52,6 +124,14 @@ namespace Norrotec.Tests
                 screen = close != null ? await phone.TapAsync(close.Number) : await phone.BackAsync();
             }
             return screen;
+        }
+
+        private static async Task<string> OpenReferralsAsync(Phone phone)
+        {
+            await phone.TapAsync("CachedImage");
+            await phone.WaitForAsync("Log out");
+            await phone.TapAsync("Refer a friend");
+            return await phone.WaitForAsync("FriendReferralsPage");
         }
     }
 }

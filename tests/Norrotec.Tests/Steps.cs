@@ -3,6 +3,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Norrotec.StandIn.Api;
 using Norrotec.StandIn.Device;
+using Norrotec.SDK;
+using Norrotec.SDK.Models.Requests;
 
 namespace Norrotec.Tests
 {
@@ -84,6 +86,23 @@ namespace Norrotec.Tests
             await phone.TypeAsync("Password", password);
             await phone.TapAsync("Log in with email");
             await phone.WaitForAsync("DashboardPage", TimeSpan.FromSeconds(20));
+        }
+    
+        /// <summary>
+        /// A user the server knows, made straight through the server's registration route (no UI), for jobs that
+        /// start from a log in. Returns the email and password.
+        /// </summary>
+        public static async Task<(string Email, string Password)> CreateUserAsync()
+        {
+            var email = $"u{Guid.NewGuid():N}".Substring(0, 13) + "@example.com";
+            const string password = "Secret123!";
+            var sdk = new NorrotecSDK(string.Empty, string.Empty, await AppFixture.ApiUrlAsync());
+            var result = await sdk.ProtocolRegister.RegisterAsync(new RegisterInput { email = email, password = password, first_name = "Ann", last_name = "Lee", city = "Austin", zip_code = "73301" });
+            if (!result.success)
+            {
+                throw new InvalidOperationException("The server refused the new user: " + result.message);
+            }
+            return (email, password);
         }
     }
 }
