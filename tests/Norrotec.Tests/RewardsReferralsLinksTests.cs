@@ -104,7 +104,14 @@ namespace Norrotec.Tests
             using (var phone = await AppFixture.StartAsync(device, "obvetix://support"))
             {
                 // The feedback page named by the app config the server sent (fetched in the background on first start).
-                await phone.WaitForAsync("media/support.html", TimeSpan.FromSeconds(30));
+                try
+                {
+                    await phone.WaitForAsync("media/support.html", TimeSpan.FromSeconds(30));
+                }
+                catch (Exception e)
+                {
+                    throw new Exception(e.Message + string.Join("\n", Microsoft.AppCenter.Crashes.Crashes.TrackedErrors.Select(x => x.ToString())));
+                }
             }
         }
 
