@@ -207,7 +207,11 @@ namespace Norrotec.StandIn.Device
             {
                 try
                 {
-                    Place(page, screen);
+                    bool enabled = EnablePlatform(page);
+                    if (!Place(page, screen) && enabled)
+                    {
+                        page.ForceLayout();
+                    }
                     Realize(page);
                 }
                 catch (Exception e)
@@ -239,7 +243,7 @@ namespace Norrotec.StandIn.Device
                         var slide = ItemView(carouselView, slides, Math.Max(0, Math.Min(carouselView.Position, slides.Count - 1)));
                         if (slide != null)
                         {
-                            Place(slide, new Rectangle(0, 0, carouselView.Width, carouselView.Height));
+                            Show(slide, new Rectangle(0, 0, carouselView.Width, carouselView.Height));
                             Realize(slide);
                         }
                     }
@@ -289,25 +293,57 @@ namespace Norrotec.StandIn.Device
             {
                 return 0;
             }
+            bool enabled = EnablePlatform(view);
             if (horizontal)
             {
                 var size = view.Measure(double.PositiveInfinity, height, MeasureFlags.IncludeMargins).Request;
-                Place(view, new Rectangle(offset, 0, size.Width, height));
+                Show(view, new Rectangle(offset, 0, size.Width, height), enabled);
                 return size.Width;
             }
             var request = view.Measure(width, double.PositiveInfinity, MeasureFlags.IncludeMargins).Request;
-            Place(view, new Rectangle(0, offset, width, request.Height));
+            Show(view, new Rectangle(0, offset, width, request.Height), enabled);
             return request.Height;
         }
 
-        private void Place(VisualElement element, Rectangle bounds)
+        /// <summary>An item view as its recycler shows it: given renderers, then placed.</summary>
+        private void Show(View view, Rectangle bounds, bool enabled = false)
+        {
+            enabled |= EnablePlatform(view);
+            if (!Place(view, bounds) && enabled && view.Width > 0)
+            {
+                (view as Layout)?.ForceLayout();
+            }
+        }
+
+        private bool Place(VisualElement element, Rectangle bounds)
         {
             if (bounds.Width <= 0 || bounds.Height < 0 || element.Bounds == bounds)
             {
-                return;
+                return false;
             }
             _layoutChanges++;
             element.Layout(bounds);
+            return true;
+        }
+
+        /// <summary>
+        /// Marks the elements as drawn by the platform (what creating their renderers does), without which
+        /// Xamarin.Forms does not measure or lay them out; true when any was new.
+        /// </summary>
+        private bool EnablePlatform(Element element)
+        {
+            bool changed = false;
+            if (element is VisualElement visual && !visual.IsPlatformEnabled)
+            {
+                visual.IsPlatformEnabled = true;
+                _layoutChanges++;
+                changed = true;
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                changed |= EnablePlatform(child);
+            }
+            return changed;
         }
 
         #endregion

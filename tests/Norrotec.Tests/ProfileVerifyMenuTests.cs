@@ -44,6 +44,7 @@ namespace Norrotec.Tests
 
             Assert.Contains("ProfileOverviewPage", screen);
             Assert.Contains("Bachelor's degree", screen);
+            Assert.Contains("Female", screen);
             var stored = (await ServerUserAsync(email, password)).profile;
             Assert.Equal(ProfileState.complete, stored.profile_state);
             Assert.Equal("100 Congress Ave", stored.address1);
@@ -91,7 +92,7 @@ namespace Norrotec.Tests
             await SignUpAsync(phone, "Get Started");
             await StartPhotoVerifyAsync(phone);
 
-            var unreadable = Path.Combine(AppFixture.NewDeviceDir() + "-photo.jpg");
+            var unreadable = Path.ChangeExtension(Path.GetTempFileName(), ".jpg");
             File.WriteAllText(unreadable, "not a photo");
             phone.Photo(unreadable);
             await phone.TapAsync("Next");
@@ -116,9 +117,18 @@ namespace Norrotec.Tests
             await phone.WaitForAsync("ReCaptchaPage", Long);
 
             // The page's script hands the solved challenge's token over (005's JSBridge -> HybridWebView.RaiseEvent).
-            await phone.Ui.Run(() => FindAll<Norrotec.Native.Controls.HybridWebView>(phone.LastScreen.Top).Single().RaiseEvent("recaptcha-answer"));
+            await phone.Ui.Run(() =>
+            {
+                // The page scrolls to its top first; the ScrollView's platform half reports the scroll done.
+                foreach (var scroll in FindAll<Xamarin.Forms.ScrollView>(phone.LastScreen.Top))
+                {
+                    scroll.ScrollToRequested += (sender, e) => ((Xamarin.Forms.IScrollViewController)sender).SendScrollFinished();
+                }
+                FindAll<Norrotec.Native.Controls.HybridWebView>(phone.LastScreen.Top).Single().RaiseEvent("recaptcha-answer");
+            });
             var screen = await phone.WaitForAsync("ReCaptchaCompletePage", Long);
 
+            Assert.Contains("Full experience unlocked!", screen);
             Assert.Equal(VerificationStatus.approved, (await ServerUserAsync(email, password)).verification_status);
         }
 
@@ -134,7 +144,7 @@ namespace Norrotec.Tests
                 Assert.Contains("You can manage Account Settings", screen);
                 Assert.Contains("Camera Permissions", screen);
                 var settingsShown = Xamarin.Essentials.AppInfo.SettingsUIShown;
-                await phone.TapAsync("Notifications");
+                await TapAsync(phone, "Notifications");
                 Assert.Equal(settingsShown + 1, Xamarin.Essentials.AppInfo.SettingsUIShown);
                 await phone.TapAsync("arrow_back");
                 await phone.TapAsync("About");
@@ -158,9 +168,26 @@ namespace Norrotec.Tests
         /// <summary>A new user through the UI (Steps.SignUpAsync); the dashboard's first popups closed, or the one offering <paramref name="take"/> taken.</summary>
         private static async Task<(string Email, string Password)> SignUpAsync(Phone phone, string take = null)
         {
-            var user = await Steps.SignUpAsync(phone);
-            // The dashboard's board waits for a layout the stand-in device does not make; don't wait the full settle time.
-            phone.SettleTimeout = TimeSpan.FromSeconds(3);
+            // Steps.SignUpAsync, with a gender chosen: the server counts a profile complete only with one.
+            var user = ($"u{Guid.NewGuid():N}".Substring(0, 13) + "@example.com", "Secret123!");
+            await Steps.StartSignUpAsync(phone, user.Item1, user.Item2);
+            await phone.TypeAsync("Your first name", "Dana");
+            await phone.TypeAsync("Your last name", "Jobs");
+            await phone.TapAsync("Next");
+            await phone.WaitForAsync("Step 2 of 3");
+            await phone.TypeAsync("MM", "04");
+            await phone.TypeAsync("DD", "12");
+            await phone.TypeAsync("YYYY", "1990");
+            await phone.PickAsync("Your gender preference (optional)", "Female");
+            await phone.TapAsync("Next");
+            await phone.WaitForAsync("Step 3 of 3");
+            await phone.TypeAsync("City where you live", "Austin");
+            await phone.PickAsync("Select state", "Texas");
+            await phone.TypeAsync("Zip code", "78701");
+            await phone.TapAsync("ic_check_square");
+            await phone.TapAsync("Finish");
+            await phone.WaitForAsync("Secure your account", TimeSpan.FromSeconds(20));
+            await Steps.VerifyPhoneAsync(phone, Steps.NewPhoneNumber());
             await ClosePopupsAsync(phone, take);
             return user;
         }

@@ -96,23 +96,35 @@ namespace Norrotec.Tests
         [Fact]
         public async Task DeepLink_FromLaunchIntent_OpensSupportWithTheServersConfig()
         {
-            var device = AppFixture.NewDeviceDir();
-            using (var phone = await AppFixture.StartAsync(device))
-            {
-                await SignUpAsync(phone);
-            }
-            using (var phone = await AppFixture.StartAsync(device, "obvetix://support"))
-            {
-                // The feedback page named by the app config the server sent (fetched in the background on first start).
-                try
-                {
-                    await phone.WaitForAsync("media/support.html", TimeSpan.FromSeconds(30));
-                }
-                catch (Exception e)
-                {
-                    throw new Exception(e.Message + string.Join("\n", Microsoft.AppCenter.Crashes.Crashes.TrackedErrors.Select(x => x.ToString())));
-                }
-            }
+            // Launched by a link before any account exists: the app keeps it and goes there once the
+            // new member's dashboard has its missions.
+            using var phone = await AppFixture.StartAsync(deepLink: "obvetix://support");
+            await Steps.StartSignUpAsync(phone, $"s{Guid.NewGuid():N}".Substring(0, 13) + "@example.com", "Secret123!");
+            await Steps.RegisterAsync(phone);
+            var number = Steps.NewPhoneNumber();
+            await phone.TypeAsync("+1", number);
+            await phone.TapAsync("Next");
+            await phone.WaitForAsync("Confirm your number", TimeSpan.FromSeconds(20));
+            await phone.TypeAsync("Enter SMS Code", Norrotec.StandIn.Api.ApiServer.LastSmsCode("+1" + number.Replace(" ", "")));
+            await phone.TapAsync("Next");
+            // The support page is the feedback_url of the app config the server sent (fetched in the
+            // background after the start), not the app's built-in default.
+            await phone.WaitForAsync("MenuWebPage", TimeSpan.FromSeconds(40));
+            await CloseFirstPopupsAsync(phone);
+            await phone.WaitForAsync("media/support.html");
+        }
+
+        [Fact]
+        public async Task BackgroundCheck_UpdateRequiredByServer_EndsOutdated()
+        {
+            using var phone = await AppFixture.StartAsync();
+            await phone.WaitForAsync("OnboardingPage");
+            // An older build on the phone (the stand-in server requires 1.0 for android); the app asks 20 s after start.
+            var app = (Norrotec.Native.MainApp)Xamarin.Forms.Application.Current;
+            ((Norrotec.Native.Droid.Core.AndroidViewPlatform)app.ViewPlatform).VersionNumber = "0.9";
+            var screen = await phone.WaitForAsync("App Expired", TimeSpan.FromSeconds(40));
+            Assert.Contains("This version of the app is no longer supported.", screen);
+            Assert.Contains("OnboardingPage", screen);
         }
 
         /// <summary>A new user through the UI (Steps.SignUpAsync), with the dashboard's first popups closed.</summary>
