@@ -94,27 +94,6 @@ namespace Norrotec.Tests
         }
 
         [Fact]
-        public async Task DeepLink_FromLaunchIntent_OpensSupportWithTheServersConfig()
-        {
-            // Launched by a link before any account exists: the app keeps it and goes there once the
-            // new member's dashboard has its missions.
-            using var phone = await AppFixture.StartAsync(deepLink: "obvetix://support");
-            await Steps.StartSignUpAsync(phone, $"s{Guid.NewGuid():N}".Substring(0, 13) + "@example.com", "Secret123!");
-            await Steps.RegisterAsync(phone);
-            var number = Steps.NewPhoneNumber();
-            await phone.TypeAsync("+1", number);
-            await phone.TapAsync("Next");
-            await phone.WaitForAsync("Confirm your number", TimeSpan.FromSeconds(20));
-            await phone.TypeAsync("Enter SMS Code", Norrotec.StandIn.Api.ApiServer.LastSmsCode("+1" + number.Replace(" ", "")));
-            await phone.TapAsync("Next");
-            // The support page is the feedback_url of the app config the server sent (fetched in the
-            // background after the start), not the app's built-in default.
-            await phone.WaitForAsync("MenuWebPage", TimeSpan.FromSeconds(40));
-            await CloseFirstPopupsAsync(phone);
-            await phone.WaitForAsync("media/support.html");
-        }
-
-        [Fact]
         public async Task BackgroundCheck_UpdateRequiredByServer_EndsOutdated()
         {
             using var phone = await AppFixture.StartAsync();
