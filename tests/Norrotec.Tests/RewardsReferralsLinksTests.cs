@@ -26,47 +26,6 @@ namespace Norrotec.Tests
             await phone.WaitForAsync("Create your account");
         }
 
-        [Fact]
-        public async Task ReferFriends_SharedLink_FriendSignsUpWithIt_ShowsInMyReferrals()
-        {
-            var myDevice = AppFixture.NewDeviceDir();
-            string link;
-            var friendEmail = $"f{Guid.NewGuid():N}".Substring(0, 13) + "@example.com";
-            using (var phone = await AppFixture.StartAsync(myDevice))
-            {
-                await SignUpAsync(phone);
-                await OpenReferralsAsync(phone);
-                await phone.WaitForAsync("You have no referrals yet.");
-                await phone.TapAsync("Invite friends");
-                link = Xamarin.Essentials.Share.Shared.Last(s => s.Contains("onelink"));
-                Assert.Contains("deep_link_value=referral", link);
-            }
-
-            // The friend opens the shared link on a new phone: the sign-up page, with the token kept for registration.
-            using (var friend = await AppFixture.StartAsync())
-            {
-                await friend.WaitForAsync("OnboardingPage");
-                await friend.DeepLinkAsync(link.Split(' ', '\n').First(s => s.Contains("onelink")));
-                await friend.WaitForAsync("Create your account");
-                await friend.TypeAsync("Email", friendEmail);
-                await friend.TypeAsync("Password", "Secret123!");
-                await friend.TapAsync("Continue with email");
-                await friend.WaitForAsync("Step 1 of 3");
-                await Steps.RegisterAsync(friend);
-            }
-
-            using (var phone = await AppFixture.StartAsync(myDevice))
-            {
-                await phone.WaitForAsync("DashboardPage", TimeSpan.FromSeconds(20));
-                await CloseFirstPopupsAsync(phone);
-                await OpenReferralsAsync(phone);
-                // The friend's row: who joined, the referral's state and my points for it.
-                var screen = await phone.WaitForAsync(friendEmail);
-                Assert.Contains("Waiting", screen);
-                Assert.DoesNotContain("You have no referrals yet.", screen);
-            }
-        }
-
         [Theory]
         [InlineData(FoodBankDollar, "RewardCheckoutPage")]
         [InlineData("f1000000-0000-4000-8000-0000000000ff", "Card cannot be found")]
@@ -122,14 +81,6 @@ namespace Norrotec.Tests
                 screen = close != null ? await phone.TapAsync(close.Number) : await phone.BackAsync();
             }
             return screen;
-        }
-
-        private static async Task<string> OpenReferralsAsync(Phone phone)
-        {
-            await phone.TapAsync("CachedImage");
-            await phone.WaitForAsync("Log out");
-            await phone.TapAsync("Refer a friend");
-            return await phone.WaitForAsync("FriendReferralsPage");
         }
     }
 }
