@@ -223,37 +223,58 @@ namespace Norrotec.StandIn.Device
         }
 
         /// <summary>
-        /// Waits until the UI thread has nothing to do, no request to the server is open, no loading
-        /// indicator shows (the loading dialog, a loading popup on top), and nothing was posted for a short
-        /// while (longer while async work started on the UI thread is still running, unless a dialog waits
-        /// for the user); at most SettleTimeout.
+        /// Waits until no request of the app to the server is open, no loading indicator shows (the loading
+        /// dialog, a loading popup on top), and the UI thread has had nothing to do for a short while (longer
+        /// while async work started on the UI thread is still running, unless a dialog waits for the user)
+        /// or, when something keeps posting to it, the screen has stayed the same for 1.5 s; at most
+        /// SettleTimeout.
         /// </summary>
         public async Task SettleAsync()
         {
             var clock = Stopwatch.StartNew();
+            string lastLook = null;
+            var lookedAt = TimeSpan.Zero;
+            var steadySince = TimeSpan.Zero;
             while (clock.Elapsed < SettleTimeout)
             {
                 await Task.Delay(25);
-                if (!Ui.IsIdle || HttpWatch.Open > 0)
+                if (Ui.OpenRequests > 0)
                 {
                     continue;
                 }
                 var quiet = Ui.SinceLastWork;
-                if (quiet < TimeSpan.FromMilliseconds(200))
+                if (Ui.IsIdle && quiet >= TimeSpan.FromMilliseconds(200)
+                    && (Ui.PendingOperations == 0 || Dialogs?.Current != null || quiet >= TimeSpan.FromMilliseconds(1500)))
                 {
+                    if (!await Ui.RunQuiet(ScreenReader.ShowsLoading))
+                    {
+                        return;
+                    }
                     continue;
                 }
-                var dialogs = Dialogs;
-                if (Ui.PendingOperations > 0 && dialogs?.Current == null && quiet < TimeSpan.FromMilliseconds(1500))
+                // Something keeps posting to the UI thread (an animation loop, a progress bar): the app
+                // has settled when what the screen shows has not changed for a while.
+                if (clock.Elapsed >= TimeSpan.FromMilliseconds(1500) && clock.Elapsed - lookedAt >= TimeSpan.FromMilliseconds(250))
                 {
-                    continue;
+                    lookedAt = clock.Elapsed;
+                    var look = await Ui.RunQuiet(() => ScreenReader.ShowsLoading() ? null : Steady(_reader.Read().Text));
+                    if (look == null || look != lastLook)
+                    {
+                        lastLook = look;
+                        steadySince = clock.Elapsed;
+                    }
+                    else if (clock.Elapsed - steadySince >= TimeSpan.FromMilliseconds(1500))
+                    {
+                        return;
+                    }
                 }
-                if (await Ui.RunQuiet(ScreenReader.ShowsLoading))
-                {
-                    continue;
-                }
-                return;
             }
+        }
+
+        /// <summary>The screen without what moves by itself (progress bars).</summary>
+        private static string Steady(string screen)
+        {
+            return string.Join("\n", screen.Split('\n').Where(line => !line.TrimStart().StartsWith("progress ", StringComparison.Ordinal)));
         }
 
         #endregion
@@ -750,13 +771,10 @@ namespace Norrotec.StandIn.Device
         }
     }
 
-    /// <summary>Counts the HTTP requests in flight in this process (the app's calls to the server).</summary>
+    /// <summary>Counts the HTTP requests in flight that the app on a phone started (per UI thread).</summary>
     internal static class HttpWatch
     {
-        private static int _open;
         private static int _started;
-
-        public static int Open => Volatile.Read(ref _open);
 
         public static void Start()
         {
@@ -770,13 +788,15 @@ namespace Norrotec.StandIn.Device
                 {
                     listener.Subscribe(new Observer<KeyValuePair<string, object>>(e =>
                     {
+                        // Start and Stop are reported in the request's own flow, which carries the UI
+                        // thread that started it.
                         if (e.Key == "System.Net.Http.HttpRequestOut.Start")
                         {
-                            Interlocked.Increment(ref _open);
+                            UiThread.Current?.RequestStarted();
                         }
                         else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
                         {
-                            Interlocked.Decrement(ref _open);
+                            UiThread.Current?.RequestEnded();
                         }
                     }), (name, a, b) => name.StartsWith("System.Net.Http.HttpRequestOut", StringComparison.Ordinal));
                 }

@@ -12,6 +12,7 @@ namespace Norrotec.StandIn.Device
 {
     public sealed class UiThread : IDisposable
     {
+        private static readonly AsyncLocal<UiThread> _current = new AsyncLocal<UiThread>();
         private readonly BlockingCollection<(SendOrPostCallback Callback, object State, bool Quiet)> _queue = new BlockingCollection<(SendOrPostCallback, object, bool)>();
         private readonly Thread _thread;
         private readonly LooperContext _context;
@@ -19,6 +20,7 @@ namespace Norrotec.StandIn.Device
         private long _lastWorkTicks;
         private int _executing;
         private int _pendingOperations;
+        private int _openRequests;
 
         public UiThread()
         {
@@ -42,6 +44,19 @@ namespace Norrotec.StandIn.Device
 
         /// <summary>No queued or running work.</summary>
         public bool IsIdle => _queue.Count == 0 && Volatile.Read(ref _executing) == 0;
+
+        /// <summary>
+        /// The UI thread whose work (directly, or through the tasks and timers it started) is running now;
+        /// null for work no phone started (e.g. a test's own calls).
+        /// </summary>
+        public static UiThread Current => _current.Value;
+
+        /// <summary>HTTP requests started by this thread's work that have not been answered yet.</summary>
+        public int OpenRequests => Volatile.Read(ref _openRequests);
+
+        internal void RequestStarted() => Interlocked.Increment(ref _openRequests);
+
+        internal void RequestEnded() => Interlocked.Decrement(ref _openRequests);
 
         /// <summary>async void methods started on this thread that have not finished yet.</summary>
         public int PendingOperations => Volatile.Read(ref _pendingOperations);
@@ -74,7 +89,7 @@ namespace Norrotec.StandIn.Device
         private Task<T> Run<T>(Func<T> function, bool quiet)
         {
             var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
-            Enqueue(_ =>
+            if (!Enqueue(_ =>
             {
                 try
                 {
@@ -84,7 +99,10 @@ namespace Norrotec.StandIn.Device
                 {
                     done.SetException(e);
                 }
-            }, null, quiet);
+            }, null, quiet))
+            {
+                done.SetException(new ObjectDisposedException(nameof(UiThread), "The phone is switched off."));
+            }
             return done.Task;
         }
 
@@ -108,27 +126,29 @@ namespace Norrotec.StandIn.Device
             return Run(function).Unwrap();
         }
 
-        private void Enqueue(SendOrPostCallback callback, object state, bool quiet = false)
+        /// <summary>Queues work for the UI thread; false when the phone is switched off (the work is dropped).</summary>
+        private bool Enqueue(SendOrPostCallback callback, object state, bool quiet = false)
         {
             if (!quiet)
             {
                 Interlocked.Exchange(ref _lastWorkTicks, _clock.Elapsed.Ticks);
             }
-            if (!_queue.IsAddingCompleted)
+            try
             {
-                try
-                {
-                    _queue.Add((callback, state, quiet));
-                }
-                catch (InvalidOperationException)
-                {
-                    // The phone was switched off.
-                }
+                _queue.Add((callback, state, quiet));
+                return true;
+            }
+            catch (InvalidOperationException)
+            {
+                // The phone was switched off.
+                return false;
             }
         }
 
         private void Loop()
         {
+            // Flows with the execution context into every task and timer started from this thread.
+            _current.Value = this;
             SynchronizationContext.SetSynchronizationContext(_context);
             foreach (var item in _queue.GetConsumingEnumerable())
             {
@@ -160,6 +180,9 @@ namespace Norrotec.StandIn.Device
             }
         }
 
+        /// <summary>The phone was switched off: this thread takes no more work.</summary>
+        public bool IsSwitchedOff => _queue.IsAddingCompleted;
+
         public void Dispose()
         {
             _queue.CompleteAdding();
@@ -180,6 +203,14 @@ namespace Norrotec.StandIn.Device
 
             public override void Post(SendOrPostCallback d, object state)
             {
+                // Xamarin.Forms' main-thread services are static, so the background work of an app on a
+                // phone that was switched off (e.g. an animation loop on the thread pool) would reach the
+                // next phone's UI thread: on Android that process is gone, so its posts are dropped.
+                var from = UiThread.Current;
+                if (from != null && from != _owner && from.IsSwitchedOff)
+                {
+                    return;
+                }
                 _owner.Enqueue(d, state);
             }
 
@@ -193,7 +224,7 @@ namespace Norrotec.StandIn.Device
                 using (var done = new ManualResetEventSlim())
                 {
                     Exception error = null;
-                    _owner.Enqueue(_ =>
+                    bool queued = _owner.Enqueue(_ =>
                     {
                         try
                         {
@@ -208,6 +239,10 @@ namespace Norrotec.StandIn.Device
                             done.Set();
                         }
                     }, null);
+                    if (!queued)
+                    {
+                        throw new ObjectDisposedException(nameof(UiThread), "The phone is switched off.");
+                    }
                     done.Wait();
                     if (error != null)
                     {
