@@ -342,6 +342,43 @@ namespace Norrotec.StandIn.Device
             }
         });
 
+        /// <summary>
+        /// The web page open in the app posts <paramref name="text"/> to the app through its JavaScript bridge, as
+        /// its script does once the user is done with it (e.g. the token of a solved reCAPTCHA): the object the
+        /// WebView's renderer added with AddJavascriptInterface gets the text through its [JavascriptInterface]
+        /// method. (Android calls it on its JavaBridge thread; here the UI thread runs it, so the phone sees
+        /// the work it starts.)
+        /// </summary>
+        public Task<string> WebAsync(string text) => ActAsync(() =>
+        {
+            var webView = LastScreen.Top == null ? null : WebViews(LastScreen.Top).FirstOrDefault();
+            if (webView == null)
+            {
+                throw new DeviceException("There is no web page on the screen.");
+            }
+            var bridge = ((NativeControlOf(webView) as Android.Webkit.WebView)?.JavascriptInterfaces.Values ?? Enumerable.Empty<Java.Lang.Object>())
+                .SelectMany(o => o.GetType().GetMethods()
+                    .Where(m => m.IsDefined(typeof(Android.Webkit.JavascriptInterfaceAttribute), true) && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(new[] { typeof(string) }))
+                    .Select(m => (Target: o, Method: m)))
+                .FirstOrDefault();
+            if (bridge.Method == null)
+            {
+                throw new DeviceException("The web page on the screen has no JavaScript bridge to post to.");
+            }
+            bridge.Method.Invoke(bridge.Target, new object[] { text });
+        });
+
+        private static IEnumerable<WebView> WebViews(Element element)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+            {
+                return Enumerable.Empty<WebView>();
+            }
+            return element is WebView webView
+                ? new[] { webView }
+                : ((IElementController)element).LogicalChildren.SelectMany(WebViews);
+        }
+
         /// <summary>The picture the camera (or gallery) returns next.</summary>
         public void Photo(string path)
         {
@@ -627,11 +664,14 @@ namespace Norrotec.StandIn.Device
             ((IVisualElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
         }
 
+        /// <summary>The native control of an app view when that is a button.</summary>
+        private Android.Widget.Button NativeButtonOf(View view) => NativeControlOf(view) as Android.Widget.Button;
+
         /// <summary>
         /// The renderer Android builds for an app view that has one exported (once per view, when it is
-        /// first on the screen); its native control when that is a button.
+        /// first on the screen, or first used); its native control.
         /// </summary>
-        private Android.Widget.Button NativeButtonOf(View view)
+        private object NativeControlOf(View view)
         {
             if (!_renderers.TryGetValue(view, out var renderer))
             {
@@ -648,7 +688,7 @@ namespace Norrotec.StandIn.Device
                 }
                 _renderers.Add(view, renderer);
             }
-            return renderer?.GetType().GetProperty("Control")?.GetValue(renderer) as Android.Widget.Button;
+            return renderer?.GetType().GetProperty("Control")?.GetValue(renderer);
         }
 
         /// <summary>Answers the app's own Focus()/Unfocus() calls on a field, as its renderer would.</summary>

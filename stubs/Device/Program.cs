@@ -3,6 +3,7 @@
 // When NORROTEC_API_URL is not set, it first starts the stand-in API server (stubs/NorrotecApi) in this
 // process on 127.0.0.1 at a free port and points NORROTEC_API_URL at it.
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -11,7 +12,7 @@ namespace Norrotec.StandIn.Device
     public static class Program
     {
         private const string Help =
-            "commands: screen | tap N | tap TEXT | type N TEXT (end TEXT with \\n to press return) | pick N ITEM | back | deeplink URL | photo FILE | quit";
+            "commands: screen | tap N | tap TEXT | type N TEXT (end TEXT with \\n to press return) | pick N ITEM | back | deeplink URL | photo FILE | web TEXT | quit";
 
         public static async Task<int> Main(string[] args)
         {
@@ -111,12 +112,12 @@ namespace Norrotec.StandIn.Device
                     {
                         text = text.Substring(0, text.Length - 2);
                     }
-                    return int.TryParse(target, out var n) ? await phone.TypeAsync(n, text, enter) : await phone.TypeAsync(target, text, enter);
+                    return int.TryParse(target, NumberStyles.None, CultureInfo.InvariantCulture, out var n) ? await phone.TypeAsync(n, text, enter) : await phone.TypeAsync(target, text, enter);
                 }
                 case "pick":
                 {
                     var (target, choice) = Split(rest);
-                    return int.TryParse(target, out var n) ? await phone.PickAsync(n, choice) : await phone.PickAsync(target, choice);
+                    return int.TryParse(target, NumberStyles.None, CultureInfo.InvariantCulture, out var n) ? await phone.PickAsync(n, choice) : await phone.PickAsync(target, choice);
                 }
                 case "back":
                     return await phone.BackAsync();
@@ -125,6 +126,8 @@ namespace Norrotec.StandIn.Device
                 case "photo":
                     phone.Photo(Unquote(rest));
                     return "[device] the camera returns " + Unquote(rest) + " next";
+                case "web":
+                    return await phone.WebAsync(Unquote(rest));
                 default:
                     return "[device] " + Help;
             }

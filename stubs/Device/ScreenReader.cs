@@ -338,12 +338,25 @@ namespace Norrotec.StandIn.Device
                 visual.IsPlatformEnabled = true;
                 _layoutChanges++;
                 changed = true;
+                if (visual is ScrollView scrollView)
+                {
+                    scrollView.ScrollToRequested += ScrollTo;
+                }
             }
             foreach (var child in ((IElementController)element).LogicalChildren)
             {
                 changed |= EnablePlatform(child);
             }
             return changed;
+        }
+
+        /// <summary>What the ScrollView's renderer does when the app scrolls it: moves there and reports the scroll done.</summary>
+        private static void ScrollTo(object sender, ScrollToRequestedEventArgs e)
+        {
+            var controller = (IScrollViewController)sender;
+            var to = e.Mode == ScrollToMode.Element ? controller.GetScrollPositionForElement((VisualElement)e.Element, e.Position) : new Point(e.ScrollX, e.ScrollY);
+            controller.SetScrolledPosition(to.X, to.Y);
+            controller.SendScrollFinished();
         }
 
         #endregion

@@ -5,7 +5,7 @@
 # (e.g. "SMS to <phone>: <code>") shows in this terminal.
 # Usage: stubs/Device/start.sh [--deeplink URL] [--device-dir DIR]
 # Then type commands, one a line (or pipe them in): screen | tap N | tap TEXT | type N TEXT |
-# pick N ITEM | back | deeplink URL | photo FILE | quit
+# pick N ITEM | back | deeplink URL | photo FILE | web TEXT | quit
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 dotnet build "$here/Stubs.Device.csproj" -nologo -v quiet -clp:ErrorsOnly >&2

@@ -116,16 +116,8 @@ namespace Norrotec.Tests
             await TapAsync(phone, "Continue");
             await phone.WaitForAsync("ReCaptchaPage", Long);
 
-            // The page's script hands the solved challenge's token over (005's JSBridge -> HybridWebView.RaiseEvent).
-            await phone.Ui.Run(() =>
-            {
-                // The page scrolls to its top first; the ScrollView's platform half reports the scroll done.
-                foreach (var scroll in FindAll<Xamarin.Forms.ScrollView>(phone.LastScreen.Top))
-                {
-                    scroll.ScrollToRequested += (sender, e) => ((Xamarin.Forms.IScrollViewController)sender).SendScrollFinished();
-                }
-                FindAll<Norrotec.Native.Controls.HybridWebView>(phone.LastScreen.Top).Single().RaiseEvent("recaptcha-answer");
-            });
+            // The page's script posts the solved challenge's token through 005's JSBridge.
+            await phone.WebAsync("recaptcha-answer");
             var screen = await phone.WaitForAsync("ReCaptchaCompletePage", Long);
 
             Assert.Contains("Full experience unlocked!", screen);

@@ -1,6 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Norrotec.SDK;
+using Norrotec.SDK.Models;
+using Norrotec.SDK.Models.Requests;
 using Norrotec.StandIn.Device;
 using Xunit;
 
@@ -24,6 +28,42 @@ namespace Norrotec.Tests
 
             await phone.DeepLinkAsync(OneLink("deep_link_value=referral&deep_link_sub1=ABCD2345"));
             await phone.WaitForAsync("Create your account");
+        }
+
+        [Fact]
+        public async Task ReferFriends_SharedLink_FriendSignsUpWithIt_ShowsInMyReferrals()
+        {
+            var myDevice = AppFixture.NewDeviceDir();
+            string link;
+            var friendEmail = $"f{Guid.NewGuid():N}".Substring(0, 13) + "@example.com";
+            using (var phone = await AppFixture.StartAsync(myDevice))
+            {
+                await SignUpAsync(phone);
+                await OpenReferralsAsync(phone);
+                await phone.WaitForAsync("You have no referrals yet.");
+                await phone.TapAsync("Invite friends");
+                link = Xamarin.Essentials.Share.Shared.Last(s => s.Contains("onelink"));
+                Assert.Contains("deep_link_value=referral", link);
+            }
+
+            // The friend opens the shared link on a new phone: the sign-up page, with the token kept for registration.
+            using (var friend = await AppFixture.StartAsync())
+            {
+                await SignUpFromLinkAsync(friend, link.Split(' ', '\n').First(s => s.Contains("onelink")), friendEmail);
+            }
+
+            using (var phone = await AppFixture.StartAsync(myDevice))
+            {
+                await phone.WaitForAsync("DashboardPage", TimeSpan.FromSeconds(20));
+                await CloseFirstPopupsAsync(phone);
+                await OpenReferralsAsync(phone);
+                // The friend's row: who joined, the referral's state and my points for it.
+                var screen = await phone.WaitForAsync(friendEmail);
+                var row = screen.Substring(screen.IndexOf(friendEmail));
+                Assert.Contains("Waiting", row);
+                Assert.Contains("\n  200\n", row);
+                Assert.DoesNotContain("You have no referrals yet.", screen);
+            }
         }
 
         [Theory]
@@ -50,6 +90,59 @@ namespace Norrotec.Tests
             await phone.TapAsync("FormSwitch");
             await phone.TapAsync("Redeem for 25pts");
             await phone.WaitForAsync("We've encountered a problem while submitting your order");
+        }
+
+        [Fact]
+        public async Task Redeem_VerifiedWithPoints_OrderCompletePointsTaken_ReviewOnTheNextOrder()
+        {
+            // 100 points: signed up with a member's referral code, given once verified by face photos.
+            var email = $"r{Guid.NewGuid():N}".Substring(0, 13) + "@example.com";
+            using var phone = await AppFixture.StartAsync();
+            await SignUpFromLinkAsync(phone, OneLink("deep_link_value=referral&deep_link_sub1=" + await NewReferralCodeAsync()), email);
+            await Steps.VerifyPhoneAsync(phone, Steps.NewPhoneNumber());
+            await phone.TapAsync("Get Started");
+            await CloseFirstPopupsAsync(phone);
+            await phone.TapAsync("Photo Verify");
+            await phone.TapAsync("Continue");
+            phone.Photo(FacePhoto);
+            await phone.TapAsync("Next");
+            await phone.WaitForAsync("take a selfie with a smile", TimeSpan.FromSeconds(30));
+            phone.Photo(FacePhoto);
+            await phone.TapAsync("Next");
+            await phone.WaitForAsync("You're verified!", TimeSpan.FromSeconds(30));
+            await phone.TapAsync("Back to actions");
+            await phone.TapAsync("Redeem");
+
+            await OrderFoodBankDollarAsync(phone);
+            await phone.WaitForAsync("Order complete!");
+            Assert.Equal(75, await ServerPointsAsync(email));
+
+            // The review popup comes with the next order of a verified member who has had a reward.
+            await phone.TapAsync("Back to Redeem");
+            await OrderFoodBankDollarAsync(phone);
+            await phone.WaitForAsync("Do you love Obvetix?");
+            Assert.Equal(50, await ServerPointsAsync(email));
+        }
+
+        [Fact]
+        public async Task DeepLink_FromLaunchIntent_OpensSupportWithTheServersConfig()
+        {
+            // Launched by a link before any account exists: the app keeps it and goes there once the
+            // new member's dashboard has its missions.
+            using var phone = await AppFixture.StartAsync(deepLink: "obvetix://support");
+            await Steps.StartSignUpAsync(phone, $"s{Guid.NewGuid():N}".Substring(0, 13) + "@example.com", "Secret123!");
+            await Steps.RegisterAsync(phone);
+            var number = Steps.NewPhoneNumber();
+            await phone.TypeAsync("+1", number);
+            await phone.TapAsync("Next");
+            await phone.WaitForAsync("Confirm your number", TimeSpan.FromSeconds(20));
+            await phone.TypeAsync("Enter SMS Code", Norrotec.StandIn.Api.ApiServer.LastSmsCode("+1" + number.Replace(" ", "")));
+            await phone.TapAsync("Next");
+            // The support page is the feedback_url of the app config the server sent (fetched in the
+            // background after the start), not the app's built-in default.
+            await phone.WaitForAsync("MenuWebPage", TimeSpan.FromSeconds(40));
+            await CloseFirstPopupsAsync(phone);
+            await phone.WaitForAsync("media/support.html");
         }
 
         [Fact]
@@ -82,5 +175,60 @@ namespace Norrotec.Tests
             }
             return screen;
         }
+
+        private static async Task<string> OpenReferralsAsync(Phone phone)
+        {
+            await phone.TapAsync("CachedImage");
+            await phone.WaitForAsync("Log out");
+            await phone.TapAsync("Refer a friend");
+            return await phone.WaitForAsync("FriendReferralsPage");
+        }
+
+        /// <summary>On the Redeem tab: the $1 food bank donation (25 points), terms accepted, redeemed.</summary>
+        private static async Task OrderFoodBankDollarAsync(Phone phone)
+        {
+            await phone.WaitForAsync("$1 donation to a food bank / Donate 25 pts");
+            await phone.TapAsync("$1 donation to a food bank");
+            await phone.WaitForAsync("RewardCheckoutPage");
+            await phone.TapAsync("FormSwitch");
+            await phone.TapAsync("Redeem for 25pts");
+        }
+
+        /// <summary>On a fresh install: opens a shared referral link, signs up from it, through the three registration steps.</summary>
+        private static async Task SignUpFromLinkAsync(Phone phone, string link, string email)
+        {
+            await phone.WaitForAsync("OnboardingPage");
+            await phone.DeepLinkAsync(link);
+            await phone.WaitForAsync("Create your account");
+            await phone.TypeAsync("Email", email);
+            await phone.TypeAsync("Password", "Secret123!");
+            await phone.TapAsync("Continue with email");
+            await phone.WaitForAsync("Step 1 of 3");
+            await Steps.RegisterAsync(phone);
+        }
+
+        /// <summary>The referral code of another member, made on the server (Steps.CreateUserAsync).</summary>
+        private static async Task<string> NewReferralCodeAsync()
+        {
+            var sdk = await LoggedInSdkAsync(await Steps.CreateUserAsync());
+            var programs = await sdk.IncentiveProgram.GetAvailableAsync(IncentiveProgramKind.member_invite);
+            return programs.items.First().program_user.code;
+        }
+
+        private static async Task<int> ServerPointsAsync(string email)
+        {
+            var self = await (await LoggedInSdkAsync((email, "Secret123!"))).ProtocolAuthorize.GetSelfAsync();
+            return self.item.total_points;
+        }
+
+        private static async Task<NorrotecSDK> LoggedInSdkAsync((string Email, string Password) user)
+        {
+            var apiUrl = await AppFixture.ApiUrlAsync();
+            var login = await new NorrotecSDK("", "", apiUrl).ProtocolAuthorize.LoginAsync(new AuthLoginInput { user = user.Email, password = user.Password });
+            return new NorrotecSDK(login.item.api_key, login.item.api_secret, apiUrl);
+        }
+
+        /// <summary>A real picture for the camera to return (the stand-in server's seeded PNG).</summary>
+        private static string FacePhoto => Path.Combine(AppContext.BaseDirectory, "media", "label-blue.png");
     }
 }
