@@ -190,7 +190,7 @@ namespace Norrotec.StandIn.Device
         {
             get
             {
-                var size = Xamarin.Forms.Device.Info?.ScaledScreenSize ?? Size.Zero;
+                var size = Xamarin.Forms.Forms.IsInitialized ? Xamarin.Forms.Device.Info?.ScaledScreenSize ?? Size.Zero : Size.Zero;
                 return size.Width > 0 && size.Height > 0 ? size : new Size(360, 640);
             }
         }
