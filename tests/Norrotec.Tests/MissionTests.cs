@@ -1,9 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Norrotec.SDK;
-using Norrotec.SDK.Models.Requests;
 using Norrotec.StandIn.Device;
 using Xunit;
 
@@ -171,9 +168,7 @@ namespace Norrotec.Tests
         /// <summary>The member's points and the Kitchen survey as the server keeps them.</summary>
         private static async Task<(int Points, DateTime? Completed)> ServerStateAsync(string email, string password)
         {
-            var apiUrl = await AppFixture.ApiUrlAsync();
-            var login = await new NorrotecSDK("", "", apiUrl).ProtocolAuthorize.LoginAsync(new AuthLoginInput { user = email, password = password });
-            var sdk = new NorrotecSDK(login.item.api_key, login.item.api_secret, apiUrl);
+            var sdk = await Steps.LoggedInSdkAsync((email, password));
             var self = await sdk.ProtocolAuthorize.GetSelfAsync();
             var survey = await sdk.ProtocolRespond.GetForPerformingAsync(KitchenBrand, KitchenSurvey);
             return (self.item.total_points, survey.item.completed_utc);
@@ -205,7 +200,7 @@ namespace Norrotec.Tests
 
             // Photo: the camera returns a picture, it is reviewed, captioned and uploaded.
             Assert.Contains("Take a photo of your snack shelf or cupboard.", screen);
-            phone.Photo(Path.Combine(AppContext.BaseDirectory, "media", "label-blue.png"));
+            phone.Photo(Steps.CameraPicture);
             screen = await phone.TapAsync("LAUNCH CAMERA");
             Assert.Contains("popup PhotoPopupChoiceFragment", screen);
             Assert.Contains("Take photo", screen);

@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Norrotec.SDK;
 using Norrotec.SDK.Models;
-using Norrotec.SDK.Models.Requests;
 using Norrotec.StandIn.Device;
 using Xunit;
 
@@ -75,10 +73,10 @@ namespace Norrotec.Tests
             var (email, password) = await SignUpAsync(phone, "Get Started");
             await StartPhotoVerifyAsync(phone);
 
-            phone.Photo(FacePhoto());
+            phone.Photo(Steps.CameraPicture);
             await phone.TapAsync("Next");
             await phone.WaitForAsync("take a selfie with a smile", Long);
-            phone.Photo(FacePhoto());
+            phone.Photo(Steps.CameraPicture);
             await phone.TapAsync("Next");
             await phone.WaitForAsync("You're verified!", Long);
 
@@ -161,25 +159,7 @@ namespace Norrotec.Tests
         private static async Task<(string Email, string Password)> SignUpAsync(Phone phone, string take = null)
         {
             // Steps.SignUpAsync, with a gender chosen: the server counts a profile complete only with one.
-            var user = ($"u{Guid.NewGuid():N}".Substring(0, 13) + "@example.com", "Secret123!");
-            await Steps.StartSignUpAsync(phone, user.Item1, user.Item2);
-            await phone.TypeAsync("Your first name", "Dana");
-            await phone.TypeAsync("Your last name", "Jobs");
-            await phone.TapAsync("Next");
-            await phone.WaitForAsync("Step 2 of 3");
-            await phone.TypeAsync("MM", "04");
-            await phone.TypeAsync("DD", "12");
-            await phone.TypeAsync("YYYY", "1990");
-            await phone.PickAsync("Your gender preference (optional)", "Female");
-            await phone.TapAsync("Next");
-            await phone.WaitForAsync("Step 3 of 3");
-            await phone.TypeAsync("City where you live", "Austin");
-            await phone.PickAsync("Select state", "Texas");
-            await phone.TypeAsync("Zip code", "78701");
-            await phone.TapAsync("ic_check_square");
-            await phone.TapAsync("Finish");
-            await phone.WaitForAsync("Secure your account", TimeSpan.FromSeconds(20));
-            await Steps.VerifyPhoneAsync(phone, Steps.NewPhoneNumber());
+            var user = await Steps.SignUpAsync(phone, "Female");
             await ClosePopupsAsync(phone, take);
             return user;
         }
@@ -238,15 +218,10 @@ namespace Norrotec.Tests
             await phone.WaitForAsync("take a selfie with a neutral face", Long);
         }
 
-        /// <summary>A real picture for the camera to return (the stand-in server's seeded PNG).</summary>
-        private static string FacePhoto() => Path.Combine(AppContext.BaseDirectory, "media", "label-blue.png");
-
         /// <summary>The user as the server keeps it.</summary>
         private static async Task<UserSlim> ServerUserAsync(string email, string password)
         {
-            var apiUrl = await AppFixture.ApiUrlAsync();
-            var login = await new NorrotecSDK("", "", apiUrl).ProtocolAuthorize.LoginAsync(new AuthLoginInput { user = email, password = password });
-            var self = await new NorrotecSDK(login.item.api_key, login.item.api_secret, apiUrl).ProtocolAuthorize.GetSelfAsync();
+            var self = await (await Steps.LoggedInSdkAsync((email, password))).ProtocolAuthorize.GetSelfAsync();
             return self.item;
         }
 

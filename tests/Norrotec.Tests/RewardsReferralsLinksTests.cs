@@ -1,10 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Norrotec.SDK;
 using Norrotec.SDK.Models;
-using Norrotec.SDK.Models.Requests;
 using Norrotec.StandIn.Device;
 using Xunit;
 
@@ -104,10 +101,10 @@ namespace Norrotec.Tests
             await CloseFirstPopupsAsync(phone);
             await phone.TapAsync("Photo Verify");
             await phone.TapAsync("Continue");
-            phone.Photo(FacePhoto);
+            phone.Photo(Steps.CameraPicture);
             await phone.TapAsync("Next");
             await phone.WaitForAsync("take a selfie with a smile", TimeSpan.FromSeconds(30));
-            phone.Photo(FacePhoto);
+            phone.Photo(Steps.CameraPicture);
             await phone.TapAsync("Next");
             await phone.WaitForAsync("You're verified!", TimeSpan.FromSeconds(30));
             await phone.TapAsync("Back to actions");
@@ -210,25 +207,15 @@ namespace Norrotec.Tests
         /// <summary>The referral code of another member, made on the server (Steps.CreateUserAsync).</summary>
         private static async Task<string> NewReferralCodeAsync()
         {
-            var sdk = await LoggedInSdkAsync(await Steps.CreateUserAsync());
+            var sdk = await Steps.LoggedInSdkAsync(await Steps.CreateUserAsync());
             var programs = await sdk.IncentiveProgram.GetAvailableAsync(IncentiveProgramKind.member_invite);
             return programs.items.First().program_user.code;
         }
 
         private static async Task<int> ServerPointsAsync(string email)
         {
-            var self = await (await LoggedInSdkAsync((email, "Secret123!"))).ProtocolAuthorize.GetSelfAsync();
+            var self = await (await Steps.LoggedInSdkAsync((email, "Secret123!"))).ProtocolAuthorize.GetSelfAsync();
             return self.item.total_points;
         }
-
-        private static async Task<NorrotecSDK> LoggedInSdkAsync((string Email, string Password) user)
-        {
-            var apiUrl = await AppFixture.ApiUrlAsync();
-            var login = await new NorrotecSDK("", "", apiUrl).ProtocolAuthorize.LoginAsync(new AuthLoginInput { user = user.Email, password = user.Password });
-            return new NorrotecSDK(login.item.api_key, login.item.api_secret, apiUrl);
-        }
-
-        /// <summary>A real picture for the camera to return (the stand-in server's seeded PNG).</summary>
-        private static string FacePhoto => Path.Combine(AppContext.BaseDirectory, "media", "label-blue.png");
     }
 }

@@ -32,8 +32,8 @@ namespace Norrotec.Tests
             await phone.WaitForAsync("Step 1 of 3");
         }
 
-        /// <summary>The three registration steps (names, birthday, city / state / zip / terms), ending on SMS verification.</summary>
-        public static async Task RegisterAsync(Phone phone)
+        /// <summary>The three registration steps (names, birthday and the optional gender, city / state / zip / terms), ending on SMS verification.</summary>
+        public static async Task RegisterAsync(Phone phone, string gender = null)
         {
             await phone.TypeAsync("Your first name", "Ann");
             await phone.TypeAsync("Your last name", "Lee");
@@ -42,6 +42,10 @@ namespace Norrotec.Tests
             await phone.TypeAsync("MM", "05");
             await phone.TypeAsync("DD", "17");
             await phone.TypeAsync("YYYY", "1990");
+            if (gender != null)
+            {
+                await phone.PickAsync("Your gender preference (optional)", gender);
+            }
             await phone.TapAsync("Next");
             await phone.WaitForAsync("Step 3 of 3");
             await phone.TypeAsync("City where you live", "Austin");
@@ -67,12 +71,12 @@ namespace Norrotec.Tests
         /// Registers a new user through the UI from a fresh install (onboarding, sign up, the three steps, phone
         /// verification) and ends on the dashboard. Returns the email and password it used.
         /// </summary>
-        public static async Task<(string Email, string Password)> SignUpAsync(Phone phone)
+        public static async Task<(string Email, string Password)> SignUpAsync(Phone phone, string gender = null)
         {
             var email = $"u{Guid.NewGuid():N}".Substring(0, 13) + "@example.com";
             const string password = "Secret123!";
             await StartSignUpAsync(phone, email, password);
-            await RegisterAsync(phone);
+            await RegisterAsync(phone, gender);
             await VerifyPhoneAsync(phone, NewPhoneNumber());
             return (email, password);
         }
@@ -104,5 +108,16 @@ namespace Norrotec.Tests
             }
             return (email, password);
         }
+
+        /// <summary>The SDK signed in as this member, to read what the server keeps.</summary>
+        public static async Task<NorrotecSDK> LoggedInSdkAsync((string Email, string Password) user)
+        {
+            var apiUrl = await AppFixture.ApiUrlAsync();
+            var login = await new NorrotecSDK("", "", apiUrl).ProtocolAuthorize.LoginAsync(new AuthLoginInput { user = user.Email, password = user.Password });
+            return new NorrotecSDK(login.item.api_key, login.item.api_secret, apiUrl);
+        }
+
+        /// <summary>A real picture for the camera to return (the stand-in server's seeded PNG).</summary>
+        public static string CameraPicture => System.IO.Path.Combine(AppContext.BaseDirectory, "media", "label-blue.png");
     }
 }
