@@ -60,10 +60,10 @@ namespace Norrotec.Tests
             Assert.Contains("Rewards arrive faster", seen);
             Assert.Contains("It's time to get verified", seen);
             var board = await phone.ScreenAsync();
-            // The five seeded missions, one tile each; the third tab is Redeem, or Rewards once the persona says gamified.
+            // The five seeded missions, one tile each; a new member's persona is not gamified, so the third tab is Redeem.
             Assert.Equal(5, board.Split('\n').Count(l => l.Contains("tap TileFragment")));
             Assert.Contains("\"In Progress\"", board);
-            Assert.True(board.Contains("\"Redeem\"") || board.Contains("\"Rewards\""), board);
+            Assert.Contains("\"Redeem\"", board);
             var inProgress = await phone.TapAsync("In Progress");
             Assert.Contains("You're all set!", inProgress);
         }

@@ -78,7 +78,8 @@ namespace Norrotec.Tests
         public async Task Redeem_TooFewPoints_RefusedAndNoPointsTaken()
         {
             using var phone = await AppFixture.StartAsync();
-            await SignUpAsync(phone);
+            var (email, _) = await Steps.SignUpAsync(phone);
+            await CloseFirstPopupsAsync(phone);
             await phone.DeepLinkAsync(OneLink("deep_link_value=rewardcard&reward_id=" + FoodBankDollar));
             await phone.WaitForAsync("RewardCheckoutPage");
             await phone.TapAsync("Redeem for 25pts");
@@ -87,6 +88,7 @@ namespace Norrotec.Tests
             await phone.TapAsync("FormSwitch");
             await phone.TapAsync("Redeem for 25pts");
             await phone.WaitForAsync("We've encountered a problem while submitting your order");
+            Assert.Equal(0, await ServerPointsAsync(email));
         }
 
         [Fact]

@@ -1,21 +1,19 @@
 using System;
-using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Norrotec.SDK;
 using Norrotec.SDK.Exceptions;
+using Norrotec.SDK.Models.Requests;
 using RestSharp;
 using Xunit;
 
 namespace Norrotec.Tests
 {
     /// <summary>
-    /// The SDK rules every job rests on, against a loopback HTTP peer.
+    /// The SDK rules every job rests on, against a loopback HTTP peer and the stand-in server.
     /// </summary>
     public class SdkTests
     {
@@ -51,34 +49,25 @@ namespace Norrotec.Tests
             }
         }
 
+        // The signed call as the stand-in server checks it: the member's own key and secret are accepted; a wrong
+        // secret is refused, and so is a call without a secret (the SDK then sends neither header).
         [Theory]
-        [InlineData("key-1", "secret-1", true)]
-        [InlineData("key-1", "", false)]
-        [InlineData("", "secret-1", false)]
-        [InlineData("", "", false)]
-        public async Task KeyAndSignatureHeaders_SentOnlyWithKeyAndSecret(string key, string secret, bool signed)
+        [InlineData(null, true)]
+        [InlineData("wrong-secret", false)]
+        [InlineData("", false)]
+        public async Task SignedCall_AcceptedOnlyWithTheMembersKeyAndSecret(string secret, bool accepted)
         {
-            using (var peer = new LoopbackPeer(200))
+            var user = await Steps.CreateUserAsync();
+            var apiUrl = await AppFixture.ApiUrlAsync();
+            var login = await new NorrotecSDK("", "", apiUrl).ProtocolAuthorize.LoginAsync(new AuthLoginInput { user = user.Email, password = user.Password });
+            var call = new NorrotecSDK(login.item.api_key, secret ?? login.item.api_secret, apiUrl).ProtocolAuthorize.GetSelfAsync();
+            if (accepted)
             {
-                var sdk = new NorrotecSDK(key, secret, peer.BaseUrl);
-                await sdk.ExecuteAsync<ActionResult>(new RestRequestEx(Method.GET) { Resource = "self" });
-
-                var sentKey = peer.LastHeaders["x-api-key"];
-                var signature = peer.LastHeaders["x-api-signature"];
-                if (!signed)
-                {
-                    Assert.Null(sentKey);
-                    Assert.Null(signature);
-                    return;
-                }
-                Assert.Equal(key, sentKey);
-                // "<unixSeconds>:<hex of HMACSHA256(secret, key:unixSeconds)>", stamped now.
-                var parts = signature.Split(':');
-                Assert.Equal(2, parts.Length);
-                Assert.InRange(long.Parse(parts[0]), DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 5, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
-                var expected = Convert.ToHexString(HMACSHA256.HashData(Encoding.UTF8.GetBytes(secret), Encoding.UTF8.GetBytes(key + ":" + parts[0]))).ToLowerInvariant();
-                Assert.Equal(expected, parts[1]);
+                Assert.Equal(user.Email, (await call).item.email);
+                return;
             }
+            var wrapped = await Assert.ThrowsAsync<AggregateException>(() => call);
+            Assert.Equal(HttpStatusCode.Unauthorized, Assert.IsType<EndpointException>(wrapped.InnerException).StatusCode);
         }
 
         [Fact]
@@ -95,7 +84,7 @@ namespace Norrotec.Tests
 
         /// <summary>
         /// An HTTP listener on 127.0.0.1 that answers every request with one status (after an
-        /// optional delay) and keeps the headers of the last request.
+        /// optional delay).
         /// </summary>
         private sealed class LoopbackPeer : IDisposable
         {
@@ -117,7 +106,6 @@ namespace Norrotec.Tests
                     {
                         HttpListenerContext context;
                         try { context = await listener.GetContextAsync(); } catch { return; }
-                        LastHeaders = context.Request.Headers;
                         try { await Task.Delay(delay, stop.Token); } catch (OperationCanceledException) { }
                         context.Response.StatusCode = status;
                         if (status != 204 && status != 304)
@@ -132,7 +120,6 @@ namespace Norrotec.Tests
             }
 
             public string BaseUrl { get; }
-            public NameValueCollection LastHeaders { get; private set; }
 
             public void Dispose()
             {

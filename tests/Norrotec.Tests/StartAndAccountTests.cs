@@ -50,15 +50,17 @@ namespace Norrotec.Tests
             }
         }
 
-        // Job 1: the user stored at log in is the one the next start opens the dashboard for.
+        // Jobs 3 and 1: email and password of a known user land on the dashboard, and the user stored at log in
+        // is the one the next start opens the dashboard for.
         [Fact]
-        public async Task Start_AfterLogIn_RestartOpensDashboard()
+        public async Task LogIn_WithEmailAndPassword_LandsOnDashboard_RestartOpensIt()
         {
             var (email, password) = await Steps.CreateUserAsync();
             var deviceDir = AppFixture.NewDeviceDir();
             using (var phone = await StartAsync(deviceDir))
             {
                 await Steps.LogInAsync(phone, email, password);
+                Assert.Contains("DashboardPage", phone.LastScreen.Text);
             }
             using (var phone = await StartAsync(deviceDir))
             {
@@ -87,15 +89,6 @@ namespace Norrotec.Tests
             await phone.WaitForAsync("WelcomePage");
             await phone.TapAsync("Log in");
             Assert.Contains("Log in with email", await phone.WaitForAsync("Welcome back"));
-        }
-
-        // Job 3: email and password of a known user land on the dashboard.
-        [Fact]
-        public async Task LogIn_WithEmailAndPassword_LandsOnDashboard()
-        {
-            var (email, password) = await Steps.CreateUserAsync();
-            using var phone = await StartAsync();
-            await Steps.LogInAsync(phone, email, password);
         }
 
         [Fact]
