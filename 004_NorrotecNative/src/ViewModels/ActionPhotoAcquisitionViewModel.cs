@@ -76,6 +76,7 @@ namespace Norrotec.Native.ViewModels
         public string Mission_PhotoAcquisition_Caption => API.Localize(I18NToken.Mission_PhotoAcquisition_Caption, "Type your caption here...");
         public string Mission_PhotoAcquisition_iOS_UploadFromCameraRoll => API.Localize(I18NToken.Mission_PhotoAcquisition_iOS_UploadFromCameraRoll, "Upload from camera roll");
         public string Mission_PhotoAcquisition_Android_UploadFromGallery => API.Localize(I18NToken.Mission_PhotoAcquisition_Android_UploadFromGallery, "Upload from gallery");
+        public string Choose_ => DeviceInfo.Platform == DevicePlatform.Android ? Mission_PhotoAcquisition_Android_UploadFromGallery : Mission_PhotoAcquisition_iOS_UploadFromCameraRoll;
         #endregion
 
 
