@@ -72,6 +72,8 @@ namespace Norrotec.StandIn.Device
                 Directory.CreateDirectory(deviceDir);
                 Environment.SetEnvironmentVariable("NORROTEC_DEVICE_DIR", deviceDir);
             }
+            // The phone's locale, which Android gives the app's process as its culture.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
             var phone = new Phone();
             try
             {
@@ -444,6 +446,19 @@ namespace Norrotec.StandIn.Device
             {
                 return;
             }
+            if (TakesNoInput(item.Element))
+            {
+                // The touch goes through to the view beneath: the nearest one around it that takes taps.
+                for (var e = item.Element.Parent; e != null; e = e.Parent)
+                {
+                    if (e is View under && ScreenReader.TapOf(under) != null && !TakesNoInput(under))
+                    {
+                        ScreenReader.TapOf(under).SendTapped(under);
+                        break;
+                    }
+                }
+                return;
+            }
             switch (item.Kind)
             {
                 case ItemKind.Button:
@@ -535,6 +550,19 @@ namespace Norrotec.StandIn.Device
             }
         }
 
+        /// <summary>InputTransparent, itself or through a layout around it that passes it on.</summary>
+        private static bool TakesNoInput(Element element)
+        {
+            for (var e = element; e != null; e = e.Parent)
+            {
+                if (e is VisualElement visual && visual.InputTransparent && (e == element || (e as Layout)?.CascadeInputTransparent != false))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private void Type(ScreenItem item, string text, bool pressEnter)
         {
             var element = item.Element as InputView;
@@ -542,7 +570,7 @@ namespace Norrotec.StandIn.Device
             {
                 throw new DeviceException("[" + item.Number + "] is not a text field.");
             }
-            if (!item.IsEnabled)
+            if (!item.IsEnabled || TakesNoInput(element))
             {
                 return;
             }
@@ -572,7 +600,7 @@ namespace Norrotec.StandIn.Device
 
         private void Pick(ScreenItem item, string choice)
         {
-            if (!item.IsEnabled)
+            if (!item.IsEnabled || TakesNoInput(item.Element))
             {
                 return;
             }

@@ -5,12 +5,16 @@
 // ~/.norrotec-device), so tests get their own; SecureStorage is kept in a file there. Browser,
 // Launcher and Share keep what they were asked (the device shows it). The device grants every
 // permission it is asked for. Xamarin.Essentials.Platform (Init, OnRequestPermissionsResult,
-// CurrentActivity) is Android-only and lives in stubs/Android.
+// CurrentActivity) is Android-only and lives in stubs/Android; so does AppInfo.ShowSettingsUI's
+// Android half, which Platform.Init installs.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
+
+[assembly: InternalsVisibleTo("Stubs.Android")]
 
 namespace Xamarin.Essentials
 {
@@ -163,12 +167,12 @@ namespace Xamarin.Essentials
 
         public static string BuildString => "1";
 
-        /// <summary>How often the app opened its page in the phone's settings.</summary>
-        public static int SettingsUIShown { get; private set; }
+        /// <summary>Opens the app's page in the phone's settings (set by Platform.Init in stubs/Android).</summary>
+        internal static Action PlatformShowSettingsUI;
 
         public static void ShowSettingsUI()
         {
-            SettingsUIShown++;
+            PlatformShowSettingsUI();
         }
     }
 

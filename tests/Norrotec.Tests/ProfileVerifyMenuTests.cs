@@ -133,9 +133,8 @@ namespace Norrotec.Tests
                 var screen = await phone.TapAsync("Account");
                 Assert.Contains("You can manage Account Settings", screen);
                 Assert.Contains("Camera Permissions", screen);
-                var settingsShown = Xamarin.Essentials.AppInfo.SettingsUIShown;
-                await TapAsync(phone, "Notifications");
-                Assert.Equal(settingsShown + 1, Xamarin.Essentials.AppInfo.SettingsUIShown);
+                screen = await TapAsync(phone, "Notifications");
+                Assert.Contains("android.settings.APPLICATION_DETAILS_SETTINGS", screen);
                 await phone.TapAsync("arrow_back");
                 await phone.TapAsync("About");
                 screen = await phone.TapAsync("Credits");

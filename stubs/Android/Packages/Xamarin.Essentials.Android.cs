@@ -1,8 +1,10 @@
 // Stands in for the Android-only part of Xamarin.Essentials (Xamarin.Essentials.Platform): Init
 // follows the activity on screen through the application's lifecycle callbacks, and permission
-// results are handed on as Android delivers them. The rest of Xamarin.Essentials is the stand-in
-// in stubs/Packages.
+// results are handed on as Android delivers them; AppInfo.ShowSettingsUI starts the app's details
+// settings intent (kept for the device to show, as every started activity). The rest of
+// Xamarin.Essentials is the stand-in in stubs/Packages.
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 
@@ -23,6 +25,15 @@ namespace Xamarin.Essentials
                 _application.RegisterActivityLifecycleCallbacks(LifecycleListener);
             }
             LifecycleListener.Activity = activity;
+            AppInfo.PlatformShowSettingsUI = ShowSettingsUI;
+        }
+
+        /// <summary>AppInfo.ShowSettingsUI on Android: the app's page in the system settings (Settings.ActionApplicationDetailsSettings).</summary>
+        static void ShowSettingsUI()
+        {
+            var intent = new Intent("android.settings.APPLICATION_DETAILS_SETTINGS", Android.Net.Uri.Parse("package:" + _application.PackageName));
+            intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.NoHistory);
+            ((Context)CurrentActivity ?? _application).StartActivity(intent);
         }
 
         /// <summary>Completes pending permission requests; the stand-in Permissions answer at once, so none are pending.</summary>
