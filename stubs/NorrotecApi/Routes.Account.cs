@@ -430,15 +430,19 @@ namespace Norrotec.StandIn.Api
 
         #region Segment personas
 
-        /// <summary>The persona traits start at zero; the rewards cohort comes from the seed.</summary>
+        /// <summary>
+        /// The persona traits start at zero; the rewards cohort comes from the seed: the member's email
+        /// in rewards_beta_by_email, else rewards_beta.
+        /// </summary>
         JsonObject NewPersona(Member member)
         {
+            var cohort = _store.Seed["persona"]["rewards_beta_by_email"]?[member.Email?.ToLowerInvariant() ?? ""];
             return new JsonObject
             {
                 ["user_id"] = member.Id.ToString(),
                 ["update_required"] = false,
                 ["gift_cards_redeemed"] = 0,
-                ["rewards_beta"] = _store.Seed["persona"].Int("rewards_beta"),
+                ["rewards_beta"] = cohort != null ? (int)cohort : _store.Seed["persona"].Int("rewards_beta"),
                 ["rewards_beta_start_date"] = Store.Now(),
                 ["streak_current_count"] = 0,
                 ["streak_current_timestamp"] = null,

@@ -122,6 +122,27 @@ namespace Norrotec.Tests
         }
 
         [Fact]
+        public async Task RewardsTab_BadgesMember_ShowsOverviewAchievementsAndGiftCards()
+        {
+            // The stand-in server gives badges@example.com the badges persona (seed.json rewards_beta_by_email).
+            var sdk = new Norrotec.SDK.NorrotecSDK(string.Empty, string.Empty, await AppFixture.ApiUrlAsync());
+            await sdk.ProtocolRegister.RegisterAsync(new Norrotec.SDK.Models.Requests.RegisterInput { email = "badges@example.com", password = "Secret123!", first_name = "Ann", last_name = "Lee" });
+            using var phone = await AppFixture.StartAsync();
+            await Steps.LogInAsync(phone, "badges@example.com", "Secret123!");
+            await CloseFirstPopupsAsync(phone);
+            await phone.WaitForAsync("tap \"Rewards\"");
+            await phone.TapAsync("Rewards");
+            var screen = await phone.WaitForAsync("Achievements");
+            foreach (var text in new[] { "Points available", "Longest Streak", "Taps collected", "Level 1\n  2 Taps\n  0/2 Taps", "50 Taps", "You're 1000 points away", "Invite friends to join", "Cards issued by NGS Services LLC." })
+            {
+                Assert.Contains(text, screen);
+            }
+            Assert.DoesNotContain("Level 2", screen);
+            await phone.TapAsync("Gift cards");
+            await phone.WaitForAsync("$1 donation to a food bank");
+        }
+
+        [Fact]
         public async Task DeepLink_FromLaunchIntent_OpensSupportWithTheServersConfig()
         {
             // Launched by a link before any account exists: the app keeps it and goes there once the

@@ -4,7 +4,6 @@ using FFImageLoading.Svg.Forms;
 using FFImageLoading.Transformations;
 using Norrotec.Native.Controls;
 using Norrotec.Native.Elements;
-using Norrotec.Role;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,10 +1,6 @@
-using Norrotec.Native.Services.Management;
-using Norrotec.Native.Services.Models;
 using Norrotec.Native.Helpers;
 using Plugin.GoogleAnalytics;
 using Xamarin.Forms;
-using Visibility = Norrotec.Native.ContentTarget.Visibility;
-using Norrotec.SDK.Payout.Models;
 
 namespace Norrotec.Native.Pages.Fragments.Dashboard
 {

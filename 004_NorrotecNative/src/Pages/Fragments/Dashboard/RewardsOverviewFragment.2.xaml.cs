@@ -72,7 +72,7 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
             var cardFrameStyle = new Style(typeof(Frame));
             cardFrameStyle.Setters.Add(new Setter { Property = Frame.HasShadowProperty, Value = false });
             cardFrameStyle.Setters.Add(new Setter { Property = Frame.CornerRadiusProperty, Value = 10f });
-            cardFrameStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(0) });
+            cardFrameStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(0) });
             cardFrameStyle.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = (Color)Application.Current.Resources["MediumPurple"] });
             Resources.Add("RewardsOverviewCardFrameStyle", cardFrameStyle);
 
@@ -251,6 +251,104 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
             rootGrid.Children.Add(redeemListView);
 
             this.Content = rootGrid;
+        }
+
+        // Each template hands on to the builder one of the class's copies holds.
+        private object LoadLearnCardTemplate() => CreateLearnCardTemplate().CreateContent();
+        private object LoadScrollGiftTemplate() => CreateScrollTemplate().CreateContent();
+        private object LoadScrollSubscriptionTemplate() => CreateScrollTemplate().CreateContent();
+        private object LoadScrollCharityTemplate() => CreateScrollTemplate().CreateContent();
+        private object LoadRewardStatusTemplate() => CreateRewardStatusCardTemplate().CreateContent();
+        private object LoadRewardsOverviewTemplate() => new ads { parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadRewardsTapsDataItemTemplate() => new RewardsOverviewCardTemplate().LoadDataTemplate();
+        private object LoadRewardsAchievementTemplate() => new RewardsOverviewCardTemplate().LoadDataTemplate();
+        private object LoadRewardsGiftCardsDataItemTemplate() => CreateRewardCardTemplate().CreateContent();
+        private object LoadReferFriendTemplate() => CreateReferFriendTemplate().CreateContent();
+        private object LoadTapsRewardItemTemplate() => CreateRewardItemView();
+        private object LoadRewardOverviewDisclaimerItemTemplate() => DetailsItemTemplate.CreateContent();
+
+        /// <summary>
+        /// The merchant disclaimer as RedeemFragment lays it out: the heading, then the paragraph
+        /// and each disclaimer in the text label template.
+        /// </summary>
+        private object LoadDisclaimerTemplate()
+        {
+            var stack = new StackLayout { Spacing = 0, VerticalOptions = LayoutOptions.Fill };
+
+            var heading = new Label
+            {
+                HorizontalOptions = LayoutOptions.Start,
+                Margin = new Thickness(16, 16, 16, 8),
+                FontFamily = "QuicksandBold",
+                HorizontalTextAlignment = TextAlignment.Start,
+                FontSize = 14,
+                TextColor = (Color)FindStaticResource("White")
+            };
+            heading.SetBinding(Label.TextProperty, "MerchantDisclaimerH1");
+            stack.Children.Add(heading);
+
+            var paragraph = (Label)CreateTextLabelTemplate().CreateContent();
+            paragraph.SetBinding(Label.TextProperty, "MerchantDisclaimerP1");
+            stack.Children.Add(paragraph);
+
+            var disclaimers = new StackLayout { Spacing = 0 };
+            disclaimers.SetBinding(BindableLayout.ItemsSourceProperty, "Disclaimers");
+            BindableLayout.SetItemTemplate(disclaimers, CreateTextLabelTemplate());
+            stack.Children.Add(disclaimers);
+
+            return stack;
+        }
+
+        /// <summary>
+        /// One badge, as RewardsOverviewFragment.xaml lays out its cell: the name or a lock, the
+        /// badge or the locked cup, the taps needed (a check when complete) and the taps so far.
+        /// </summary>
+        private object LoadBadgeRewardItemTemplate()
+        {
+            var negate = (IValueConverter)FindStaticResource("NegateBoolConverter");
+            var stack = new StackLayout { Margin = new Thickness(0, 0, 16, 0), Spacing = 8 };
+
+            var name = new Label { FontFamily = "QuicksandMedium", FontSize = 12, TextColor = Color.White, HorizontalTextAlignment = TextAlignment.Center };
+            name.SetBinding(VisualElement.IsVisibleProperty, "IsUnlocked");
+            name.SetBinding(Label.TextProperty, "ItemText");
+            stack.Children.Add(name);
+
+            var lockIcon = new SvgImageView { HeightRequest = 16, WidthRequest = 16, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
+            lockIcon.SetValue(SvgImageView.ImageSourceProperty, "resource://Norrotec.Native.SVG.rewards.lock.svg");
+            lockIcon.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsUnlocked", converter: negate));
+            stack.Children.Add(lockIcon);
+
+            var badge = new FFImageLoading.Svg.Forms.SvgCachedImage { Aspect = Aspect.AspectFit, HeightRequest = 106, WidthRequest = 83 };
+            badge.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, "ImageSource");
+            badge.SetBinding(VisualElement.IsVisibleProperty, "IsUnlocked");
+            stack.Children.Add(badge);
+
+            var cup = new FFImageLoading.Svg.Forms.SvgCachedImage
+            {
+                Source = (ImageSource)new FFImageLoading.Forms.ImageSourceConverter().ConvertFromInvariantString("resource://Norrotec.Native.SVG.rewards.badge_cup.svg"),
+                Aspect = Aspect.AspectFit,
+                HeightRequest = 106,
+                WidthRequest = 83
+            };
+            cup.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsUnlocked", converter: negate));
+            stack.Children.Add(cup);
+
+            var needed = new StackLayout { Spacing = 4, HeightRequest = 20, Orientation = StackOrientation.Horizontal, HorizontalOptions = LayoutOptions.Center };
+            var check = new SvgImageView { BackgroundColor = (Color)FindStaticResource("MediumPurple"), HeightRequest = 17, WidthRequest = 17 };
+            check.SetValue(SvgImageView.ImageSourceProperty, "resource://Norrotec.Native.SVG.rewards.checkmark_green.svg");
+            check.SetBinding(VisualElement.IsVisibleProperty, "IsComplete");
+            needed.Children.Add(check);
+            var neededText = new Label { FontFamily = "QuicksandMedium", FontSize = 12, VerticalOptions = LayoutOptions.Center, TextColor = Color.White };
+            neededText.SetBinding(Label.TextProperty, "TotalTapsNeededText");
+            needed.Children.Add(neededText);
+            stack.Children.Add(needed);
+
+            var remaining = new Label { FontFamily = "QuicksandMedium", FontSize = 12, HorizontalOptions = LayoutOptions.Center, TextColor = (Color)FindStaticResource("RedeemTapsGray") };
+            remaining.SetBinding(Label.TextProperty, "TapsRemainingText");
+            remaining.SetBinding(VisualElement.IsVisibleProperty, "IsUnlocked");
+            stack.Children.Add(remaining);
+
+            return stack;
         }
     }
 }

@@ -1,14 +1,7 @@
-using Norrotec.Native.Api.Static;
-using Norrotec.Native.Api.Static.User;
-using Norrotec.Native.Pages.Fragments.Profile;
 using Norrotec.Native.Pages.Fragments.Redeem;
 using Norrotec.Native.Util;
 using Xamarin.Forms;
-using Norrotec.Native.Api.Models;
-using Norrotec.Native.Api;
 using Xamarin.Essentials;
-using Norrotec.Native.Styles.Fonts;
-using Norrotec.Native.Styles.Colors;
 using Norrotec.Native.Controls.Cards;
 using Norrotec.Native.Elements;
 

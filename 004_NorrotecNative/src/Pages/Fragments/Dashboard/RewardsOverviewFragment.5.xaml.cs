@@ -7,6 +7,8 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
 	{
 		private sealed partial class ads
 		{
+			internal object[] parentValues;
+
 			/// <summary>
 			/// Builds a fresh two-by-two grid on every call, so each caller gets its own cards and
 			/// bindings.

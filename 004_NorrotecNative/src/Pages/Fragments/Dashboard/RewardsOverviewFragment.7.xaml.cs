@@ -6,11 +6,6 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RewardsOverviewFragment : DashboardFragment
     {
-        public RewardsOverviewFragment()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the template for one reward card. Each call to the factory lambda creates a fresh
         /// view tree, so no view instance is shared between cards.
@@ -67,7 +62,7 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
                     SelectionMode = SelectionMode.None,
                     HorizontalScrollBarVisibility = ScrollBarVisibility.Never,
                     ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Horizontal),
-                    ItemTemplate = CreatePersonaItemTemplate()
+                    ItemTemplate = CreateRewardItemTemplate()
                 };
                 personaItemsView.SetBinding(ItemsView.ItemsSourceProperty, "PersonaItems");
 

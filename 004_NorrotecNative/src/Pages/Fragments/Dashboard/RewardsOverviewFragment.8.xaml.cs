@@ -1,7 +1,6 @@
 using FFImageLoading.Forms;
 using FFImageLoading.Transformations;
 using Norrotec.Native.Controls.Cards;
-using Norrotec.Native.Entities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

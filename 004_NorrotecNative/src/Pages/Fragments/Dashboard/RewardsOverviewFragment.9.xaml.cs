@@ -5,16 +5,9 @@ using Norrotec.Native.Controls;
 using Norrotec.Native.Controls.Buttons;
 using Norrotec.Native.Extensions;
 using Norrotec.Native.Interfaces;
-using Norrotec.Native.Pages.Modals.Dashboard;
-using Norrotec.Native.Pages.Modals.Redeem;
-using Norrotec.Native.Response;
 using Norrotec.Native.Services;
 using Norrotec.Native.Utils;
-using Norrotec.Native.Utils.Helpers;
-using Norrotec.SDK.Api.Services;
 using Norrotec.SDK.Models;
-using Norrotec.SDK.Models.Api.Responses;
-using Norrotec.SDK.Models.Data;
 using System.Reactive.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -24,18 +17,6 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
     public partial class RewardsOverviewFragment : DashboardFragment
     {
         bool _shouldShowConfetti;
-
-        public RewardsOverviewFragment()
-        {
-            InitializeComponent();
-        }
-
-        public CollectionViewHeaderFooterWrapper<RewardsOverviewRewardGroupViewModel> RecentActivityList;
-
-        public override void OnShowing()
-        {
-            base.OnShowing();
-        }
 
         DataTemplate CreateReferFriendTemplate()
         {
