@@ -127,10 +127,9 @@ namespace Norrotec.Tests
         public async Task RewardsTab_BadgesMember_ShowsOverviewAchievementsAndGiftCards()
         {
             // The stand-in server gives badges@example.com the badges persona (seed.json rewards_beta_by_email).
-            var sdk = new Norrotec.SDK.NorrotecSDK(string.Empty, string.Empty, await AppFixture.ApiUrlAsync());
-            await sdk.ProtocolRegister.RegisterAsync(new Norrotec.SDK.Models.Requests.RegisterInput { email = "badges@example.com", password = "Secret123!", first_name = "Ann", last_name = "Lee" });
+            var (email, password) = await Steps.CreateUserAsync("badges@example.com");
             using var phone = await AppFixture.StartAsync();
-            await Steps.LogInAsync(phone, "badges@example.com", "Secret123!");
+            await Steps.LogInAsync(phone, email, password);
             await CloseFirstPopupsAsync(phone);
             await phone.WaitForAsync("tap \"Rewards\"");
             await phone.TapAsync("Rewards");

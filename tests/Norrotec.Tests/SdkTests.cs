@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Norrotec.SDK;
 using Norrotec.SDK.Exceptions;
-using Norrotec.SDK.Models.Requests;
 using RestSharp;
 using Xunit;
 
@@ -58,9 +57,8 @@ namespace Norrotec.Tests
         public async Task SignedCall_AcceptedOnlyWithTheMembersKeyAndSecret(string secret, bool accepted)
         {
             var user = await Steps.CreateUserAsync();
-            var apiUrl = await AppFixture.ApiUrlAsync();
-            var login = await new NorrotecSDK("", "", apiUrl).ProtocolAuthorize.LoginAsync(new AuthLoginInput { user = user.Email, password = user.Password });
-            var call = new NorrotecSDK(login.item.api_key, secret ?? login.item.api_secret, apiUrl).ProtocolAuthorize.GetSelfAsync();
+            var member = await Steps.LoggedInSdkAsync(user);
+            var call = new NorrotecSDK(member.ApplicationKey, secret ?? member.ApplicationSecret, await AppFixture.ApiUrlAsync()).ProtocolAuthorize.GetSelfAsync();
             if (accepted)
             {
                 Assert.Equal(user.Email, (await call).item.email);

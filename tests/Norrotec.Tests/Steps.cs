@@ -94,11 +94,11 @@ namespace Norrotec.Tests
     
         /// <summary>
         /// A user the server knows, made straight through the server's registration route (no UI), for jobs that
-        /// start from a log in. Returns the email and password.
+        /// start from a log in, with a new email unless one is given. Returns the email and password.
         /// </summary>
-        public static async Task<(string Email, string Password)> CreateUserAsync()
+        public static async Task<(string Email, string Password)> CreateUserAsync(string email = null)
         {
-            var email = $"u{Guid.NewGuid():N}".Substring(0, 13) + "@example.com";
+            email ??= $"u{Guid.NewGuid():N}".Substring(0, 13) + "@example.com";
             const string password = "Secret123!";
             var sdk = new NorrotecSDK(string.Empty, string.Empty, await AppFixture.ApiUrlAsync());
             var result = await sdk.ProtocolRegister.RegisterAsync(new RegisterInput { email = email, password = password, first_name = "Ann", last_name = "Lee", city = "Austin", zip_code = "73301" });
