@@ -78,16 +78,19 @@ namespace Norrotec.Native.Controls.Animations
         {
             base.OnPropertyChanged(propertyName);
             // AnimationState has no propertyChanged callback, so every state change is handled
-            // here; this branch runs on whatever thread sets the property, not through
-            // ExecuteMethodOnMainThread.
+            // here; this branch is run through ExecuteMethodOnMainThread, whatever thread sets
+            // the property.
             if (propertyName == nameof(AnimationState))
             {
+                var state = AnimationState;
+                ExecuteMethodOnMainThread(nameof(OnPropertyChanged), () =>
+                {
                 // All three views share one 64x64 grid cell, so every view is hidden first and at
                 // most one is visible after the switch.
                 startingAna.IsVisible = false;
                 successAna.IsVisible = false;
                 errorAna.IsVisible = false;
-                switch (AnimationState)
+                switch (state)
                 {
                     // Stop plays nothing; clearing the views above is the whole effect.
                     case LoadingAnimationState.stop:
@@ -105,6 +108,7 @@ namespace Norrotec.Native.Controls.Animations
                         successAna.PlayAnimation();
                         break;
                 }
+                });
             }
         }
     }
