@@ -177,6 +177,9 @@ namespace Norrotec.Native.Controls.Animations
             {
                 case nameof(AnimationState):
                 {
+                    var state = AnimationState;
+                    ExecuteMethodOnMainThread(nameof(OnPropertyChanged), () =>
+                    {
                     // Every animation view is hidden first so that only the one chosen by the new
                     // state shows; the four views share grid row 0 and would otherwise draw on top
                     // of each other.
@@ -186,10 +189,10 @@ namespace Norrotec.Native.Controls.Animations
                     errorAna.IsVisible = false;
                     // A value outside the listed states leaves every animation hidden, the same as
                     // stop.
-                    switch (AnimationState)
+                    switch (state)
                     {
                         // Start plays the opening spin directly here rather than through
-                        // StartAnimation. This switch runs on whichever thread set the property.
+                        // StartAnimation. This switch runs on the main thread.
                         case LoadingAnimationState.start:
                             startingAna.IsVisible = true;
                             startingAna.PlayAnimation();
@@ -211,6 +214,7 @@ namespace Norrotec.Native.Controls.Animations
                         default:
                             break;
                     }
+                    });
 
                     break;
                 }
