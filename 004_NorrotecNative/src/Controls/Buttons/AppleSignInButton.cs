@@ -7,7 +7,12 @@ namespace Norrotec.Native.Controls.Buttons
 {
 	public class AppleSignInButton : Button
 	{
-		public AppleSignInButtonStyle ButtonStyle { get; set; }
+		AppleSignInButtonStyle _buttonStyle;
+		public AppleSignInButtonStyle ButtonStyle
+		{
+			get { return _buttonStyle; }
+			set { _buttonStyle = value; InitializeUI(); }
+		}
 
 		public AppleSignInButton () : base()
 		{
@@ -15,7 +20,7 @@ namespace Norrotec.Native.Controls.Buttons
 		}
 		/// <summary>
 		/// The colours are set from whatever value ButtonStyle holds when this runs, and this runs
-		/// from the constructor.
+		/// from the constructor and whenever ButtonStyle is set.
 		/// </summary>
 		void InitializeUI()
 		{
