@@ -98,9 +98,9 @@ namespace Norrotec.Native.Controls
                     propertyName == ProgressProperty.PropertyName ||
                     propertyName == ProgressStrokeWidthProperty.PropertyName) {
 
-                    // StrokeColor is not in this list, so a StrokeColor change alone redraws with
-                    // the existing background paint colour.
+                    // Colour and width changes rebuild both paints before the redraw.
                     if (propertyName == ProgressColorProperty.PropertyName ||
+                        propertyName == StrokeColorProperty.PropertyName ||
                         propertyName == ProgressStrokeWidthProperty.PropertyName ||
                         propertyName == StrokeWidthProperty.PropertyName) {
 
