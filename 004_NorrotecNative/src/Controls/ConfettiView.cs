@@ -89,7 +89,7 @@ namespace Norrotec.Native.Controls
         }
 
         /// <summary>
-        /// Reads Content.Width and Height, so positions are only spread out if the view has already
+        /// Reads this view's Width and Height, so positions are only spread out if the view has already
         /// been laid out.
         /// </summary>
         private void ApplyFramesToView ()
@@ -97,10 +97,10 @@ namespace Norrotec.Native.Controls
             ExecuteMethod ("ApplyFramesToView", () => {
                 foreach (var frame in _frames) {
                     // Apply view with random x and y translation, y translation just to add delay before visible
-                    var x = RandomDoubleInRange (0, Content.Width);
+                    var x = RandomDoubleInRange (0, Width);
                     // Negative y starts each piece above the top edge, between 20 and half the
                     // height; farther-up pieces appear later, spacing their arrival.
-                    var y = -RandomDoubleInRange (20.0, Content.Height / 2.0);
+                    var y = -RandomDoubleInRange (20.0, Height / 2.0);
                     _parentLayout.Children.Add (frame, new Point (x, y));
                 }
             });
@@ -149,14 +149,14 @@ namespace Norrotec.Native.Controls
                     if (visualReference.TryGetTarget (out visualItem)) {
                         visualItem.TranslationX = target;
                     }
-                }, 0, RandomDoubleInRange (-Content.Width, Content.Width), easing: null, finished: null));
+                }, 0, RandomDoubleInRange (-Width, Width), easing: null, finished: null));
 
                 animation.Add (0, 1, new Xamarin.Forms.Animation ((target) => {
                     VisualElement visualItem;
                     if (visualReference.TryGetTarget (out visualItem)) {
                         visualItem.TranslationY = target;
                     }
-                }, 0, Content.Height * 2.0, easing: Xamarin.Forms.Easing.SinIn));
+                }, 0, Height * 2.0, easing: Xamarin.Forms.Easing.SinIn));
 
                 // Runs every 16 ms for a random 3000 to 5999 ms, so pieces land at different
                 // times; all five tracks share this duration.
