@@ -448,9 +448,9 @@ namespace Norrotec.Native.Controls.Editors
 
             if (editorDayEntry.Text.Length == 2)
             {
-                if (int.TryParse(editorMonthEntry.Text[0].ToString(), out var dayNumFirst))
+                if (int.TryParse(editorDayEntry.Text[0].ToString(), out var dayNumFirst))
                 {
-                    if (int.TryParse(editorMonthEntry.Text[1].ToString(), out var dayNumSecond))
+                    if (int.TryParse(editorDayEntry.Text[1].ToString(), out var dayNumSecond))
                     {
                         if (dayNumFirst == 0 || dayNumFirst == 1)
                         {
@@ -478,12 +478,12 @@ namespace Norrotec.Native.Controls.Editors
                     }
                     else
                     {
-                        editorMonthEntry.Text = string.Empty;
+                        editorDayEntry.Text = string.Empty;
                     }
                 }
                 else
                 {
-                    editorMonthEntry.Text = string.Empty;
+                    editorDayEntry.Text = string.Empty;
                 }
             }
         });
