@@ -145,7 +145,7 @@ namespace Norrotec.Native.Controls.Editors
                         SetVisualState("FocusedHasError");
                         return;
                     }
-                    if (string.IsNullOrEmpty(HintText))
+                    if (!string.IsNullOrEmpty(HintText))
                     {
                         SetVisualState("FocusedHasHint");
                         return;
@@ -160,7 +160,7 @@ namespace Norrotec.Native.Controls.Editors
                     SetVisualState("UnfocusedHasError");
                     return;
                 }
-                if (string.IsNullOrEmpty(HintText))
+                if (!string.IsNullOrEmpty(HintText))
                 {
                     SetVisualState("UnfocusedHasHint");
                     return;
