@@ -128,6 +128,11 @@ namespace Norrotec.Native.Controls.Editors
         {
             ExecuteMethod(nameof(BindStackLayoutItems), () =>
             {
+                foreach (var oldButton in parentStackLayout.Children.OfType<Frame>().ToList())
+                {
+                    parentStackLayout.Children.Remove(oldButton);
+                }
+
                 if (ItemsSource == null)
                 {
                     return;
@@ -138,9 +143,8 @@ namespace Norrotec.Native.Controls.Editors
                 {
                     Frame displayButton = CreateDisplayComponentForItem(ItemsSource[x]);
 
-                    // The header label stays as the first child. Buttons are only ever appended,
-                    // so assigning ItemsSource a second time adds a new set of buttons after the
-                    // old ones.
+                    // The header label stays as the first child. Old buttons are removed above,
+                    // so assigning ItemsSource a second time replaces the previous set.
                     parentStackLayout.Children.Add(displayButton);
                 }
 
