@@ -9,11 +9,10 @@ namespace Norrotec.Native.Controls.Editors
 	public partial class FormSingleChoiceItem : Elements.BaseContentView
 	{
 		/// <summary>
-		/// Default is null rather than false for a bool property; with OneWayToSource the control's
-		/// value flows out to the bound view model, so toggling here updates the source but source
-		/// changes never reach the icon.
+		/// Default is false; with TwoWay the control's value flows out to the bound view model when
+		/// toggled here, and source changes reach the icon as well.
 		/// </summary>
-		public static readonly BindableProperty IsItemSelectedProperty = BindableProperty.Create(nameof(IsItemSelected), typeof(bool), typeof(FormSingleChoiceItem), null, BindingMode.OneWayToSource);
+		public static readonly BindableProperty IsItemSelectedProperty = BindableProperty.Create(nameof(IsItemSelected), typeof(bool), typeof(FormSingleChoiceItem), false, BindingMode.TwoWay);
 		public static readonly BindableProperty ItemDescriptionProperty = BindableProperty.Create(nameof(ItemDescription), typeof(string), typeof(FormSingleChoiceItem), string.Empty);
 
 		public FormSingleChoiceItem() : base(nameof(FormSingleChoiceItem))
