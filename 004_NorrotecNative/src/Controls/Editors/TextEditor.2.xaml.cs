@@ -444,9 +444,9 @@ namespace Norrotec.Native.Controls.Editors
         {
             if (editorEntry.Style.BasedOn != default)
             {
-                if (!editorLabel.Style.Setters.Contains(new Setter()
+                if (!editorEntry.Style.Setters.Contains(new Setter()
                     {Property = Entry.TextColorProperty, Value = ResourceDictionary[Constants.Keys.LightBlue]}))
-                    editorLabel.Style.Setters.Add(new Setter()
+                    editorEntry.Style.Setters.Add(new Setter()
                         {Property = Entry.TextColorProperty, Value = ResourceDictionary[Constants.Keys.LightBlue]});
             }
             else
@@ -710,6 +710,7 @@ namespace Norrotec.Native.Controls.Editors
                 VerticalOptions = LayoutOptions.Center,
                 Style = vsmError
             };
+            errorLabel.SetBinding(Label.TextProperty, "ErrorText");
             Grid.SetRow(errorLabel, 3);
 
             var layout = new Grid
