@@ -198,8 +198,19 @@ namespace Norrotec.Native.Controls
 
                         if (this.Content != newView)
                         {
-                            await this.ApplyViewAsync(newView);
-                            RaisePositionChanged();
+                            int newPosition = this.Views.GetList().IndexOf(newView);
+
+                            if (newView != null && this.CurrentPosition != newPosition)
+                            {
+                                // The position handler applies the view and raises PositionChanged.
+                                this.CurrentPosition = newPosition;
+                            }
+                            else
+                            {
+                                _previousPosition = this.Views.GetList().IndexOf(this.Content);
+                                await this.ApplyViewAsync(newView);
+                                RaisePositionChanged();
+                            }
                         }
                     }
                 }
