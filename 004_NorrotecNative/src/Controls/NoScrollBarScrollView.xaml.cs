@@ -13,9 +13,9 @@ namespace Norrotec.Native.Controls
         /// Offsets are in the same units as ScrollY. A shadow stays hidden while the view is within
         /// this distance of its edge.
         /// </summary>
-        private readonly BindableProperty TopShadowVisibilityOffsetProperty = BindableProperty.Create(nameof(TopShadowVisibilityOffset), typeof(double), typeof(NoScrollBarScrollView), 0.0, defaultBindingMode: BindingMode.TwoWay);
-        private readonly BindableProperty BottomShadowVisibilityOffsetProperty = BindableProperty.Create(nameof(BottomShadowVisibilityOffset), typeof(double), typeof(NoScrollBarScrollView), 20.0, defaultBindingMode: BindingMode.TwoWay);
-        private readonly BindableProperty ShadowColorProperty = BindableProperty.Create(nameof(ShadowColor), typeof(Color), typeof(NoScrollBarScrollView), Color.Black, BindingMode.TwoWay);
+        public static readonly BindableProperty TopShadowVisibilityOffsetProperty = BindableProperty.Create(nameof(TopShadowVisibilityOffset), typeof(double), typeof(NoScrollBarScrollView), 0.0, defaultBindingMode: BindingMode.TwoWay);
+        public static readonly BindableProperty BottomShadowVisibilityOffsetProperty = BindableProperty.Create(nameof(BottomShadowVisibilityOffset), typeof(double), typeof(NoScrollBarScrollView), 20.0, defaultBindingMode: BindingMode.TwoWay);
+        public static readonly BindableProperty ShadowColorProperty = BindableProperty.Create(nameof(ShadowColor), typeof(Color), typeof(NoScrollBarScrollView), Color.Black, BindingMode.TwoWay);
 
         private bool _atEndOfScroll;
         private bool _atStartOfScroll;
