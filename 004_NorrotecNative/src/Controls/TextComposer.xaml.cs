@@ -206,6 +206,7 @@ namespace Norrotec.Native.Controls
                         // are hidden here, and animStart_OnFinish will not show the progress loop.
                         animStart.IsVisible = false;
                         animProgress.IsVisible = false;
+                        btnSubmit.IsVisible = true;
                     }
                 }
 
