@@ -1,17 +1,24 @@
 using System;
 using System.IO;
 
+using Xamarin.Essentials;
+
 namespace Norrotec.Native.Core
 {
 	public static class ReviewPromptUtility
 	{
 		public static string ReviewPromptFileName = "ReviewPromptFile";
 
+		private static string ReviewPromptFilePath()
+		{
+			return Path.Combine(FileSystem.AppDataDirectory, ReviewPromptFileName);
+		}
+
         public static void UpdateLastReviewPromptDate(this DateTimeOffset promptTimeOffsetUtc) {
             CoreUtility.ExecuteMethod("ReviewPromptUtility.UpdateLastReviewPromptDate", () => {
-                // The relative path resolves against the process working directory. The value is
+                // The file lies in the app data directory. The value is
                 // written with the current culture's format and parsed back the same way.
-                File.WriteAllText(ReviewPromptFileName, promptTimeOffsetUtc.ToString());
+                File.WriteAllText(ReviewPromptFilePath(), promptTimeOffsetUtc.ToString());
             });
         }
 
@@ -19,9 +26,9 @@ namespace Norrotec.Native.Core
 		{
 			return CoreUtility.ExecuteFunction("ReviewPromptUtility.RetrieveLastReviewPromptDTO", () =>
 			{
-				if (File.Exists(ReviewPromptFileName))
+				if (File.Exists(ReviewPromptFilePath()))
 				{
-					string[] readText = File.ReadAllLines(ReviewPromptFileName);
+					string[] readText = File.ReadAllLines(ReviewPromptFilePath());
 					var lastIndex = readText.Length - 1;
 					// Only the last line is read. An empty file gives index -1 and throws outside
 					// the try, so the failure is left to ExecuteFunction.
