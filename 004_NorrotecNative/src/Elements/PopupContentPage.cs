@@ -78,7 +78,14 @@ namespace Norrotec.Native.Elements
                 catch (Exception ex)
                 {
                     LogError(ex, name);
-                    onError?.Invoke(ex);
+                    try
+                    {
+                        onError?.Invoke(ex);
+                    }
+                    catch (Exception inner)
+                    {
+                        LogError(inner, name);
+                    }
                 }
             });
         }
