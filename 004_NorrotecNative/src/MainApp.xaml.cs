@@ -353,6 +353,10 @@ namespace Norrotec.Native
                                             // or ProcessDenyLeavePageAsync can clear it.
                                             return;
                                         }
+                                        else
+                                        {
+                                            await this.ProcessConfirmLeavePageToDashBoardAsync();
+                                        }
                                     }
                                     else
                                     {
@@ -448,11 +452,10 @@ namespace Norrotec.Native
                                     this.API.Application.DeepLinkResult = null;
                                 }
                             }
-                            else if (hasCurrentUser == true)
+                            else if (hasCurrentUser == true && isValidProcessing == false)
                             {
-                                // Dashboard-tab values with a signed-in user also reach this
-                                // branch, so ProcessDeepLinkToOtherPagesAsync can run for them
-                                // too. That method only acts on account, profile, track_referrals
+                                // Dashboard-tab values are handled above and do not reach this
+                                // branch. ProcessDeepLinkToOtherPagesAsync only acts on account, profile, track_referrals
                                 // and rewardcard, and clears the result for anything else.
                                 if (currentPage is DashboardPage == false)
                                 {

@@ -75,6 +75,16 @@ namespace Norrotec.Tests
         }
 
         [Fact]
+        public async Task DeepLink_RewardsTab_FromReferralsPage_OpensTheGiftCards()
+        {
+            using var phone = await AppFixture.StartAsync();
+            await SignUpAsync(phone);
+            await OpenReferralsAsync(phone);
+            await phone.DeepLinkAsync(OneLink("deep_link_value=rewardsgiftcards"));
+            await phone.WaitForAsync("$1 donation to a food bank");
+        }
+
+        [Fact]
         public async Task Redeem_TooFewPoints_RefusedAndNoPointsTaken()
         {
             using var phone = await AppFixture.StartAsync();
