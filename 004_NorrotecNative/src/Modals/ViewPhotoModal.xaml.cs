@@ -59,7 +59,7 @@ namespace Norrotec.Native.Modals
             {
                 // Hides the starting animation too, which matters when the image finishes before
                 // that animation ends; the spinner is then paused and hidden.
-                MiddleAnimation();
+                startingAna.IsVisible = false;
                 
                 imageContainer.IsVisible = true;
                 spinningAna.PauseAnimation();
@@ -100,7 +100,9 @@ namespace Norrotec.Native.Modals
         {
             ExecuteMethod(nameof(startingAna_OnFinishedAnimation), () =>
             {
-                MiddleAnimation();
+                // The starting animation is already hidden once the image has loaded or failed.
+                if (startingAna.IsVisible)
+                    MiddleAnimation();
             });
         }
 
