@@ -694,10 +694,9 @@ namespace Norrotec.Native
 									// values can be compared with the new ones.
 									var previousProfileState = previousUser.profile_state;
 									var newProfileState = userResult.item.profile?.profile_state;
-									// Throws if the response has no profile, because .Value is
-									// read on a null profile_state. The catch below logs it and
-									// the local user is not updated.
-									if (previousProfileState != (int)newProfileState.Value)
+									// A response without a profile has no new state to compare,
+									// so no profile change is tracked.
+									if (newProfileState.HasValue && previousProfileState != (int)newProfileState.Value)
 										API.Analytics.TrackEvent("profile completion", "changed", $"{(ProfileState)previousUser.profile_state}->{userResult.item.profile.profile_state}");
 									if (previousUser.verification_status != (int)userResult.item.verification_status)
 										API.Analytics.TrackEvent("verification", "changed", $"{(VerificationStatus)previousUser.verification_status}->{userResult.item.verification_status}");
@@ -923,8 +922,8 @@ namespace Norrotec.Native
 								var appServiceName = $"{AppAssumptions.INTERNAL_APP_NAME}_device";
 
 								// Try to load from protected store
-								var results = DeviceAuthUtility.FindAccountsForServiceAsync(appServiceName).Result;
-								// The device token uses a service name separate from the
+								var results = DeviceAuthUtility.FindAccountsForServiceAsync(AppAssumptions.INTERNAL_APP_NAME).Result;
+								// The device token uses an account name separate from the
 								// encryption key entry, so the two records do not overwrite each
 								// other.
 								var dataObject = results.FirstOrDefault(x => x.user_name == appServiceName);
@@ -1432,9 +1431,9 @@ namespace Norrotec.Native
 								db.ReplaceMissions(onboardingMissions, inProgressMissions);
 								db.UpdateAppState((state) =>
 								{
-									// Throws if the available list is null, although the null was
-									// handled a few lines above.
-									state.MissionsRetrievedUTC = missionsResult.item.available.items.Count > 0 ? 
+									// Uses the list prepared above, so a missing available list
+									// counts as empty.
+									state.MissionsRetrievedUTC = onboardingMissions.Count > 0 ? 
 										DateTimeOffset.UtcNow : 
 										(DateTimeOffset?)null;
 								});
@@ -2309,7 +2308,7 @@ namespace Norrotec.Native
 					{
 						// Execute the call to the datastore this method is called once at a time
 						var persona = await GetPersonaUserDataAsync();
-						if (persona == null)
+						if (persona == null || persona.Data == null)
 						{
 							// Returns the empty result on failure, so the cache is not changed.
 							return result;

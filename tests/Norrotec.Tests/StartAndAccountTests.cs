@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Norrotec.StandIn.Api;
 using Norrotec.StandIn.Device;
@@ -57,17 +58,24 @@ namespace Norrotec.Tests
         {
             var (email, password) = await Steps.CreateUserAsync();
             var deviceDir = AppFixture.NewDeviceDir();
+            string deviceToken;
             using (var phone = await StartAsync(deviceDir))
             {
                 await Steps.LogInAsync(phone, email, password);
                 Assert.Contains("DashboardPage", phone.LastScreen.Text);
+                deviceToken = SentDeviceToken();
             }
             using (var phone = await StartAsync(deviceDir))
             {
                 await phone.WaitForAsync("DashboardPage");
                 Assert.DoesNotContain("OnboardingPage", phone.LastScreen.Text);
+                // The phone sends the server the same device token as before the restart.
+                Assert.Equal(deviceToken, SentDeviceToken());
             }
         }
+
+        private static string SentDeviceToken() =>
+            ((Norrotec.Native.MainApp)Xamarin.Forms.Application.Current).NorrotecApplication.GenerateSDK().CustomHeaders.Single(h => h.Key == "x-device-token").Value;
 
         // Job 2: the three-page carousel (NEXT / PREV), then WelcomePage, which leads to sign up and to log in.
         [Fact]
