@@ -107,7 +107,8 @@ namespace Norrotec.Native.Pages.Actions
 
                 var selectedLabelTrigger = new DataTrigger(typeof(Label))
                 {
-                    Binding = new Binding("Selected")
+                    Binding = new Binding("Selected"),
+                    Value = "True"
                 };
                 selectedLabelTrigger.Setters.Add(new Setter
                 {
