@@ -147,10 +147,13 @@ namespace Norrotec.Native.Pages
                 // The returned task completes only through this finished callback, with the result
                 // the animation reports.
                 animation.Commit(this, nameof(NotifyTileView), 16, 1000,
-                    finished: (target, result) => completionSource.SetResult(result));
+                    finished: (target, result) =>
+                    {
+                        notifyTile.IsVisible = false;
+                        notifyBar.IsVisible = false;
+                        completionSource.SetResult(result);
+                    });
 
-                notifyTile.IsVisible = false;
-                notifyBar.IsVisible = false;
                 return completionSource.Task;
             });
 
