@@ -27,6 +27,8 @@ namespace Norrotec.Native.Pages.Referrals
             {
                 base.OnAppearing();
 
+                InitializeLayoutEventListeners();
+
                 ViewModel.OnAppear();
             });
         }
@@ -39,8 +41,8 @@ namespace Norrotec.Native.Pages.Referrals
 
                 ViewModel.OnDisappear();
 
-                // The subscription is made only in the constructor, so after this the page gets no
-                // more size updates even if it appears again.
+                // The subscription is made again in OnAppearing, so the page gets size updates
+                // once it appears again.
                 MessagingCenter.Unsubscribe<FriendReferralsViewModel>(this, "ReferralDataInitialized");
             });
         }
