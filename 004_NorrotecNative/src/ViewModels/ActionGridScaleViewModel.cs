@@ -282,7 +282,7 @@ namespace Norrotec.Native.ViewModels
 
 
             visual.Opacity = 0.1;
-            visual.IsVisible = false;
+            visual.IsVisible = true;
 
             animation.Commit(visual, nameof(AnimateToast), rate, length, null, (val, complete) =>
             {
