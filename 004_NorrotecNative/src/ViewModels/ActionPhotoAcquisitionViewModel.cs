@@ -669,7 +669,10 @@ namespace Norrotec.Native.ViewModels
                 }
                 else
                 {
-                    OpenPermissionModal();
+                    if (await Permissions.RequestAsync<Permissions.Photos>() == PermissionStatus.Granted)
+                    {
+                        await OpenGallery();
+                    }
                 }
             }
         });
