@@ -247,8 +247,8 @@ namespace Norrotec.Native.ViewModels
                                 {
                                     mcVariant = firstAction.multiple_choice.variants.Where(v => v.monadic_variant_id.ToString() == monadicMC.monadic_variant_id).FirstOrDefault();
                                 }
-                                else {
-                                    // With no stored choice, a random variant is picked and saved
+                                if (mcVariant == null) {
+                                    // With no stored or matching choice, a random variant is picked and saved
                                     // right away. Later visits then take the branch above.
                                     mcVariant = firstAction.multiple_choice.variants.NextRandom();
                                     db.ReplaceMonadicVariant(missionSlim.mission_id.ToString(), mcVariant.monadic_variant_id.ToString());
@@ -272,7 +272,7 @@ namespace Norrotec.Native.ViewModels
                                 {
                                     oeVariant = firstAction.open_ended.variants.Where(v => v.monadic_variant_id.ToString() == monadicOpen.monadic_variant_id).FirstOrDefault();
                                 }
-                                else
+                                if (oeVariant == null)
                                 {
                                     oeVariant = firstAction.open_ended.variants.NextRandom();
                                     db.ReplaceMonadicVariant(missionSlim.mission_id.ToString(), oeVariant.monadic_variant_id.ToString());
