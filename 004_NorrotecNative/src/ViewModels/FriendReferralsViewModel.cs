@@ -341,6 +341,11 @@ namespace Norrotec.Native.ViewModels
                         // We will take the first instance of MemberReferralPoint, but there may be multiple in the case of friend invitation (one reward for referrer, another for referee)
                         var pointInfo = getReferralPointsResult.items.FirstOrDefault();
 
+                        if (pointInfo == null)
+                        {
+                            return;
+                        }
+
                         var detailObject = new MemberReferralPointInfo
                         {
                             Points = pointInfo.points,
