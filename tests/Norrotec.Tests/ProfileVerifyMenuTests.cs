@@ -32,6 +32,11 @@ namespace Norrotec.Tests
             await phone.PickAsync("Combined Household Income", "$50,000 - $99,999");
             await phone.TapAsync("2 people");
             await NextStepAsync(phone, "Step 7 of 8");
+            // A child at home with no details is refused.
+            await phone.TapAsync("Children at home");
+            await phone.TapAsync("1");
+            Assert.Contains("Please complete required fields", await TapAsync(phone, "Next"));
+            await phone.TapAsync("Ok");
             await phone.TapAsync("No children");
             await NextStepAsync(phone, "Is this correct?");
             await phone.TapAsync("ic_check_square_off_enabled");

@@ -389,7 +389,7 @@ namespace Norrotec.Native.ViewModels {
                         foreach (var item in validList) {
                             detailsList.Add(new UserChild {
                                 birth_year_utc = new DateTime(item.BirthYear.Value, 1, 1, 0, 0, 0, DateTimeKind.Utc),
-                                gender = (Gender)Enum.Parse(typeof(Gender), item.SelectedGender, ignoreCase: true),
+                                gender = item.SelectedGender == Text_Female ? Gender.female : Gender.male,
                             });
                         }
 
@@ -488,7 +488,8 @@ namespace Norrotec.Native.ViewModels {
                     // SelectedParenting cannot be null here, because isValid is only still true
                     // when a parenting option was selected.
                     if (SelectedParenting.priority == 3) {
-                        HasChildrenError = false;
+                        HasChildrenError = !AreAllChildrenItemsValid();
+                        isValid = !HasChildrenError;
                     }
                 }
 
