@@ -152,13 +152,15 @@ namespace Norrotec.Tests
         public async Task SignUp_ThreeStepsWithStatesTermsAndPrivacy_ThenSmsVerification()
         {
             using var phone = await StartAsync();
-            await Steps.StartSignUpAsync(phone, $"r{Guid.NewGuid():N}".Substring(0, 12) + "@example.com", "Secret123!");
+            var email = $"r{Guid.NewGuid():N}".Substring(0, 12) + "@example.com";
+            await Steps.StartSignUpAsync(phone, email, "Secret123!");
             await phone.TypeAsync("Your first name", "Ann");
             await phone.TypeAsync("Your last name", "Lee");
             await phone.TapAsync("Next");
             await phone.TypeAsync("MM", "05");
             await phone.TypeAsync("DD", "17");
             await phone.TypeAsync("YYYY", "1990");
+            await phone.PickAsync("Your gender preference (optional)", "- Select Gender Preference -");
             await phone.TapAsync("Next");
             var screen = await phone.WaitForAsync("Step 3 of 3");
             Assert.Contains("Texas", screen);
@@ -175,6 +177,9 @@ namespace Norrotec.Tests
             await phone.TapAsync("Finish");
             screen = await phone.WaitForAsync("SMSVerificationPage", TimeSpan.FromSeconds(20));
             Assert.Contains("Mobile number", screen);
+            // The gender prompt is no choice: the member is registered with none.
+            var self = await (await Steps.LoggedInSdkAsync((email, "Secret123!"))).ProtocolAuthorize.GetSelfAsync();
+            Assert.Equal(Norrotec.SDK.Models.Gender.unknown, self.item.profile.gender);
         }
 
         [Theory]

@@ -1208,7 +1208,7 @@ namespace Norrotec.Native.ViewModels
                 }
 
                 //Generics
-                if (String.IsNullOrEmpty(Gender))
+                if (String.IsNullOrEmpty(Gender) || Gender == Text_Registration_Gender_Select_Gender_Preference_Option)
                 {
                     // tutorial_status is set only when no gender was chosen. The other branches
                     // leave whatever RegisterInput already holds.
@@ -1232,12 +1232,13 @@ namespace Norrotec.Native.ViewModels
                 // Example value: the platform name, a space, and the OS version string.
                 RegisterInput.device_os = $"{DeviceInfo.Platform} {DeviceInfo.VersionString}";
 
+                LoadingPopup loadingPopupModal = null;
                 try
                 {
                     // The loading popup is pushed before the request. Both the success and failure
                     // paths pop it after its animation finishes, so exactly one popup comes off
                     // the stack.
-                    var loadingPopupModal = new LoadingPopup(string.Empty);
+                    loadingPopupModal = new LoadingPopup(string.Empty);
                     await PopupNavigation.Instance.PushAsync(
                         loadingPopupModal);
                     IsSubmitting = true;
@@ -1368,6 +1369,10 @@ namespace Norrotec.Native.ViewModels
                 catch (Exception exception)
                 {
                     IsSubmitting = false;
+                    if (loadingPopupModal != null && PopupNavigation.Instance.PopupStack.Contains(loadingPopupModal))
+                    {
+                        await PopupNavigation.Instance.RemovePageAsync(loadingPopupModal);
+                    }
                     // Aggregate exceptions from the awaited calls are unwrapped, so the log and
                     // the toast show the real cause.
                     exception = exception.FirstNonAggregateException();
@@ -1522,6 +1527,7 @@ namespace Norrotec.Native.ViewModels
                     if (!ValidatePageOne())
                     {
                         CurrentPosition = 0;
+                        return;
                     }
 
                     if (ValidatePageTwo())
@@ -1537,11 +1543,13 @@ namespace Norrotec.Native.ViewModels
                     if (!ValidatePageOne())
                     {
                         CurrentPosition = 0;
+                        return;
                     }
 
                     if (!ValidatePageTwo())
                     {
                         CurrentPosition = 1;
+                        return;
                     }
 
                     // Submission needs page three to be valid and the terms to be accepted. Either
