@@ -80,15 +80,21 @@ namespace Norrotec.Native.ViewModels
         }
         #endregion
 
+        private bool _orderRequested;
+
         public override void OnAppear()
         {
             ExecuteMethod(() =>
             {
                 base.OnAppear();
                 API.SegmentAnalytics.ScreenView("Redeem: Completed Transaction");
-                // Not awaited: the order is sent in the background when the page appears, so every
-                // appearance submits a new award request.
-                RedeemRewardAsync();
+                // Not awaited: the order is sent in the background the first time the page appears;
+                // later appearances do not submit a new award request.
+                if (!_orderRequested)
+                {
+                    _orderRequested = true;
+                    RedeemRewardAsync();
+                }
             });
         }
 
