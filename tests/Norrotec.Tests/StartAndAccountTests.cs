@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Norrotec.StandIn.Api;
 using Norrotec.StandIn.Device;
@@ -222,6 +223,35 @@ namespace Norrotec.Tests
             await phone.TypeAsync("Enter SMS Code", code);
             await phone.TapAsync("Next");
             await phone.WaitForAsync("DashboardPage", TimeSpan.FromSeconds(20));
+        }
+
+        // Job 5: back on the code page once the resend wait is over, a new code is sent and that code goes home.
+        [Fact]
+        public async Task PhoneVerification_ResendCode_NewCodeGoesHome()
+        {
+            var deviceDir = AppFixture.NewDeviceDir();
+            var number = Steps.NewPhoneNumber();
+            using (var phone = await StartAsync(deviceDir))
+            {
+                await Steps.StartSignUpAsync(phone, $"n{Guid.NewGuid():N}".Substring(0, 12) + "@example.com", "Secret123!");
+                await Steps.RegisterAsync(phone);
+                await phone.TypeAsync("+1", number);
+                await phone.TapAsync("Next");
+                await phone.WaitForAsync("Confirm your number", TimeSpan.FromSeconds(20));
+            }
+            // The code was sent five minutes ago.
+            var preferences = Path.Combine(deviceDir, "files", "app_preferences.json");
+            File.WriteAllText(preferences, Regex.Replace(File.ReadAllText(preferences), "\"verification_code_sent_date\":\"[^\"]*\"",
+                "\"verification_code_sent_date\":\"" + DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-ddTHH:mm:ss") + "\""));
+            using (var phone = await StartAsync(deviceDir))
+            {
+                await phone.WaitForAsync("Send a new code", TimeSpan.FromSeconds(20));
+                await phone.TapAsync("Send a new code");
+                await phone.WaitForAsync("Resend code in", TimeSpan.FromSeconds(20));
+                await phone.TypeAsync("Enter SMS Code", ApiServer.LastSmsCode("+1" + number.Replace(" ", "")));
+                await phone.TapAsync("Next");
+                await phone.WaitForAsync("DashboardPage", TimeSpan.FromSeconds(20));
+            }
         }
 
         [Fact]

@@ -333,7 +333,7 @@ namespace Norrotec.Native.ViewModels
 
                     // The body text shows the same space-stripped number that was sent.
                     PageTwoBodyText = string.Format(Text_PageTwo_Body, fullNumber);
-                    CurrentPosition++;
+                    CurrentPosition = 1;
                     IsBackAllowed = true;
                     // No date is passed, so the timer records the current time as the send time in
                     // preferences.
