@@ -346,9 +346,9 @@ namespace Norrotec.Native.ViewModels
                         else
                         {
                             StopAnimatingVerify?.Invoke();
-                            // When completion is refused, the smiling hint is shown. The IDs
-                            // collected so far stay in the list, so a retake adds a further ID to
-                            // it.
+                            // When completion is refused, the smiling hint is shown. The refused
+                            // ID is taken out of the list, so a retake replaces it with a new ID.
+                            _verificationIDs.Remove(verificationId);
                             var failedVerify = new VerifyFaceErrorPopup(FaceVerifyErrorType.SmilingFace, RetakeAsync);
                             await PopupNavigation.Instance.PushAsync(failedVerify, true);
                             IsProcessing = false;
