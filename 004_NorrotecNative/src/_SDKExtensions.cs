@@ -78,7 +78,7 @@ namespace Norrotec.Native
             {
                 if (asset.thumbs != null)
                 {
-                    result = asset.thumbs.Values.OrderByDescending(x => x.size?.width).FirstOrDefault();
+                    result = asset.thumbs.Values.OrderByDescending(x => x?.size?.width).FirstOrDefault();
                 }
             }
             return result;
