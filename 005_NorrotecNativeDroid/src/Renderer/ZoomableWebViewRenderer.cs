@@ -4,13 +4,12 @@ using Norrotec.Native.Droid.Renderer;
 using Norrotec.Native.Core;
 using Xamarin.Forms.Platform.Android;
 
-[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.UrlWebViewSource), typeof(ZoomableWebViewRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Norrotec.Native.Elements.ZoomableWebView), typeof(ZoomableWebViewRenderer))]
 
 namespace Norrotec.Native.Droid.Renderer
 {
     /// <summary>
-    /// Registered against UrlWebViewSource, so it only takes effect where that type is used as a
-    /// view.
+    /// Registered against ZoomableWebView, so it takes effect where that view is used.
     /// </summary>
     public class ZoomableWebViewRenderer : WebViewRenderer
     {
