@@ -42,6 +42,10 @@ namespace Norrotec.Native.Droid.Renderers
 
                 ApplyStyles();
                 ApplyDismissLogic();
+                if (_flexibleEntry != null && (_flexibleEntry.MaxHeight > 0 || _flexibleEntry.MinHeight > 0))
+                {
+                    ApplyHeightLogic();
+                }
             });
         }
 
@@ -135,8 +139,8 @@ namespace Norrotec.Native.Droid.Renderers
         }
 
         /// <summary>
-        /// Height is only applied when MaxHeight or MinHeight changes, not when the element is
-        /// first attached.
+        /// Height is applied when MaxHeight or MinHeight changes, and also when the element is
+        /// first attached with a limit set.
         /// </summary>
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
