@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using RestSharp;
 using Norrotec.SDK.Models;
@@ -157,7 +158,7 @@ namespace Norrotec.SDK.Endpoints
 			request.AddUrlSegment("respondent_id", respondent_id);
 			// A null consent time is passed to RestSharp unchanged; a set value is sent as a query
 			// parameter.
-			request.AddParameter("gdpr_accepted_utc", gdpr_accepted_utc);
+			request.AddParameter("gdpr_accepted_utc", gdpr_accepted_utc?.ToString(CultureInfo.InvariantCulture));
 
 			return Sdk.ExecuteAsync<ItemResult<CintRespondentResponse>>(request);
 		}
