@@ -13,7 +13,7 @@ namespace Norrotec.SDK.Models
         /// The full transcript of the Asset
         /// only populated if the request was made on GroupId
         /// </summary>
-        [JsonIgnore]
+        [JsonProperty]
         public virtual string phrases_json { get; set; }
         /// <summary>
         /// These two fields are typed in AssetTranscriptInfo.GetFieldType even though they are
