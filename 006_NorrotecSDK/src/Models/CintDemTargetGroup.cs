@@ -165,10 +165,13 @@ namespace Norrotec.SDK.Models
     public class CintDemPricing
     {
         /// <summary>
-        /// A const is static, so Newtonsoft.Json does not write it by default and pricing objects
-        /// serialize with no type field.
+        /// A const is static, so Newtonsoft.Json does not write it by default; it is written
+        /// as the type field through the property below.
         /// </summary>
         public const string type = "rate_card";
+
+        [JsonProperty(PropertyName = "type")]
+        private string type_value { get { return type; } }
     }
 
     /// <summary>
