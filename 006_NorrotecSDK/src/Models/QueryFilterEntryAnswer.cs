@@ -143,9 +143,9 @@ namespace Norrotec.SDK.Models
                     // string exactly.
                     var target_action_setting_pair_ids = action_settings.Select(x => string.Format("{0}:{1}", x.id, x.parent_id.Value)).ToList();
 
-                    // Unlike the flat branch, this query runs on responses even when it is null.
+                    // Like the flat branch, a null responses array is treated as empty.
                     var action_setting_pair_ids =
-                        (from x in responses
+                        (from x in responses ?? new ActionResponseSnapshot[] { }
                          where x.action_id == question.id
                          from y in x.action_setting_pair_ids
                          select y).ToList();
@@ -324,8 +324,8 @@ namespace Norrotec.SDK.Models
             else
             {
                 // When the filter asks for "not answered", any response to the question fails it,
-                // whatever the selection. Here responses must be non-null.
-                return !responses.Any(x => x.action_id == question.id);
+                // whatever the selection. A null responses array counts as not answered.
+                return responses == null || !responses.Any(x => x.action_id == question.id);
             }
 
         }
@@ -450,7 +450,7 @@ namespace Norrotec.SDK.Models
                 }
 
                 // Checks if every response that are monadic
-                foreach (var response in responses)
+                foreach (var response in responses ?? new ActionResponseSnapshot[] { })
                 {
                     // must belong to the same action ID
                     if (question.id == response.action_id)
