@@ -14,9 +14,9 @@ namespace Norrotec.SDK.Models {
 
 		// Mission Lookup Methods
 		public override MissionDependency ExtractDependencies() {
-			// Reads parent_id.Value without a check, so a value with no parent_id throws here.
+			// Collects parent_id when set; a value with no parent_id yields an empty dependency.
 			return new MissionDependency() {
-				mission_ids = new HashSet<Guid>() { value.parent_id.Value }
+				mission_ids = value.parent_id.HasValue ? new HashSet<Guid>() { value.parent_id.Value } : new HashSet<Guid>()
 			};
 		}
 		public override bool Satisfied(Mission mission, UserSnapshot snapshot, QueryFilterContext context) {
