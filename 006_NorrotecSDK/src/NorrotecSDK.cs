@@ -1327,27 +1327,24 @@ namespace Norrotec.SDK {
         public async Task<IRestResponse> ExecuteAsync(RestRequest request, int milliSecondTimeout)
         {
             // The outer task holds a thread-pool thread for the whole request, because it blocks
-            // on Wait while the inner request runs. A failure inside the inner task reaches the
-            // caller as an AggregateException wrapping the EndpointException or
-            // ApplicationException. Task.Wait wraps the inner failure, and awaiting the outer task
-            // removes only one level of wrapping. The sync Execute throws those exceptions
-            // directly, so callers that catch EndpointException must handle the two paths
-            // differently.
+            // on the wait handle while the inner request runs. A failure inside the inner task
+            // reaches the caller as the EndpointException or ApplicationException itself, as on
+            // the sync Execute path.
             return await Task.Factory.StartNew(() => {
                 // A zero or negative argument falls back to the instance default, and that default
                 // is not checked again. If the default is 0, Wait returns at once and any request
                 // not already finished times out. If it is -1, Wait has no limit. Any other
                 // negative value makes Wait throw ArgumentOutOfRangeException, which reaches the
-                // caller wrapped like any other failure.
+                // caller like any other failure.
                 if (milliSecondTimeout <= 0) { milliSecondTimeout = this.AsyncTimeoutMillisecond; }
 
                 var task = this.ExecuteAsyncInternal(request);
                 // When the wait expires, the inner task is not cancelled. The request can still
                 // complete, validate and throw after the timeout exception has been raised, and
                 // nothing here observes that later result.
-                if (task.Wait(milliSecondTimeout))
+                if (((IAsyncResult)task).AsyncWaitHandle.WaitOne(milliSecondTimeout))
                 {
-                    return task.Result;
+                    return task.GetAwaiter().GetResult();
                 }
                 else
                 {
@@ -1399,8 +1396,7 @@ namespace Norrotec.SDK {
         public async Task<T> ExecuteAsync<T>(RestRequest request, int milliSecondTimeout) where T : new()
         {
             // The rules for the non-generic overload apply here too. A thread is held while
-            // waiting, failures arrive wrapped in an AggregateException, and the inner request is
-            // not stopped on timeout.
+            // waiting, failures arrive unwrapped, and the inner request is not stopped on timeout.
             return await Task.Factory.StartNew(() => {
                 // Zero or negative falls back to the default, which is not checked again: 0 times
                 // out at once, -1 waits forever, and other negative values throw.
@@ -1408,9 +1404,9 @@ namespace Norrotec.SDK {
 
                 var task = this.ExecuteAsyncInternal<T>(request);
                 // On expiry the inner typed request keeps running and its outcome is not observed.
-                if (task.Wait(milliSecondTimeout))
+                if (((IAsyncResult)task).AsyncWaitHandle.WaitOne(milliSecondTimeout))
                 {
-                    return task.Result;
+                    return task.GetAwaiter().GetResult();
                 }
                 else
                 {
@@ -1447,8 +1443,8 @@ namespace Norrotec.SDK {
 
 
         /// <summary>
-        /// This is the task the timeout wrapper waits on. Validation errors thrown here surface
-        /// through Task.Wait and arrive wrapped.
+        /// This is the task the timeout wrapper waits on. Validation errors thrown here are
+        /// rethrown by the wrapper without an AggregateException around them.
         /// </summary>
         protected virtual async Task<IRestResponse> ExecuteAsyncInternal (RestRequest request)
         {

@@ -40,9 +40,8 @@ namespace Norrotec.Tests
                 }
                 else
                 {
-                    // The async path hands the failure on wrapped in an AggregateException.
-                    var wrapped = await Assert.ThrowsAsync<AggregateException>(() => call);
-                    var ex = Assert.IsType<EndpointException>(wrapped.InnerException);
+                    // The async path hands the failure on as the EndpointException itself, as the sync path does.
+                    var ex = await Assert.ThrowsAsync<EndpointException>(() => call);
                     Assert.Equal((HttpStatusCode)status, ex.StatusCode);
                 }
             }
@@ -64,8 +63,7 @@ namespace Norrotec.Tests
                 Assert.Equal(user.Email, (await call).item.email);
                 return;
             }
-            var wrapped = await Assert.ThrowsAsync<AggregateException>(() => call);
-            Assert.Equal(HttpStatusCode.Unauthorized, Assert.IsType<EndpointException>(wrapped.InnerException).StatusCode);
+            Assert.Equal(HttpStatusCode.Unauthorized, (await Assert.ThrowsAsync<EndpointException>(() => call)).StatusCode);
         }
 
         [Fact]
