@@ -76,7 +76,14 @@ namespace Norrotec.Native.Elements
                     LogError(ex, name);
                     if(onError != null)
                     {
-                        onError(ex);
+                        try
+                        {
+                            onError(ex);
+                        }
+                        catch(Exception inner)
+                        {
+                            LogError(inner, name);
+                        }
                     }
                 }
             });
