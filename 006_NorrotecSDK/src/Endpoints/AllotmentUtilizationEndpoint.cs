@@ -16,10 +16,10 @@ namespace Norrotec.SDK.Endpoints {
       request.Resource = "allotmentutilizations/within/{brand_id}";
 
       request.AddUrlSegment("brand_id",brand_id.ToString());
-      // The DateTime values are passed to RestSharp as they are. Their Kind is not changed here,
+      // The DateTime values are formatted in the invariant culture. Their Kind is not changed here,
       // so callers should supply UTC values to match the parameter names.
-      request.AddParameter("start_utc_inclusive",start_utc_inclusive);
-      request.AddParameter("end_utc_exclusive",end_utc_exclusive);
+      request.AddParameter("start_utc_inclusive",start_utc_inclusive?.ToString(System.Globalization.CultureInfo.InvariantCulture));
+      request.AddParameter("end_utc_exclusive",end_utc_exclusive?.ToString(System.Globalization.CultureInfo.InvariantCulture));
       request.AddParameter("skip",skip);
       request.AddParameter("take",take);
       request.AddParameter("order_by",order_by);
