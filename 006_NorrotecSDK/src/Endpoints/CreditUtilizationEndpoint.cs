@@ -32,8 +32,8 @@ namespace Norrotec.SDK.Endpoints
             request.AddUrlSegment("brand_id", brand_id.ToString());
             // The range is half-open: a record at start_utc_inclusive is returned, one at
             // end_utc_exclusive is not; a null bound is passed through as a null parameter value.
-            request.AddParameter("start_utc_inclusive", start_utc_inclusive);
-            request.AddParameter("end_utc_exclusive", end_utc_exclusive);
+            request.AddParameter("start_utc_inclusive", start_utc_inclusive?.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            request.AddParameter("end_utc_exclusive", end_utc_exclusive?.ToString(System.Globalization.CultureInfo.InvariantCulture));
             // Paging defaults to skip 0 and take 10, so a long range returns only the first ten
             // records unless the caller pages.
             request.AddParameter("skip", skip);
