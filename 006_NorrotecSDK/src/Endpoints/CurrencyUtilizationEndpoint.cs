@@ -42,8 +42,8 @@ namespace Norrotec.SDK.Endpoints
             request.AddParameter("take", take);
             // Half-open range: the start bound is included and the end bound is excluded, so
             // consecutive windows do not overlap.
-            request.AddParameter("start_utc_inclusive", start_utc_inclusive);
-            request.AddParameter("end_utc_exclusive", end_utc_exclusive);
+            request.AddParameter("start_utc_inclusive", start_utc_inclusive?.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            request.AddParameter("end_utc_exclusive", end_utc_exclusive?.ToString(System.Globalization.CultureInfo.InvariantCulture));
             request.AddParameter("order_by", order_by);
             request.AddParameter("descending", descending);
 
