@@ -79,8 +79,8 @@ namespace Norrotec.SDK.Endpoints
             request.AddParameter("age_min", age_min);
             request.AddParameter("age_max", age_max);
             request.AddParameter("gender", gender);
-            request.AddParameter("submitted_start_utc", submitted_start_utc);
-            request.AddParameter("submitted_end_utc", submitted_end_utc);
+            request.AddParameter("submitted_start_utc", submitted_start_utc?.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            request.AddParameter("submitted_end_utc", submitted_end_utc?.ToString(System.Globalization.CultureInfo.InvariantCulture));
             request.AddParameter("keywords", keywords);
             request.AddParameter("piped_answer_id", piped_answer_id);
 
@@ -104,8 +104,8 @@ namespace Norrotec.SDK.Endpoints
             request.AddParameter("age_min", age_min);
             request.AddParameter("age_max", age_max);
             request.AddParameter("gender", gender);
-            request.AddParameter("submitted_start_utc", submitted_start_utc);
-            request.AddParameter("submitted_end_utc", submitted_end_utc);
+            request.AddParameter("submitted_start_utc", submitted_start_utc?.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            request.AddParameter("submitted_end_utc", submitted_end_utc?.ToString(System.Globalization.CultureInfo.InvariantCulture));
             request.AddParameter("keywords", keywords);
             request.AddParameter("piped_answer_id", piped_answer_id);
 
