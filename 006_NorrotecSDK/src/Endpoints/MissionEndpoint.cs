@@ -396,7 +396,7 @@ namespace Norrotec.SDK.Endpoints
 
         /// <summary>
         /// Returns mission ids only, not full missions. A null updated_after_utc is passed through
-        /// unchanged; a DateTime value is formatted by RestSharp, so callers should pass UTC as the
+        /// unchanged; a DateTime value is formatted in the invariant culture, so callers should pass UTC as the
         /// name suggests.
         /// </summary>
         public Task<ListResult<Guid>> GetForBrandGlobalAsync(Guid brand_id, DateTime? updated_after_utc = null)
@@ -406,7 +406,7 @@ namespace Norrotec.SDK.Endpoints
                 Resource = "missions/v2/{brand_id}/global"
             };
             request.AddUrlSegment("brand_id", brand_id.ToString());
-            request.AddParameter("updated_after_utc", updated_after_utc);
+            request.AddParameter("updated_after_utc", updated_after_utc?.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return this.Sdk.ExecuteAsync<ListResult<Guid>>(request);
         }
 
@@ -574,7 +574,7 @@ namespace Norrotec.SDK.Endpoints
 
         /// <summary>
         /// altered_after is required here, unlike the optional date filter on the global id list.
-        /// It is formatted by RestSharp's default date handling.
+        /// It is formatted in the invariant culture.
         /// </summary>
         public Task<ListResult<Mission>> FindAlteredAfter(Guid brand_id, DateTime altered_after, MissionKind? mission_kind = null)
         {
@@ -583,7 +583,7 @@ namespace Norrotec.SDK.Endpoints
                 Resource = "missions/v2/{brand_id}/altered_after"
             };
             request.AddUrlSegment("brand_id", brand_id.ToString());
-            request.AddParameter("altered_after", altered_after);
+            request.AddParameter("altered_after", altered_after.ToString(System.Globalization.CultureInfo.InvariantCulture));
             request.AddParameter("mission_kind", mission_kind);
             return this.Sdk.ExecuteAsync<ListResult<Mission>>(request);
         }
