@@ -29,7 +29,7 @@ namespace Norrotec.SDK.Endpoints
                     Resource = "transactionconsumptionallotments/brand/{brand_id}/available"
                 }
                 .AddUrlSegment("brand_id", brand_id.ToString())
-                .AddParameter("month_utc", month_utc)
+                .AddParameter("month_utc", month_utc.ToString(System.Globalization.CultureInfo.InvariantCulture))
                 );
         /// <summary>
         /// Every allotment request is sent through the SDK instance given here.
