@@ -17,7 +17,7 @@ namespace Norrotec.SDK.Endpoints
         /// <summary>
         /// Lists the consumptions still available to the brand for the month containing month_utc.
         /// The DateTime goes out as a query value, so its Kind and time of day reach the server as
-        /// formatted by the request library.
+        /// formatted in the invariant culture.
         /// </summary>
         public Task<ListResult<TransactionConsumption>> GetAvailableForBrandAsync(
             Guid brand_id,
@@ -28,7 +28,7 @@ namespace Norrotec.SDK.Endpoints
             // The brand id fills the {brand_id} placeholder in the resource path, so the
             // placeholder name and the segment name must match exactly.
             request.AddUrlSegment("brand_id", brand_id.ToString());
-            request.AddParameter("month_utc", month_utc);
+            request.AddParameter("month_utc", month_utc.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return Sdk.ExecuteAsync<ListResult<TransactionConsumption>>(request);
         }
