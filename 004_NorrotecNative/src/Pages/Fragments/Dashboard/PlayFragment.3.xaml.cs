@@ -1,8 +1,0 @@
-using Norrotec.Native.ViewModels;
-
-namespace Norrotec.Native.Pages.Fragments.Dashboard
-{
-    public partial class PlayFragment : DashboardFragment, IGameBoardVisual
-    {
-    }
-}
