@@ -253,7 +253,7 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
             this.Content = rootGrid;
         }
 
-        // Each template hands on to the builder one of the class's copies holds.
+        // Each template hands on to the builder another part of the class holds.
         private object LoadLearnCardTemplate() => CreateLearnCardTemplate().CreateContent();
         private object LoadScrollGiftTemplate() => CreateScrollTemplate().CreateContent();
         private object LoadScrollSubscriptionTemplate() => CreateScrollTemplate().CreateContent();
