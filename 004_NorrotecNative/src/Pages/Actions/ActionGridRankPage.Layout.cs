@@ -377,7 +377,7 @@ namespace Norrotec.Native.Pages.Actions
             };
             valuesRow2.SetBinding(BindableLayout.ItemsSourceProperty, "ValuesRow2");
             valuesRow2.SetBinding(VisualElement.IsVisibleProperty, "ShowValuesRow2");
-            BindableLayout.SetItemTemplate(valuesRow2, new DataTemplate(new aex { parentValues = new object[] { this } }.LoadDataTemplate));
+            BindableLayout.SetItemTemplate(valuesRow2, new DataTemplate(new ValuesRow2Template { parentValues = new object[] { this } }.LoadDataTemplate));
             SelectorComponent.Children.Add(valuesRow2);
 
             vwGrid.Children.Add(SelectorComponent);
@@ -437,7 +437,7 @@ namespace Norrotec.Native.Pages.Actions
         /// <summary>
         /// The page the value tile looks its name and resources up in.
         /// </summary>
-        private sealed partial class aex
+        private sealed partial class ValuesRow2Template
         {
             internal object[] parentValues;
         }

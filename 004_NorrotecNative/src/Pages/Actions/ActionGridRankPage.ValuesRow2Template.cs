@@ -6,7 +6,7 @@ namespace Norrotec.Native.Pages.Actions
 {
     public partial class ActionGridRankPage : SVGContentPage
     {
-        private sealed partial class aex
+        private sealed partial class ValuesRow2Template
         {
             /// <summary>
             /// Builds one tile per item. The tile's BindingContext is the item, so "Selected" and
