@@ -259,7 +259,7 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
         private object LoadScrollSubscriptionTemplate() => CreateScrollTemplate().CreateContent();
         private object LoadScrollCharityTemplate() => CreateScrollTemplate().CreateContent();
         private object LoadRewardStatusTemplate() => CreateRewardStatusCardTemplate().CreateContent();
-        private object LoadRewardsOverviewTemplate() => new ads { parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadRewardsOverviewTemplate() => new RewardsOverviewTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
         private object LoadRewardsTapsDataItemTemplate() => new RewardsOverviewCardTemplate().LoadDataTemplate();
         private object LoadRewardsAchievementTemplate() => new RewardsOverviewCardTemplate().LoadDataTemplate();
         private object LoadRewardsGiftCardsDataItemTemplate() => CreateRewardCardTemplate().CreateContent();

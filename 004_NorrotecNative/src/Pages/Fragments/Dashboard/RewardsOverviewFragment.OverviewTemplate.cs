@@ -5,7 +5,7 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
 {
 	public partial class RewardsOverviewFragment : DashboardFragment
 	{
-		private sealed partial class ads
+		private sealed partial class RewardsOverviewTemplate
 		{
 			internal object[] parentValues;
 
