@@ -65,7 +65,7 @@ namespace Norrotec.Native.Pages.Actions
             }
         }
 
-        private sealed class HeaderCellTemplate
+        private sealed class DividerCellTemplate
         {
             internal object[] parentValues;
             internal ActionGridRankPage root;

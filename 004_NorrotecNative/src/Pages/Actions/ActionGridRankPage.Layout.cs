@@ -50,7 +50,7 @@ namespace Norrotec.Native.Pages.Actions
             resources.Add("templateInstruction", templateInstruction);
             var templateSpacer = new DataTemplate(new SpacerCellTemplate().LoadDataTemplate);
             resources.Add("templateSpacer", templateSpacer);
-            var templateDivider = new DataTemplate(new HeaderCellTemplate().LoadDataTemplate);
+            var templateDivider = new DataTemplate(new DividerCellTemplate().LoadDataTemplate);
             resources.Add("templateDivider", templateDivider);
             var templateRow = new DataTemplate(new RankCellTemplate().LoadDataTemplate);
             resources.Add("templateRow", templateRow);
