@@ -30,7 +30,7 @@ namespace Norrotec.Native.Pages.Actions
             var templateStandard = new DataTemplate(CreateChoiceItemView);
             var templateImages = new DataTemplate(new MultipleChoiceItemTemplate { root = this, parentValues = new object[] { this } }.LoadDataTemplate);
             var templateHeader = CreateHeaderTemplate();
-            var templateOther = new DataTemplate(new OptionTemplate().LoadDataTemplate);
+            var templateOther = new DataTemplate(new OtherOptionTemplate().LoadDataTemplate);
             var templateMonadicSpacer = new DataTemplate(LoadTemplateMonadicSpacer);
             var templateRow = new DataTemplate(LoadTemplateRow);
 

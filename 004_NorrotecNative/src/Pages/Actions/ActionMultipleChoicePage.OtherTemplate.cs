@@ -12,7 +12,7 @@ namespace Norrotec.Native.Pages.Actions
         /// The row shown for each option: a tappable line holding the check or radio icon
         /// that reflects the selection, followed by the option's text or value.
         /// </summary>
-        private sealed class OptionTemplate
+        private sealed class OtherOptionTemplate
         {
             /// <summary>
             /// Builds the row layout for a single option.
