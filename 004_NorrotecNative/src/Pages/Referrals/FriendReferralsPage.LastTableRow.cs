@@ -10,7 +10,7 @@ namespace Norrotec.Native.Pages.Referrals
         /// Each call builds a new row tree. Bindings with no explicit source (Email, DetailInfo.*)
         /// resolve against the row's BindingContext.
         /// </summary>
-        internal object LoadDataTemplate()
+        internal object CreateLastReferralRow()
         {
             // The column widths add up to the WidthRequest (158 + 87 + 98 = 343). Zero row and
             // column spacing lets the adjacent cell borders touch with no gap.

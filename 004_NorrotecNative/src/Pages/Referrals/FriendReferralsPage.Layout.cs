@@ -34,7 +34,7 @@ namespace Norrotec.Native.Pages.Referrals
 
 			ControlTemplate headerTemplate = new ControlTemplate(() => { return LoadHeaderTemplate(); });
 			DataTemplate rowTemplate = new DataTemplate(() => { return CreateReferralRow(); });
-			DataTemplate lastRowTemplate = new DataTemplate(() => { return LoadDataTemplate(); });
+			DataTemplate lastRowTemplate = new DataTemplate(() => { return CreateLastReferralRow(); });
 
 			referralsPage.Resources.Add("tableHeader", headerTemplate);
 			referralsPage.Resources.Add("tableRow", rowTemplate);
