@@ -1,6 +1,6 @@
 // Stands in for the Norrotec API server: its start (in-process for tests and the device, or from
-// Program.Main), the route table under /api/ (the routes 006's methods build for the app's calls,
-// see shared/gaps/sdk-006.md), the result envelopes the SDK parses and the request signature check.
+// Program.Main), the route table under /api/ (the routes the SDK's methods build for the app's calls),
+// the result envelopes the SDK parses and the request signature check.
 using System.Collections.Concurrent;
 using System.Text;
 using System.Text.Encodings.Web;

@@ -151,7 +151,7 @@ namespace Norrotec.StandIn.Api
 
         #region Members
 
-        /// <summary>Checks x-api-key / x-api-signature by the HashedTimeSignatureGenerator rule (CONTRACTS.md).</summary>
+        /// <summary>Checks x-api-key / x-api-signature by the HashedTimeSignatureGenerator rule.</summary>
         public Member Authenticate(string apiKey, string signature)
         {
             if (string.IsNullOrEmpty(apiKey) || string.IsNullOrEmpty(signature))

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Norrotec.Tests
 {
-    /// <summary>Jobs 6-8: the dashboard, doing missions, resuming one (a new member signed up through the UI).</summary>
+    /// <summary>The dashboard, doing missions, resuming one (a new member signed up through the UI).</summary>
     public class MissionTests
     {
         /// <summary>Closes what a new member's dashboard opens over the board (verify popup, announcement, welcome); returns what it saw.</summary>

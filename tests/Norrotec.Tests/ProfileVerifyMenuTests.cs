@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Norrotec.Tests
 {
-    /// <summary>Jobs 10 (profile), 11 (verify identity) and 13 (menu, sign out), from the program's start.</summary>
+    /// <summary>The profile, identity verification and the menu with sign out, from the program's start.</summary>
     public class ProfileVerifyMenuTests
     {
         static readonly TimeSpan Long = TimeSpan.FromSeconds(30);

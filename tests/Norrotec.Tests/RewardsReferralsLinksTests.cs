@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Norrotec.Tests
 {
-    /// <summary>Jobs 9 (redeem), 12 (refer friends), 14 (deep links) and 15b (background checks), from the program's start.</summary>
+    /// <summary>Redeeming, referring friends, deep links and the background checks, from the program's start.</summary>
     public class RewardsReferralsLinksTests
     {
         // Seeded rewards of the stand-in server (stubs/NorrotecApi/seed.json).

@@ -12,7 +12,7 @@ using Xunit;
 namespace Norrotec.Tests
 {
     /// <summary>
-    /// The SDK rules every job rests on, against a loopback HTTP peer and the stand-in server.
+    /// The SDK rules the app rests on, against a loopback HTTP peer and the stand-in server.
     /// </summary>
     public class SdkTests
     {

@@ -10,12 +10,12 @@ using Xunit;
 namespace Norrotec.Tests
 {
     /// <summary>
-    /// Jobs 1-5 and the environment switch (15a): the start, the first-run intro, log in, sign up, phone
+    /// The start, the first-run intro, log in, sign up, phone
     /// verification and the hidden environment choice on the login page.
     /// </summary>
     public class StartAndAccountTests
     {
-        // Each read of the dashboard waits the whole settle time (see notes/requests-jobs-a.md), so the tests
+        // Each read of the dashboard waits the whole settle time, so the tests
         // that reach it read with a shorter one.
         private static async Task<Phone> StartAsync(string deviceDir = null)
         {
@@ -33,7 +33,7 @@ namespace Norrotec.Tests
             return phone;
         }
 
-        // Job 1: a fresh install opens on onboarding; a verification started and not finished opens on it again.
+        // A fresh install opens on onboarding; a verification started and not finished opens on it again.
         [Fact]
         public async Task Start_FreshInstallShowsOnboarding_StartedVerificationReopensIt()
         {
@@ -52,7 +52,7 @@ namespace Norrotec.Tests
             }
         }
 
-        // Jobs 3 and 1: email and password of a known user land on the dashboard, and the user stored at log in
+        // Email and password of a known user land on the dashboard, and the user stored at log in
         // is the one the next start opens the dashboard for.
         [Fact]
         public async Task LogIn_WithEmailAndPassword_LandsOnDashboard_RestartOpensIt()
@@ -78,7 +78,7 @@ namespace Norrotec.Tests
         private static string SentDeviceToken() =>
             ((Norrotec.Native.MainApp)Xamarin.Forms.Application.Current).NorrotecApplication.GenerateSDK().CustomHeaders.Single(h => h.Key == "x-device-token").Value;
 
-        // Job 2: the three-page carousel (NEXT / PREV), then WelcomePage, which leads to sign up and to log in.
+        // The three-page carousel (NEXT / PREV), then WelcomePage, which leads to sign up and to log in.
         [Fact]
         public async Task FirstRunIntro_CarouselThenWelcome_LeadsToSignUpAndLogIn()
         {
@@ -148,7 +148,7 @@ namespace Norrotec.Tests
             Assert.Empty(phone.Ui.Errors);
         }
 
-        // Job 4: sign up, the three registration steps with the state list and the privacy and terms pages, then SMS verification.
+        // Sign up, the three registration steps with the state list and the privacy and terms pages, then SMS verification.
         [Fact]
         public async Task SignUp_ThreeStepsWithStatesTermsAndPrivacy_ThenSmsVerification()
         {
@@ -202,7 +202,7 @@ namespace Norrotec.Tests
             Assert.Contains("Continue with email", screen);
         }
 
-        // Job 5: the number with its country code, a wrong code refused with the server's message, the right code, home.
+        // The number with its country code, a wrong code refused with the server's message, the right code, home.
         [Fact]
         public async Task PhoneVerification_WrongCodeRefused_RightCodeGoesHome()
         {
@@ -225,7 +225,7 @@ namespace Norrotec.Tests
             await phone.WaitForAsync("DashboardPage", TimeSpan.FromSeconds(20));
         }
 
-        // Job 5: back on the code page once the resend wait is over, a new code is sent and that code goes home.
+        // Back on the code page once the resend wait is over, a new code is sent and that code goes home.
         [Fact]
         public async Task PhoneVerification_ResendCode_NewCodeGoesHome()
         {
@@ -265,7 +265,7 @@ namespace Norrotec.Tests
             Assert.Contains("Secure your account", screen);
         }
 
-        // Job 15a: seven taps on the login header open ApiChoicePopup; a switch is saved and the session ends.
+        // Seven taps on the login header open ApiChoicePopup; a switch is saved and the session ends.
         [Fact]
         public async Task EnvironmentSwitch_SevenHeaderTaps_SwitchIsSavedAndSessionEnds()
         {

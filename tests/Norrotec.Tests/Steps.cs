@@ -8,7 +8,7 @@ using Norrotec.SDK.Models.Requests;
 
 namespace Norrotec.Tests
 {
-    /// <summary>Small user journeys through the app's own screens, shared by the job tests.</summary>
+    /// <summary>Small user journeys through the app's own screens, shared by the tests.</summary>
     public static class Steps
     {
         private static int _count;
@@ -93,7 +93,7 @@ namespace Norrotec.Tests
         }
     
         /// <summary>
-        /// A user the server knows, made straight through the server's registration route (no UI), for jobs that
+        /// A user the server knows, made straight through the server's registration route (no UI), for tests that
         /// start from a log in, with a new email unless one is given. Returns the email and password.
         /// </summary>
         public static async Task<(string Email, string Password)> CreateUserAsync(string email = null)

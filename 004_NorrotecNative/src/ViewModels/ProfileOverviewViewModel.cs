@@ -158,7 +158,7 @@ namespace Norrotec.Native.ViewModels
                 // page, and the pop returns to index 1.
                 for (var i = Navigation.NavigationStack.Count - 2; i > 1; i--)
                 {
-                    //XAM-1107 try to remove child profile pages if there are any
+                    // Try to remove child profile pages if there are any
                     try
                     {
                         Navigation.RemovePage(Navigation.NavigationStack[i]);
@@ -243,7 +243,7 @@ namespace Norrotec.Native.ViewModels
                 // lock date above was read through ?. on profile.
                 UserProfile = API.Application.CurrentUser.profile;
 
-                //XAM-799 Map the state from the DB into a combined string.
+                // Map the state from the DB into a combined string.
                 var stateProvince = string.Empty;
                 // The database handle is disposed before any card is built, so the lookup holds it
                 // only briefly.
