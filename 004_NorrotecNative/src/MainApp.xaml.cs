@@ -320,7 +320,7 @@ namespace Norrotec.Native
                                 currentPage = navPage.CurrentPage;
                             }
 
-                            var bindingContext = this.MainPage.GetBindingContextAsBaseViewModel() as BaseViewModel;
+                            var bindingContext = this.MainPage.GetBindingContextAsBaseViewModel();
 
                             // These are the survey, action and profile-form pages, where leaving
                             // would drop the user's progress, so a confirmation is shown before
@@ -493,7 +493,7 @@ namespace Norrotec.Native
             async () =>
             {
                 // If the current view model is the prerollview model, then close it down first.
-                var bindingContext = this.MainPage.GetBindingContextAsBaseViewModel() as BaseViewModel;
+                var bindingContext = this.MainPage.GetBindingContextAsBaseViewModel();
                 // An open survey or preroll is cancelled through its view model, so it closes in
                 // its own way instead of being popped. The 500 ms delay lets that closing
                 // navigation finish before the binding context is read again.
@@ -516,7 +516,7 @@ namespace Norrotec.Native
 
                 // The binding context is read again because the cancel or pop above has changed
                 // the visible page.
-                bindingContext = this.MainPage.GetBindingContextAsBaseViewModel() as BaseViewModel;
+                bindingContext = this.MainPage.GetBindingContextAsBaseViewModel();
 
                 if (this.API.Application.DeepLinkResult.DeepLinkValue == "account")
                 {
@@ -587,7 +587,7 @@ namespace Norrotec.Native
             async () =>
             {
                 // If the current view model is the prerollview model, then close it down first.
-                var bindingContext = this.MainPage.GetBindingContextAsBaseViewModel() as BaseViewModel;
+                var bindingContext = this.MainPage.GetBindingContextAsBaseViewModel();
                 // This does the same cancel-or-pop as ProcessDeepLinkToOtherPagesAsync, then
                 // applies the tab switch that was held back while the confirmation popup was open.
                 if (bindingContext is ActionViewModel<PrerollRouteInfo> prerollViewModel)

@@ -1435,7 +1435,7 @@ namespace Norrotec.Native
 									// counts as empty.
 									state.MissionsRetrievedUTC = onboardingMissions.Count > 0 ? 
 										DateTimeOffset.UtcNow : 
-										(DateTimeOffset?)null;
+										null;
 								});
 							}
 							if(!silent)
@@ -1471,7 +1471,7 @@ namespace Norrotec.Native
 									{
 										state.MissionsRetrievedUTC = tutorialMissionsResult.items.Count > 0 ? 
 											DateTimeOffset.UtcNow : 
-											(DateTimeOffset?)null;
+											null;
 									});
 								}
 								if(!silent)

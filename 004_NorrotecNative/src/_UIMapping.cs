@@ -71,7 +71,7 @@ namespace Norrotec.Native
                 // ExecuteFunction.
                 result.mission_id = !string.IsNullOrEmpty(tile.mission_id)
                     ? Guid.Parse(tile.mission_id)
-                    : (Guid?)null;
+                    : null;
                 return result;
             });
 

@@ -194,7 +194,7 @@ namespace Norrotec.Native.Controls
                     {
                         // Only a view contained in Views is accepted; any other value yields null,
                         // which ApplyViewAsync ignores.
-                        View newView = ((IEnumerable<object>)this.Views.GetList()).FirstOrDefault(v => v == CurrentView) as View;
+                        View newView = this.Views.GetList().FirstOrDefault(v => v == CurrentView) as View;
 
                         if (this.Content != newView)
                         {

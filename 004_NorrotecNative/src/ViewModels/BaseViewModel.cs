@@ -210,7 +210,7 @@ namespace Norrotec.Native.ViewModels
                     PhotoSize = Plugin.Media.Abstractions.PhotoSize.MaxWidthHeight,
                     MaxWidthHeight = Device.RuntimePlatform == Device.Android
                                       ? 1280
-                                      : (int?)null,
+                                      : null,
                     RotateImage = Device.RuntimePlatform == Device.Android,
                     DefaultCamera = cameraDevice,
                     SaveMetaData = true,

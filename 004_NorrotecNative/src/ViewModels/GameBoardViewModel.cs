@@ -1274,7 +1274,7 @@ namespace Norrotec.Native.ViewModels
 
                 // The clear event is recorded under a different screen name depending on whether
                 // the user is verified with an incomplete profile.
-                if (((UserProfileInfo)API.Application.CurrentUser.profile).profile_state == ProfileState.incomplete &&
+                if (API.Application.CurrentUser.profile.profile_state == ProfileState.incomplete &&
                     API.Application.CurrentUser.verification_status == VerificationStatus.approved)
                 {
                     API.Analytics.TrackScreenView("Dashboard Profile Prompt");

@@ -48,7 +48,7 @@ namespace Norrotec.Native.ViewModels
                 // network, and its result is not seen here.
                 CoreUtility.FireAndForgetTask(() =>
                 {
-                    return API.Application.MarkAnnouncementOptinCompleteAsync(((LegalInfo)_announcement).legal_id);
+                    return API.Application.MarkAnnouncementOptinCompleteAsync(_announcement.legal_id);
                 });
 
                 // Pops before the follow-up, so OnCompleteOptIn runs once the popup is dismissed;

@@ -162,7 +162,7 @@ namespace Norrotec.Native.Controls.Fabs
 					// Both operands are cast to double, so a MaxValue of zero yields Infinity
 					// instead of throwing. For example, 9 of 12 gives 0.75 and 10 of 12 gives
 					// about 0.83.
-					CurrentProgress = (double)Value / (double)MaxValue;
+					CurrentProgress = (double)Value / MaxValue;
 				}
 
 				// The limit check comes first, so a zero or negative MaxValue never shows warning

@@ -17,7 +17,7 @@ namespace Norrotec.Native.Pages.Referrals
 			{
 				// Object == compares references, so any row holding the same instance as the final
 				// item also gets LastRow.
-				return ((ItemsView)(container as CollectionView)).ItemsSource?.GetList().LastOrDefault() == item
+				return (container as CollectionView).ItemsSource?.GetList().LastOrDefault() == item
 					? LastRow
 					: Row;
 			});

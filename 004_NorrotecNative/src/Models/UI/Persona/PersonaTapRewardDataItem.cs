@@ -21,7 +21,7 @@ namespace Norrotec.Native.Models.UI.Persona
 
                 // Example: 3 of 12 taps gives 25; the result is not capped, so more taps than
                 // needed exceeds 100.
-                return ((double)CurrentTapsCount / (double)TotalTapsForReward) * 100;
+                return ((double)CurrentTapsCount / TotalTapsForReward) * 100;
             }
         }
     }

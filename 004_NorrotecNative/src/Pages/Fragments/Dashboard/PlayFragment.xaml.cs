@@ -338,7 +338,7 @@ namespace Norrotec.Native.Pages.Fragments.Dashboard
                 Xamarin.Forms.Animation animation = new Xamarin.Forms.Animation();
 
                 uint MSStart = 0;
-                uint MSEnd = (uint)durationEachMS;
+                uint MSEnd = durationEachMS;
 
                 var phases = new List<Tile[]>
                 {
