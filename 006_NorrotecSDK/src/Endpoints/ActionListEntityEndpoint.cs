@@ -95,7 +95,7 @@ namespace Norrotec.SDK.Endpoints
     /// Parameters are delimited by commas.
     ///
     /// </param>
-    public Task<ListResult<Norrotec.SDK.Models.ActionListEntity>> SearchAsync(System.Guid brand_id, string action_list_entity_status_list = null, string keyword = "", int skip = (int)(0), int take = (int)(10), string order_by = "", bool descending = (bool)(true), string user_id_creators = null, string brand_tag_id_list = null, System.Guid? cint_country_id = default(System.Guid?), string action_list_entity_kind_list = null, string brand_folder_id_list = null, string research_type_id_list = null)
+    public Task<ListResult<Norrotec.SDK.Models.ActionListEntity>> SearchAsync(System.Guid brand_id, string action_list_entity_status_list = null, string keyword = "", int skip = 0, int take = 10, string order_by = "", bool descending = true, string user_id_creators = null, string brand_tag_id_list = null, System.Guid? cint_country_id = default(System.Guid?), string action_list_entity_kind_list = null, string brand_folder_id_list = null, string research_type_id_list = null)
     {
       // Every parameter is added even when null or empty; the server treats empty values as no
       // filter.

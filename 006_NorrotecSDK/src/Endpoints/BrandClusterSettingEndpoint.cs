@@ -52,15 +52,15 @@ namespace Norrotec.SDK.Endpoints
 			var request = new RestRequestEx(Method.GET);
 			request.Resource = "brandclustersettings";
 				// Paging is by offset, so skip 20 with take 10 returns items 21 to 30.
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 						// An empty keyword is still sent as a parameter, as is an empty order_by.
-						request.AddParameter("keyword", (string)keyword);
+						request.AddParameter("keyword", keyword);
 					// The nullable group id is passed as is, so a null value reaches AddParameter.
 					// A group can also be filtered through the by_clustergroup path.
-					request.AddParameter("brand_cluster_group_id", (Guid?)brand_cluster_group_id);
+					request.AddParameter("brand_cluster_group_id", brand_cluster_group_id);
 			
 			return Sdk.ExecuteAsync<ListResult<BrandClusterSettingInfo>>(request);
         }
@@ -86,10 +86,10 @@ namespace Norrotec.SDK.Endpoints
 			var request = new RestRequestEx(Method.GET);
 			request.Resource = "brandclustersettings/by_clustergroup/{brand_cluster_group_id}";
 						request.AddUrlSegment("brand_cluster_group_id", brand_cluster_group_id.ToString());
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<BrandClusterSettingInfo>>(request);
         }

@@ -55,11 +55,11 @@ namespace Norrotec.SDK.Endpoints
 						request.AddUrlSegment("brand_profile_question_setting_id", brand_profile_question_setting_id.ToString());
 				// Paging and ordering values go in the query string of the GET. Only the parent id
 				// is a path segment.
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
 			// An empty order_by is still sent, and this client adds no ordering of its own.
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<BrandProfileAnswerInfo>>(request);
         }
@@ -85,10 +85,10 @@ namespace Norrotec.SDK.Endpoints
 			request.Resource = "brandprofileanswers/by_brandprofilequestion/{brand_profile_question_id}";
 						request.AddUrlSegment("brand_profile_question_id", brand_profile_question_id.ToString());
 				// skip and take are not range-checked here, so negative values are sent unchanged.
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<BrandProfileAnswerInfo>>(request);
         }
@@ -114,10 +114,10 @@ namespace Norrotec.SDK.Endpoints
 			var request = new RestRequestEx(Method.GET);
 			request.Resource = "brandprofileanswers/by_user/{user_id}";
 						request.AddUrlSegment("user_id", user_id.ToString());
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<BrandProfileAnswerInfo>>(request);
         }
@@ -143,10 +143,10 @@ namespace Norrotec.SDK.Endpoints
 			var request = new RestRequestEx(Method.GET);
 			request.Resource = "brandprofileanswers/by_brand/{brand_id}";
 						request.AddUrlSegment("brand_id", brand_id.ToString());
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<BrandProfileAnswerInfo>>(request);
         }

@@ -54,11 +54,11 @@ namespace Norrotec.SDK.Endpoints
 						request.AddUrlSegment("brand_profile_question_id", brand_profile_question_id.ToString());
 				// skip and take are sent as given, and nothing here rejects negative or zero
 				// values.
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
 			// An empty order_by is still sent as a parameter.
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<BrandProfileQuestionSettingInfo>>(request);
         }

@@ -52,11 +52,11 @@ namespace Norrotec.SDK.Endpoints
 						request.AddUrlSegment("external_audience_id", external_audience_id.ToString());
 				// Paging is by offset, so skip 30 with take 10 returns the fourth block of ten
 				// items.
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
 			// An empty order_by is still sent, and the client imposes no ordering itself.
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<CintRespondentRequestInfo>>(request);
         }
@@ -82,10 +82,10 @@ namespace Norrotec.SDK.Endpoints
 			var request = new RestRequestEx(Method.GET);
 			request.Resource = "cintrespondentrequests/by_brand/{brand_id}";
 						request.AddUrlSegment("brand_id", brand_id.ToString());
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<CintRespondentRequestInfo>>(request);
         }
@@ -110,10 +110,10 @@ namespace Norrotec.SDK.Endpoints
 			var request = new RestRequestEx(Method.GET);
 			request.Resource = "cintrespondentrequests/by_user/{user_id}";
 						request.AddUrlSegment("user_id", user_id.ToString());
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<CintRespondentRequestInfo>>(request);
         }

@@ -54,11 +54,11 @@ namespace Norrotec.SDK.Endpoints
 			request.Resource = "emailbatchmessages/by_emailbatch/{email_batch_id}";
 						request.AddUrlSegment("email_batch_id", email_batch_id.ToString());
 				// Paging is by offset, so skip 10 with the default take 10 returns items 11 to 20.
-				request.AddParameter("skip", (int)skip);
-			request.AddParameter("take", (int)take);
+				request.AddParameter("skip", skip);
+			request.AddParameter("take", take);
 			// An empty order_by is still sent as a parameter.
-			request.AddParameter("order_by", (string)order_by);
-			request.AddParameter("descending", (bool)descending);
+			request.AddParameter("order_by", order_by);
+			request.AddParameter("descending", descending);
 			
 			return Sdk.ExecuteAsync<ListResult<EmailBatchMessageInfo>>(request);
         }

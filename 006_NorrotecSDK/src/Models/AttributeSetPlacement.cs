@@ -78,7 +78,7 @@ namespace Norrotec.SDK.Models
 
             // Start from the rounded average, for example 11 attributes in 3 sets gives
             // Math.Round(3.67) = 4 per set, a total of 12.
-            int baseSetSize = (int)Math.Round(((double)attributeCount / (double)setCount));
+            int baseSetSize = (int)Math.Round(((double)attributeCount / setCount));
             int[] setSizes = Enumerable.Repeat(baseSetSize, setCount).ToArray();
 
             int setsSum = baseSetSize * setCount;

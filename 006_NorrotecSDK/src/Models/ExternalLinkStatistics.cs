@@ -51,22 +51,22 @@ namespace Norrotec.SDK.Models
 		/// <summary>
 		/// The percentage by which a respondent successfully completes the study.  Calculated as (completes / (screenouts + completes))
 		/// </summary>
-		public Int32 incidence_rate { get { if (sreeen_outs + completes == 0) return 0; else return (Int32)(((decimal)completes) / ((decimal)(sreeen_outs + completes)) * 100); } }
+		public Int32 incidence_rate { get { if (sreeen_outs + completes == 0) return 0; else return (Int32)(((decimal)completes) / (sreeen_outs + completes) * 100); } }
 
 		/// <summary>
 		/// The percentage by which a respondent is eligible to complete the study.  Calculated as (completes / responded)
 		/// </summary>
-		public Int32 completion_rate { get { if (responded == 0) return 0; else return (Int32)(((decimal)completes) / ((decimal)responded) * 100); } }
+		public Int32 completion_rate { get { if (responded == 0) return 0; else return (Int32)(((decimal)completes) / responded * 100); } }
 
 		/// <summary>
 		/// The percentage by which a respondent is eligible shut out of the mission.  Calculated as (quota_full / responded)
 		/// </summary>
-		public Int32 quota_full_rate { get { if (responded == 0) return 0; else return (Int32)(((decimal)quota_fulls) / ((decimal)responded) * 100); } }
+		public Int32 quota_full_rate { get { if (responded == 0) return 0; else return (Int32)(((decimal)quota_fulls) / responded * 100); } }
 
 		/// <summary>
 		/// The percentage by which a respondent does not complete the entire survey and loses track of it.  Might be affected by the "close_incomplete" setting of the mission.  Calculated as (time_outs / (responded - time_outs))
 		/// </summary>
-		public Int32 drop_out_rate { get { if (responded - time_outs == 0) return 0; else return (Int32)(((decimal)time_outs) / ((decimal)(responded - time_outs)) * 100); } }
+		public Int32 drop_out_rate { get { if (responded - time_outs == 0) return 0; else return (Int32)(((decimal)time_outs) / (responded - time_outs) * 100); } }
 
 		/// <summary>
 		/// Constructor
