@@ -86,7 +86,7 @@ namespace Norrotec.StandIn.Api
 
         public Guid? QueryGuid(string name)
         {
-            return Guid.TryParse(Query(name), out var value) ? value : (Guid?)null;
+            return Guid.TryParse(Query(name), out var value) ? value : null;
         }
 
         public string Route(string name)

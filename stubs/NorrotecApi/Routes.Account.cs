@@ -347,7 +347,7 @@ namespace Norrotec.StandIn.Api
             var legals = _store.Seed.Arr("legals").OfType<JsonObject>()
                 .Where(l => l.Bool("enabled") && l.Bool("is_opt_in") && !call.User.OptIns.Contains(l.Guid("legal_id")))
                 .OrderBy(l => l.Int("priority"))
-                .Select(l => (JsonNode)l.DeepClone());
+                .Select(l => l.DeepClone());
             return Reply.List(legals, _store.UserOut(call.User), Store.Interaction(call.User, 0));
         }
 

@@ -409,12 +409,12 @@ namespace Norrotec.StandIn.Api
 
         public static Guid? GuidOrNull(this JsonNode node, string key)
         {
-            return System.Guid.TryParse(node.Str(key), out var g) ? g : (Guid?)null;
+            return System.Guid.TryParse(node.Str(key), out var g) ? g : null;
         }
 
         public static DateTime? Date(this JsonNode node, string key)
         {
-            return DateTime.TryParse(node.Str(key), null, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal, out var d) ? d : (DateTime?)null;
+            return DateTime.TryParse(node.Str(key), null, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal, out var d) ? d : null;
         }
 
         public static JsonArray Arr(this JsonNode node, string key)
