@@ -19,7 +19,7 @@ using Android.Graphics.Drawables;
 using Android.App;
 using Android.Views;
 using Xamarin.Facebook.Login;
-using Xamarin.Facebook.Appevents;
+using Xamarin.Facebook.AppEvents;
 using System.Threading.Tasks;
 using Java.Interop;
 

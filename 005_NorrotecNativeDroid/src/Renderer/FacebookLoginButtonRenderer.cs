@@ -13,7 +13,7 @@ using Android.Views;
 using Java.Lang;
 using Object = Java.Lang.Object;
 using Android.Graphics;
-using Xamarin.Facebook.Appevents;
+using Xamarin.Facebook.AppEvents;
 using Norrotec.Native.Controls.Buttons;
 using Norrotec.Native.Droid.Renderer;
 using Norrotec.Native.Core;

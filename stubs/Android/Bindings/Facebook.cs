@@ -1,5 +1,5 @@
 // Stands in for the Facebook Android SDK login binding (Xamarin.Facebook, .Login, .Login.Widget,
-// .Appevents): there is no Facebook app or account on the stand-in device, so a login that starts
+// .AppEvents): there is no Facebook app or account on the stand-in device, so a login that starts
 // comes straight back cancelled, through the activity result and the callback manager, as on
 // Android when the user backs out of the Facebook dialog.
 using System;
@@ -145,7 +145,7 @@ namespace Xamarin.Facebook.Login.Widget
     }
 }
 
-namespace Xamarin.Facebook.Appevents
+namespace Xamarin.Facebook.AppEvents
 {
     /// <summary>Facebook app events (the app imports this namespace; it logs none).</summary>
     public class AppEventsLogger : Java.Lang.Object
