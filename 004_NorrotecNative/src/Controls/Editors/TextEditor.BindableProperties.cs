@@ -7,6 +7,7 @@ using Xamarin.Forms.Xaml;
 using Norrotec.Native.Elements;
 using Norrotec.Native.Effects;
 using Norrotec.Native.Controls.Buttons;
+using Norrotec.Native.Core;
 using Xamarin.Essentials;
 
 namespace Norrotec.Native.Controls.Editors
@@ -59,6 +60,6 @@ namespace Norrotec.Native.Controls.Editors
         /// <summary>
         /// This prefix is used whenever no country code is bound.
         /// </summary>
-        public static readonly BindableProperty PhoneCountryCodeProperty = BindableProperty.Create("PhoneCountryCode", typeof(string), typeof(TextEditor), "+1", BindingMode.OneWay);
+        public static readonly BindableProperty PhoneCountryCodeProperty = BindableProperty.Create("PhoneCountryCode", typeof(string), typeof(TextEditor), AppAssumptions.DEFAULT_US_PHONE_COUNTRY_CODE, BindingMode.OneWay);
     }
 }
