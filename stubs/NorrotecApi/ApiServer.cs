@@ -128,7 +128,7 @@ namespace Norrotec.StandIn.Api
         }
     }
 
-    /// <summary>The envelopes of 006: ActionResult, ItemResult&lt;T[,M[,D]]&gt;, ListResult&lt;T[,M[,D]]&gt;.</summary>
+    /// <summary>The SDK's envelopes: ActionResult, ItemResult&lt;T[,M[,D]]&gt;, ListResult&lt;T[,M[,D]]&gt;.</summary>
     static class Reply
     {
         public static JsonObject Done()
@@ -265,7 +265,7 @@ namespace Norrotec.StandIn.Api
             context.Response.StatusCode = status;
             if (status >= 300)
             {
-                // Json.NET never sees an error body through 006 (ValidateResponse throws first): the
+                // Json.NET never sees an error body through the SDK (ValidateResponse throws first): the
                 // app shows EndpointException.Message, which is the reason phrase, so it carries the message.
                 var message = reply.Str("message") ?? string.Empty;
                 context.Features.Get<IHttpResponseFeature>().ReasonPhrase = new string(message.Select(ch => ch >= ' ' && ch < 127 ? ch : '?').ToArray());
@@ -298,7 +298,7 @@ namespace Norrotec.StandIn.Api
             }
         }
 
-        /// <summary>skip/take paging, keyword filter and order_by/descending sort, as 006's Find methods send them.</summary>
+        /// <summary>skip/take paging, keyword filter and order_by/descending sort, as the SDK's Find methods send them.</summary>
         static IEnumerable<JsonObject> Page(Call call, IEnumerable<JsonObject> items, string[] keywordFields, string defaultOrder)
         {
             var keyword = call.Query("keyword");

@@ -92,7 +92,7 @@ namespace Norrotec.StandIn.Api
         JsonNode AllAvailable(Call call)
         {
             var member = call.User;
-            // Entries the server does not know as a kind (by number or 006 name) filter nothing.
+            // Entries the server does not know as a kind (by number or SDK name) filter nothing.
             var kinds = call.QueryEnumSet("mission_kinds", MissionKinds);
             var variants = call.QueryEnumSet("action_kind_variants", ActionKindVariants);
             var missionId = call.QueryGuid("mission_id");

@@ -179,7 +179,7 @@ namespace Norrotec.StandIn.Api
 
         JsonNode ProgramsAvailable(Call call)
         {
-            // A kind the server does not know (by number or 006 name) filters nothing.
+            // A kind the server does not know (by number or SDK name) filters nothing.
             var kinds = call.QueryEnumSet("incentive_program_kind", IncentiveProgramKinds);
             var specific = call.QueryGuid("specific_incentive_program_id");
             var programs = _store.Seed.Arr("incentive_programs").OfType<JsonObject>()

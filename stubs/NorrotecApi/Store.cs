@@ -1,8 +1,8 @@
 // Stands in for the Norrotec API server's storage: everything it knows lives here, in memory,
 // seeded from seed.json (missions, tutorials, rewards, lookup lists, legal texts, incentive
 // programs, app config) and grown by the requests (members, answers, points, uploads, referrals).
-// Bodies are kept as JSON in the shapes of 006's models (Norrotec.SDK.Models), snake_case names
-// as the model classes write them; enum fields hold the numbers of 006's enums.
+// Bodies are kept as JSON in the shapes of the SDK's models (Norrotec.SDK.Models), snake_case names
+// as the model classes write them; enum fields hold the numbers of the SDK's enums.
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;

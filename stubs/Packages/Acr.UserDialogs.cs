@@ -1,5 +1,5 @@
 // Stand-in for the NuGet package Acr.UserDialogs (alerts, confirmations, action sheets, toasts and
-// the loading indicator), which no registry here serves. It keeps the members 004_NorrotecNative
+// the loading indicator), which no registry here serves. It keeps the members NorrotecNative
 // calls. These are screens the user sees and answers: StandInUserDialogs keeps what is shown
 // (Current, Toasts, IsLoading) and the Alert / Confirm / ActionSheet tasks wait for the answer,
 // which the device stand-in (stubs/Device) gives through PendingDialog.Answer or Cancel.

@@ -1,6 +1,6 @@
 // Stand-in for the NuGet packages Xamarin.FFImageLoading and Xamarin.FFImageLoading.Forms (image
 // views that load their source and cache it), which no registry here serves. It keeps the members
-// 004_NorrotecNative calls: CachedImage (an Image with the Transformations, DownsampleToViewSize,
+// NorrotecNative calls: CachedImage (an Image with the Transformations, DownsampleToViewSize,
 // ErrorCommand and FinishCommand the XAML sets), ITransformation and ImageSourceConverter.
 // A CachedImage loads its source when the source is set (a file, an embedded resource named
 // resource://…, a stream, or an http address on this machine) and then runs ErrorCommand when that

@@ -1,5 +1,5 @@
 // Stand-in for the NuGet package Xamarin.FFImageLoading.Transformations, which no registry here
-// serves: the transformations 004_NorrotecNative sets on its CachedImages, as holders of their
+// serves: the transformations NorrotecNative sets on its CachedImages, as holders of their
 // properties (the device stand-in draws no images).
 using FFImageLoading.Work;
 using Xamarin.Forms;

@@ -1,5 +1,5 @@
 // Stand-in for the NuGet package Com.Airbnb.Xamarin.Forms.Lottie (Lottie.Forms: After Effects
-// animations), which no registry here serves. It keeps the members 004_NorrotecNative calls.
+// animations), which no registry here serves. It keeps the members NorrotecNative calls.
 // The device stand-in draws no animations; an animation plays for as long as its file says (its
 // frames over its frame rate, over Speed; the app's assets are the Assets folder next to the app,
 // as on the phone; a file that is not there plays for no time). A play ends, after RepeatCount

@@ -1,6 +1,6 @@
 // Stand-in for the NuGet package Plugin.GoogleAnalytics, which no registry here serves. Analytics
-// services are not rebuilt: the tracker takes the hits 004_NorrotecNative sends and keeps them
-// (Tracker.Hits); the configuration 005 sets and the client id are kept as given; nothing leaves
+// services are not rebuilt: the tracker takes the hits NorrotecNative sends and keeps them
+// (Tracker.Hits); the configuration the Android head sets and the client id are kept as given; nothing leaves
 // this machine.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the NuGet package Xam.Plugin.Media (Plugin.Media: take or pick a photo), which no
-// registry here serves. It keeps the members 004_NorrotecNative calls. The photo the camera or the
+// registry here serves. It keeps the members NorrotecNative calls. The photo the camera or the
 // gallery returns is the file the device stand-in was handed (CrossMedia.NextPhotoPath, set by the
 // device's `photo FILE`); none means the user cancelled. Like the plugin on the phone, the photo is
 // copied into the app's own folder (taken photos under files/Pictures/<Directory>, picked ones in

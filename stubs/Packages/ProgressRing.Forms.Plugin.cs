@@ -1,6 +1,6 @@
 // Stand-in for the NuGet package ProgressRing.Forms.Plugin (a progress bar drawn as a ring), which
 // no registry here serves: a ProgressBar (Progress comes from it) with the ring colours and
-// thickness 004_NorrotecNative's XAML sets, as holders of their values.
+// thickness NorrotecNative's XAML sets, as holders of their values.
 using Xamarin.Forms;
 
 // The XAML names this namespace with assembly=ProgressRing.Forms.Plugin; this one assembly answers for it.

@@ -1,5 +1,5 @@
 // Stand-in for the NuGet package Realm (Realm .NET, the local object store), which no registry
-// here serves. It keeps the members 004_NorrotecNative calls: RealmObject with the woven members
+// here serves. It keeps the members NorrotecNative calls: RealmObject with the woven members
 // the eight stored models call (IsManaged, GetValue / SetValue / SetValueUnique,
 // RaisePropertyChanged, Realms.Weaving.IRealmObjectHelper, [Woven], [WovenProperty]), [PrimaryKey],
 // [Preserve], Realm.GetInstance / DeleteRealm / Find / All / Write / Add / Remove / RemoveAll /

@@ -1,5 +1,5 @@
 // Stand-in for the NuGet package Rg.Plugins.Popup (popup pages shown over the current page),
-// which no registry here serves. It keeps the members 004_NorrotecNative calls: PopupPage with the
+// which no registry here serves. It keeps the members NorrotecNative calls: PopupPage with the
 // properties its XAML sets and its animation / background hooks, ScaleAnimation and MoveAnimation
 // as holders of their properties, and PopupNavigation.Instance keeping the stack of open popups
 // (the device stand-in shows PopupStack over the current page). Popup.Init and

@@ -1,6 +1,6 @@
 // Stand-in for the NuGet package Analytics.Xamarin (Segment: event analytics), which no registry
 // here serves. Analytics services are not rebuilt: Analytics.Client takes the Identify, Track and
-// Screen calls 004_NorrotecNative makes and keeps each as a message in Client.Messages, with the
+// Screen calls NorrotecNative makes and keeps each as a message in Client.Messages, with the
 // anonymous id and context of its options; nothing leaves this machine.
 using System;
 using System.Collections.Generic;

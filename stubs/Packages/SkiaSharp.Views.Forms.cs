@@ -1,6 +1,6 @@
 // Stand-in for the NuGet package SkiaSharp.Views.Forms (a Xamarin.Forms view that SkiaSharp draws
 // on), which no registry here serves; SkiaSharp itself is served and does the drawing. It keeps
-// the members 004_NorrotecNative calls: SKCanvasView, whose InvalidateSurface raises PaintSurface
+// the members NorrotecNative calls: SKCanvasView, whose InvalidateSurface raises PaintSurface
 // (on the UI thread, once for any number of requests before it) with a real raster SKSurface of
 // the view's size in pixels (at least 1 x 1), and Color.ToSKColor.
 using System;

@@ -1,5 +1,5 @@
-// Stand-in for the members of the NuGet package Xamarin.Essentials that 004_NorrotecNative and
-// 005 call. The served 1.8.1 netstandard build throws NotImplementedInReferenceAssemblyException
+// Stand-in for the members of the NuGet package Xamarin.Essentials that NorrotecNative and
+// NorrotecNativeDroid call. The served 1.8.1 netstandard build throws NotImplementedInReferenceAssemblyException
 // in all of them: their working half is the phone's, so this is part of the device stand-in.
 // Files live under the folder named by the environment variable NORROTEC_DEVICE_DIR (default
 // ~/.norrotec-device), so tests get their own; SecureStorage is kept in a file there. Browser,

@@ -1,6 +1,6 @@
 // Stand-in for the NuGet package Xamarin.Forms.PancakeView (a content view with rounded corners
 // and a border), which no registry here serves: the view with the CornerRadius and Border that
-// 004_NorrotecNative sets, as holders of their values (the device stand-in draws no borders).
+// NorrotecNative sets, as holders of their values (the device stand-in draws no borders).
 namespace Xamarin.Forms.PancakeView
 {
     public class Border : BindableObject

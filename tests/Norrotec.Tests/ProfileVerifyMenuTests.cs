@@ -119,7 +119,7 @@ namespace Norrotec.Tests
             await TapAsync(phone, "Continue");
             await phone.WaitForAsync("ReCaptchaPage", Long);
 
-            // The page's script posts the solved challenge's token through 005's JSBridge.
+            // The page's script posts the solved challenge's token through the Android head's JSBridge.
             await phone.WebAsync("recaptcha-answer");
             var screen = await phone.WaitForAsync("ReCaptchaCompletePage", Long);
 
