@@ -1327,7 +1327,7 @@ namespace Norrotec.SDK {
         public async Task<IRestResponse> ExecuteAsync(RestRequest request, int milliSecondTimeout)
         {
             // The outer task holds a thread-pool thread for the whole request, because it blocks
-            // on the wait handle while the inner request runs. A failure inside the inner task
+            // on WaitAny while the inner request runs. A failure inside the inner task
             // reaches the caller as the EndpointException or ApplicationException itself, as on
             // the sync Execute path.
             return await Task.Factory.StartNew(() => {
@@ -1342,7 +1342,7 @@ namespace Norrotec.SDK {
                 // When the wait expires, the inner task is not cancelled. The request can still
                 // complete, validate and throw after the timeout exception has been raised, and
                 // nothing here observes that later result.
-                if (((IAsyncResult)task).AsyncWaitHandle.WaitOne(milliSecondTimeout))
+                if (Task.WaitAny(new Task[] { task }, milliSecondTimeout) == 0)
                 {
                     return task.GetAwaiter().GetResult();
                 }
@@ -1404,7 +1404,7 @@ namespace Norrotec.SDK {
 
                 var task = this.ExecuteAsyncInternal<T>(request);
                 // On expiry the inner typed request keeps running and its outcome is not observed.
-                if (((IAsyncResult)task).AsyncWaitHandle.WaitOne(milliSecondTimeout))
+                if (Task.WaitAny(new Task[] { task }, milliSecondTimeout) == 0)
                 {
                     return task.GetAwaiter().GetResult();
                 }
