@@ -65,8 +65,8 @@ namespace Norrotec.Native.Controls
         /// <param name="newValue">The new value of the bindable property.</param>
         private static void OnProgressingPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            // Runs only for changes made through the bindable property, such as a binding update,
-            // and not for the Progressing setter's own handling.
+            // Runs for every change, whether it comes from a binding update or the Progressing
+            // setter.
             CoreUtility.ExecuteMethod("IndeterminateProgressBar.OnProgressingPropertyChanged", () =>
             {
                 if (bindable is IndeterminateProgressBar indeterminateProgressBar
@@ -88,15 +88,7 @@ namespace Norrotec.Native.Controls
         public bool Progressing
         {
             get { return (bool)base.GetValue(ProgressingProperty); }
-            set
-            {
-                var oldValue = Progressing;
-                base.SetValue(ProgressingProperty, value);
-                if (oldValue != value)
-                {
-                    this.ToggleProgressing(oldValue);
-                }
-            }
+            set { base.SetValue(ProgressingProperty, value); }
         }
 
         #endregion

@@ -201,11 +201,11 @@ namespace Norrotec.Native.Core
 
                 // Unstarted missions are fetched first; with the database stale that fetch
                 // refreshes from the server, so the in-progress read below finds current data.
-                var missions = await FetchNotStartedMissionsAsync(isSilent);
+                var missions = new List<MissionSlimEx>(await FetchNotStartedMissionsAsync(isSilent));
                 var results = await FetchInProgressMissionsAsync(true);
 
-                // The returned list is NotStartedMissions itself, so AddRange also appends the
-                // in-progress missions to the stored unstarted list.
+                // The fetch returns NotStartedMissions itself, so the in-progress missions are
+                // appended to a copy and the stored unstarted list is left as it is.
                 missions.AddRange(results);
                 return missions;
             });

@@ -786,12 +786,12 @@ namespace Norrotec.Native.ViewModels
          });
       }
 
-      protected Command<ActionGridRankValue> _showValueSelectorCommand;
-      public virtual Command<ActionGridRankValue> ShowValueSelectorCommand
+      protected Command<ActionGridRankItem> _showValueSelectorCommand;
+      public virtual Command<ActionGridRankItem> ShowValueSelectorCommand
       {
          get
          {
-            return _showValueSelectorCommand ?? (_showValueSelectorCommand = new Command<ActionGridRankValue>(SelectValue));
+            return _showValueSelectorCommand ?? (_showValueSelectorCommand = new Command<ActionGridRankItem>(ShowValueSelector));
          }
       }
       public virtual void ShowValueSelector(ActionGridRankItem item)

@@ -518,7 +518,7 @@ namespace Norrotec.Native.ViewModels
                         case VerificationStatus.denied: 
                             ApplyDeniedVerificationBanner(); 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerAppear(); 
-                            IsVerifyBannerVisible = false; 
+                            IsVerifyBannerVisible = true; 
                             break;
                         case VerificationStatus.quarantined: 
                             await GameBoardViewModel.Visual.AnimateVerifyBannerDisappear(); 

@@ -975,11 +975,11 @@ namespace Norrotec.Native.ViewModels
                         if (redeemCardItem.PercentageEarned.IsSignificantlyEqualTo(1))
                         {
                             if(redeemCardItem.Kind == RewardCategory.charity){
-                                CharityCardItems.IndexOf(CharityCardItems.First(t => t.RewardId == redeemCardItem.RewardId));
+                                CharityCardItems.IndexOf(CharityCardItems.FirstOrDefault(t => t.RewardId == redeemCardItem.RewardId));
                             }else if(redeemCardItem.Kind == RewardCategory.gift_card){
-                                GiftCardItems.IndexOf(GiftCardItems.First(t => t.RewardId == redeemCardItem.RewardId));
+                                GiftCardItems.IndexOf(GiftCardItems.FirstOrDefault(t => t.RewardId == redeemCardItem.RewardId));
                             }else if(redeemCardItem.Kind == RewardCategory.subscription){
-                                SubscriptionCardItems.IndexOf(SubscriptionCardItems.First(t => t.RewardId == redeemCardItem.RewardId));
+                                SubscriptionCardItems.IndexOf(SubscriptionCardItems.FirstOrDefault(t => t.RewardId == redeemCardItem.RewardId));
                             }
                             RewardCheckoutPage page = new RewardCheckoutPage(redeemCardItem);
                             await Navigation.PushAsync(page);

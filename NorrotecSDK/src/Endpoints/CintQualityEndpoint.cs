@@ -49,7 +49,7 @@ namespace Norrotec.SDK.Endpoints
         /// </summary>
         /// <param name="mission_id">Mission identifier</param>
         /// <returns>Cint Quality Info</returns>
-        public Task<ItemResult<CintQuality>> GetForMission(Guid brand_id, Guid mission_id, int skip = 0, int take = 10)
+        public Task<ListResult<CintQuality>> GetForMission(Guid brand_id, Guid mission_id, int skip = 0, int take = 10)
         {
             var request = new RestRequestEx();
             request.Resource = "cintqualities/v2/get_for_mission/{brand_id}/{mission_id}";
@@ -59,7 +59,7 @@ namespace Norrotec.SDK.Endpoints
             // take 10 would ask for records 21 to 30.
             request.AddParameter("skip", skip);
             request.AddParameter("take", take);
-            return Sdk.ExecuteAsync<ItemResult<CintQuality>>(request);
+            return Sdk.ExecuteAsync<ListResult<CintQuality>>(request);
         }
 
         /// <summary>

@@ -109,7 +109,7 @@ namespace Norrotec.SDK.Models
                 selected_action_setting_ids =
                     (from x in responses
                      where x.action_id == question.id
-                     from y in x.action_setting_ids
+                     from y in x.action_setting_ids ?? new Guid[] { }
                      select y).ToArray();
                 selected_action_ids = (from x in responses select x.action_id).ToArray();
             }
@@ -511,13 +511,12 @@ namespace Norrotec.SDK.Models
                         // hash encode for easy search
                         hashSetSelectionActionIDs.Add(item.action_id);
 
-                        foreach (var setting in item.action_setting_ids)
+                        foreach (var setting in item.action_setting_ids ?? new Guid[] { })
                         {
                             hashSetSelection.Add(setting);
                         }
 
-                        // Pair IDs may be null on non-grid responses, unlike action_setting_ids,
-                        // which this loop dereferences directly.
+                        // Pair IDs may be null on non-grid responses, as action_setting_ids may be.
                         if (item.action_setting_pair_ids != null && item.action_setting_pair_ids.Length > 0)
                         {
                             foreach (var pair in item.action_setting_pair_ids)

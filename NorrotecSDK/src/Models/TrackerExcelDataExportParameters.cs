@@ -40,7 +40,7 @@ namespace Norrotec.SDK.Models
         /// <summary>
         /// email address to filter by (optional)
         /// </summary>
-        public bool? email { get; set; }
+        public string email { get; set; }
 
         /// <summary>
         /// Phrase filter. Only action_responses that contain all money quotes contain at least one word from this phrase will be returned. (optional)

@@ -50,10 +50,10 @@ namespace Norrotec.Native.Controls.Editors
         public string Text_Error_Date_Invalid => API.Localize(I18NToken.DateEditor_DateInvalid_General, "Please enter a valid date.");
 
         public string Text_Error_Date_Invalid_Min_1 => API.Localize(I18NToken.DateEditor_DateInvalid_Min_1, "Unless you’re a time traveler, we don’t think so.");
-        public string Text_Error_Date_Invalid_Min_2 => API.Localize(I18NToken.DateEditor_DateInvalid_Max_2, "Unless you’re a vampire, we don’t think so.");
-        public string Text_Error_Date_Invalid_Min_3 => API.Localize(I18NToken.DateEditor_DateInvalid_Max_3, "Sorry, we don’t collect data from immortals.");
-        public string Text_Error_Date_Invalid_Min_4 => API.Localize(I18NToken.DateEditor_DateInvalid_Max_4, "What are you, Captain America?");
-        public string Text_Error_Date_Invalid_Min_5 => API.Localize(I18NToken.DateEditor_DateInvalid_Max_5, "Was it cold in that iceberg you got frozen in?");
+        public string Text_Error_Date_Invalid_Min_2 => API.Localize(I18NToken.DateEditor_DateInvalid_Min_2, "Unless you’re a vampire, we don’t think so.");
+        public string Text_Error_Date_Invalid_Min_3 => API.Localize(I18NToken.DateEditor_DateInvalid_Min_3, "Sorry, we don’t collect data from immortals.");
+        public string Text_Error_Date_Invalid_Min_4 => API.Localize(I18NToken.DateEditor_DateInvalid_Min_4, "What are you, Captain America?");
+        public string Text_Error_Date_Invalid_Min_5 => API.Localize(I18NToken.DateEditor_DateInvalid_Min_5, "Was it cold in that iceberg you got frozen in?");
 
         public string Text_Error_Date_Invalid_Max_1 => API.Localize(I18NToken.DateEditor_DateInvalid_Max_1, "Unless you’re a time traveler, we don’t think so");
         public string Text_Error_Date_Invalid_Max_2 => API.Localize(I18NToken.DateEditor_DateInvalid_Max_2, "Sorry, we don’t collect data from time travelers.");

@@ -546,7 +546,7 @@ namespace Norrotec.Native.Controls.Editors
                     }
                     else if (MaxLength != null && MaxLength > 0 && IsMaxLenValid() == false)
                     {
-                        ErrorMessage = String.Format(API.Localize(I18NToken.SingleLine_Minimum_Length, "{0} has a maximum length of {1}."), LabelText, MaxLength.ToString());
+                        ErrorMessage = String.Format(API.Localize(I18NToken.SingleLine_Maximum_Length, "{0} has a maximum length of {1}."), LabelText, MaxLength.ToString());
                         return true;
                     }
                 }

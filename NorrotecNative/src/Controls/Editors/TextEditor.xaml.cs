@@ -47,7 +47,7 @@ namespace Norrotec.Native.Controls.Editors
 
 		public string Text_Error_MaxLength
 		{
-			get { return API.Localize(I18NToken.SingleLine_Minimum_Length, "{0} has a maximum length of {1}."); }
+			get { return API.Localize(I18NToken.SingleLine_Maximum_Length, "{0} has a maximum length of {1}."); }
 		}
 
 		public string Text_Error_Empty
