@@ -240,6 +240,10 @@ namespace Norrotec.Tests
 
             screen = await phone.TapAsync("In Progress");
             Assert.Contains("Kitchen survey", screen);
+            // Back on the board the paused survey gets no new tile: the board stays empty.
+            screen = await phone.TapAsync("Actions");
+            Assert.Contains("Want more questions?", screen);
+            await phone.TapAsync("In Progress");
             screen = await phone.TapAsync("Kitchen survey");
             Assert.Contains("Resume survey", screen);
             // Not now [1], Resume [2]: each a tap area over its label.
